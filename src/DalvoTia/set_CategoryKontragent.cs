@@ -1,0 +1,27 @@
+using System;
+using DevExpress.Xpo;
+namespace DalvoTia
+{
+    /// <summary>
+    /// Only reached through the plain reference set_Kontragent.CategoryKontragent; there is no
+    /// back-collection listing the counterparties in a category.
+    /// </summary>
+    public class set_CategoryKontragent : XPObject
+    {
+        public string g_id;
+        public set_Org Org;
+        public int Index;
+        public int ImageIndex;
+        public string Name;
+        [Size(254)]
+        public string FullName;
+        public bool fl_def;
+
+        public set_CategoryKontragent() { }
+        public set_CategoryKontragent(Session session) : base(session) { }
+        public override string ToString()
+        {
+            return Name;
+        }
+    }
+}

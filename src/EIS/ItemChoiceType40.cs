@@ -1,0 +1,14 @@
+namespace EIS
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.Xml.Serialization;
+
+    [GeneratedCode("xsd", "4.0.30319.1"), Serializable, XmlType(Namespace="http://zakupki.gov.ru/oos/common/1", IncludeInSchema=false)]
+    public enum ItemChoiceType40
+    {
+        content,
+        contentId,
+        url
+    }
+}

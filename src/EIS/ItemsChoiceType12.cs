@@ -1,0 +1,23 @@
+namespace EIS
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.Xml.Serialization;
+
+    [GeneratedCode("xsd", "4.0.30319.1"), Serializable, XmlType(Namespace="http://zakupki.gov.ru/oos/types/1", IncludeInSchema=false)]
+    public enum ItemsChoiceType12
+    {
+        INN,
+        KPP,
+        OKFS,
+        OKOPF,
+        OKPO,
+        OKSM,
+        address,
+        email,
+        fullName,
+        notPublishedOnEIS,
+        phone,
+        status
+    }
+}

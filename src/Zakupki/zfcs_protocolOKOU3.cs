@@ -1,0 +1,360 @@
+namespace Zakupki {
+    using System.Xml.Serialization;
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
+    [System.Xml.Serialization.XmlRootAttribute("fcsProtocolOKOU3", Namespace="http://zakupki.gov.ru/oos/extegration/1", IsNullable=false)]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(zfcs_protocolOKOU3WithControl99NoticeComplianceType))]
+    public partial class zfcs_protocolOKOU3Type : zfcs_purchaseProtocolType {
+        
+        private zfcs_protocolOKOU3TypeProtocolLot[] protocolLotsField;
+        
+        private zfcs_foundationProtocolInfoType foundationProtocolField;
+        
+        private zfcs_foundationProtocolInfoType openingProtocolField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("protocolLot", IsNullable=false)]
+        public zfcs_protocolOKOU3TypeProtocolLot[] protocolLots {
+            get {
+                return this.protocolLotsField;
+            }
+            set {
+                this.protocolLotsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public zfcs_foundationProtocolInfoType foundationProtocol {
+            get {
+                return this.foundationProtocolField;
+            }
+            set {
+                this.foundationProtocolField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public zfcs_foundationProtocolInfoType openingProtocol {
+            get {
+                return this.openingProtocolField;
+            }
+            set {
+                this.openingProtocolField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public partial class zfcs_protocolOKOU3TypeProtocolLot {
+        
+        private string lotNumberField;
+        
+        private zfcs_lotInfoType lotInfoField;
+
+        private zfcs_contractMultiType contractMultiField;
+
+        private zfcs_protocolOKOU3TypeProtocolLotApplication[] applicationsField;
+        
+        private zfcs_abandonedReasonType abandonedReasonField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="positiveInteger")]
+        public string lotNumber {
+            get {
+                return this.lotNumberField;
+            }
+            set {
+                this.lotNumberField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public zfcs_lotInfoType lotInfo {
+            get {
+                return this.lotInfoField;
+            }
+            set {
+                this.lotInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contractMultiType contractMulti {
+            get {
+                return this.contractMultiField;
+            }
+            set {
+                this.contractMultiField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("application", IsNullable=false)]
+        public zfcs_protocolOKOU3TypeProtocolLotApplication[] applications {
+            get {
+                return this.applicationsField;
+            }
+            set {
+                this.applicationsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public zfcs_abandonedReasonType abandonedReason {
+            get {
+                return this.abandonedReasonField;
+            }
+            set {
+                this.abandonedReasonField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public partial class zfcs_protocolOKOU3TypeProtocolLotApplication {
+        
+        private string journalNumberField;
+        
+        private System.DateTime appDateField;
+        
+        private zfcs_participantType[] appParticipantsField;
+        
+        private zfcs_admissionResultsAdmissionResult[] admissionResultsField;
+        
+        private zfcs_applicationAdmittedInfoType admittedInfoField;
+        
+        private zfcs_applicationCorrespondence[] correspondenciesField;
+        
+        private double overallValueField;
+        
+        private bool overallValueFieldSpecified;
+        
+        private string offerPriceField;
+        
+        private string spelledOfferPriceField;
+        
+        private bool unconsideredField;
+        
+        private bool unconsideredFieldSpecified;
+        
+        /// <remarks/>
+        public string journalNumber {
+            get {
+                return this.journalNumberField;
+            }
+            set {
+                this.journalNumberField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public System.DateTime appDate {
+            get {
+                return this.appDateField;
+            }
+            set {
+                this.appDateField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("appParticipant", IsNullable=false)]
+        public zfcs_participantType[] appParticipants {
+            get {
+                return this.appParticipantsField;
+            }
+            set {
+                this.appParticipantsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("admissionResult", IsNullable=false)]
+        public zfcs_admissionResultsAdmissionResult[] admissionResults {
+            get {
+                return this.admissionResultsField;
+            }
+            set {
+                this.admissionResultsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public zfcs_applicationAdmittedInfoType admittedInfo {
+            get {
+                return this.admittedInfoField;
+            }
+            set {
+                this.admittedInfoField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("correspondence", IsNullable=false)]
+        public zfcs_applicationCorrespondence[] correspondencies {
+            get {
+                return this.correspondenciesField;
+            }
+            set {
+                this.correspondenciesField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public double overallValue {
+            get {
+                return this.overallValueField;
+            }
+            set {
+                this.overallValueField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool overallValueSpecified {
+            get {
+                return this.overallValueFieldSpecified;
+            }
+            set {
+                this.overallValueFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string offerPrice {
+            get {
+                return this.offerPriceField;
+            }
+            set {
+                this.offerPriceField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string spelledOfferPrice {
+            get {
+                return this.spelledOfferPriceField;
+            }
+            set {
+                this.spelledOfferPriceField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool unconsidered {
+            get {
+                return this.unconsideredField;
+            }
+            set {
+                this.unconsideredField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool unconsideredSpecified {
+            get {
+                return this.unconsideredFieldSpecified;
+            }
+            set {
+                this.unconsideredFieldSpecified = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+    public partial class zfcs_protocolOKOU3WithControl99NoticeComplianceType : zfcs_protocolOKOU3Type {
+        
+        private zfcs_control99NoticeComplianceForRMISType control99NoticeComplianceField;
+        
+        /// <remarks/>
+        public zfcs_control99NoticeComplianceForRMISType control99NoticeCompliance {
+            get {
+                return this.control99NoticeComplianceField;
+            }
+            set {
+                this.control99NoticeComplianceField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public partial class zfcs_protocolOKOU2TypeProtocolLot {
+        
+        private string lotNumberField;
+        
+        private zfcs_lotInfoType lotInfoField;
+        
+        private zfcs_protocolOKOU2TypeProtocolLotApplication[] applicationsField;
+        
+        private zfcs_abandonedReasonType abandonedReasonField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="positiveInteger")]
+        public string lotNumber {
+            get {
+                return this.lotNumberField;
+            }
+            set {
+                this.lotNumberField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public zfcs_lotInfoType lotInfo {
+            get {
+                return this.lotInfoField;
+            }
+            set {
+                this.lotInfoField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("application", IsNullable=false)]
+        public zfcs_protocolOKOU2TypeProtocolLotApplication[] applications {
+            get {
+                return this.applicationsField;
+            }
+            set {
+                this.applicationsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public zfcs_abandonedReasonType abandonedReason {
+            get {
+                return this.abandonedReasonField;
+            }
+            set {
+                this.abandonedReasonField = value;
+            }
+        }
+    }
+}

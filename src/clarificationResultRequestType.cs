@@ -1,0 +1,8 @@
+/// <remarks/>
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class clarificationResultRequestType : clarificationRequestType2 {
+}

@@ -1,0 +1,10 @@
+using System;
+
+/// <remarks/>
+[Serializable()]
+[System.ComponentModel.DesignerCategory("code")]
+[System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+[System.Diagnostics.DebuggerStepThrough()]
+[System.CodeDom.Compiler.GeneratedCode("xsd", "4.0.30319.1")]
+public class notificationEOKDPFTypeNotificationInfoRestrictionInfo : restrictionType {
+}

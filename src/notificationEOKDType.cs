@@ -1,0 +1,24 @@
+using System;
+using System.Xml.Serialization;
+
+/// <remarks/>
+[Serializable()]
+[System.ComponentModel.DesignerCategory("code")]
+[XmlType(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+[XmlRoot("epNotificationEOKD", Namespace="http://zakupki.gov.ru/oos/extegration/1", IsNullable=false)]
+[System.CodeDom.Compiler.GeneratedCode("xsd", "4.0.30319.1")]
+[System.Diagnostics.DebuggerStepThrough()]
+public class notificationEOKDType : notificationEOKDPFType {
+    
+    private documentationOKType documentationField;
+    
+    /// <remarks/>
+    public documentationOKType documentation {
+        get {
+            return this.documentationField;
+        }
+        set {
+            this.documentationField = value;
+        }
+    }
+}

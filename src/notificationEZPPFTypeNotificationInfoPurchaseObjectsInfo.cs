@@ -1,0 +1,22 @@
+using System;
+
+[Serializable]
+[System.ComponentModel.DesignerCategory("code")]
+[System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+[System.Diagnostics.DebuggerStepThrough]
+[System.CodeDom.Compiler.GeneratedCode("xsd", "4.0.30319.1")]
+public class notificationEZPPFTypeNotificationInfoPurchaseObjectsInfo {
+    private Object itemField;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElement("drugPurchaseObjectsInfo", typeof(notificationEZPPFTypeNotificationInfoPurchaseObjectsInfoDrugPurchaseObjectsInfo))]
+    [System.Xml.Serialization.XmlElement("notDrugPurchaseObjectsInfo", typeof(notificationEZPPFTypeNotificationInfoPurchaseObjectsInfoNotDrugPurchaseObjectsInfo))]
+    public Object Item {
+        get {
+            return this.itemField;
+        }
+        set {
+            this.itemField = value;
+        }
+    }
+}

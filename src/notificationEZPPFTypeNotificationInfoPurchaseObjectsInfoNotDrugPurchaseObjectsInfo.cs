@@ -1,0 +1,19 @@
+using System;
+
+[Serializable]
+[System.ComponentModel.DesignerCategory("code")]
+[System.Xml.Serialization.XmlType(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+[System.Diagnostics.DebuggerStepThrough]
+[System.CodeDom.Compiler.GeneratedCode("xsd", "4.0.30319.1")]
+public class notificationEZPPFTypeNotificationInfoPurchaseObjectsInfoNotDrugPurchaseObjectsInfo : purchaseObjectsType {
+    private bool quantityUndefinedField;
+
+    public bool quantityUndefined {
+        get {
+            return this.quantityUndefinedField;
+        }
+        set {
+            this.quantityUndefinedField = value;
+        }
+    }
+}
