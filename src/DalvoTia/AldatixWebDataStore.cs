@@ -1,4 +1,5 @@
 using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
 using System.Web.Services;
 
 namespace DalvoTia

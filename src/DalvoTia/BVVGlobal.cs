@@ -17,6 +17,7 @@ namespace DalvoTia
         public static cls_Xpo oXpo = new cls_Xpo();
         public static cls_GlobalFunctions oFunc = new cls_GlobalFunctions();
         public static cls_GlobalFunctionsXpo oFuncXpo = new cls_GlobalFunctionsXpo();
+        public static string string_1;
 
         /// <summary>
         /// The logger is named after this class, through the reflection lookup of the declaring

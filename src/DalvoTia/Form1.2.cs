@@ -29,8 +29,6 @@ using DevExpress.Data;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList.Nodes;
 
-using SOLRILIA_XtraForm;
-using SOLRILIA_XtraUnit;
 
 using Microsoft.Win32;
 
@@ -176,6 +174,7 @@ namespace DalvoTia
             f.ShowDialog();
             if (f.FlagOK)
             {
+                LoadOrgs();
             }
         }    
 
@@ -304,7 +303,7 @@ namespace DalvoTia
                 {
                     // The refresh handler is cleared before the new child is shown, so an
                     // organisation change never calls back into a form that was just closed.
-                    Form1.SetRefreshChildForm(null);
+                    SetRefreshChildForm(null);
                     formView_Dogovors f = new formView_Dogovors();
                     // Setting MdiParent before Show makes the view open inside the main window
                     // instead of as a separate top-level window.
@@ -345,7 +344,7 @@ namespace DalvoTia
                 }
                 if (!fl_is_open)
                 {
-                    Form1.SetRefreshChildForm(null);
+                    SetRefreshChildForm(null);
                     formView_Zakupki f = new formView_Zakupki();
                     f.MdiParent = this;
                     f.Show();
@@ -385,7 +384,7 @@ namespace DalvoTia
                 }
                 if (!fl_is_open)
                 {
-                    Form1.SetRefreshChildForm(null);
+                    SetRefreshChildForm(null);
                     formView_PlanZak f = new formView_PlanZak();
                     f.MdiParent = this;
                     f.Show();
@@ -423,7 +422,7 @@ namespace DalvoTia
                 }
                 if (!fl_is_open)
                 {
-                    Form1.SetRefreshChildForm(null);
+                    SetRefreshChildForm(null);
                     formView_PlanGrafik f = new formView_PlanGrafik();
                     f.MdiParent = this;
                     f.Show();
@@ -462,7 +461,7 @@ namespace DalvoTia
                 }
                 if (!fl_is_open)
                 {
-                    Form1.SetRefreshChildForm(null);
+                    SetRefreshChildForm(null);
                     formView_Kontragents f = new formView_Kontragents();
                     f.MdiParent = this;
                     f.Show();
@@ -691,7 +690,7 @@ namespace DalvoTia
                             // than its type. Because other views are closed whenever one is
                             // opened, an open plan list is normally that first child.
                             if (this.MdiChildren.Length > 0 && this.MdiChildren[0].Name == "formView_PlanZak")
-                                ((formView_PlanZak)this.MdiChildren[0]).Print_Reports(null);
+                                ((formView_PlanZak)this.MdiChildren[0]).Print_Reports(null, null);
                             else
                             {
                                 // Otherwise the user picks a year first. The argument 1 is passed
@@ -723,6 +722,63 @@ namespace DalvoTia
 
                     DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
                 }
+        }
+
+        // Открывает окно-список: остальные дочерние окна закрываются, уже открытое активируется
+        private void OpenChildView<T>() where T : Form, new()
+        {
+            try
+            {
+                bool fl_is_open = false;
+                foreach (Form child in this.MdiChildren)
+                {
+                    if (child is T)
+                    {
+                        child.Activate();
+                        fl_is_open = true;
+                    }
+                    else
+                        child.Close();
+                }
+                if (!fl_is_open)
+                {
+                    SetRefreshChildForm(null);
+                    T f = new T();
+                    f.MdiParent = this;
+                    f.Show();
+                }
+            }
+            catch (Exception ex)
+            {
+                SOLRILIAGlobal._logger.Debug(String.Format("{0}\r\n                         {1}", ex.Message, ex.StackTrace));
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+            }
+        }
+        private void barBtnLimits_ItemClick(object sender, ItemClickEventArgs e) { OpenChildView<formView_Limits>(); }
+        private void barBtnItogPZ_ItemClick(object sender, ItemClickEventArgs e) { OpenChildView<formView_ItogPZ>(); }
+        private void barBtnItogPG_ItemClick(object sender, ItemClickEventArgs e) { OpenChildView<formView_ItogPG>(); }
+        private void barNotification_ItemClick(object sender, ItemClickEventArgs e) { OpenChildView<formView_Notification>(); }
+
+        private void bNPA_ItemClick(object sender, ItemClickEventArgs e) { SOLRILIAGlobal.oFuncXpo.RunAnySpr(38); }
+        private void bStatusDoc_ItemClick(object sender, ItemClickEventArgs e) { SOLRILIAGlobal.oFuncXpo.RunAnySpr(36); }
+        private void barStatusDoc_ItemClick(object sender, ItemClickEventArgs e) { SOLRILIAGlobal.oFuncXpo.RunAnySpr(36); }
+        private void barStatJournal_ItemClick(object sender, ItemClickEventArgs e) { SOLRILIAGlobal.oFuncXpo.RunAnySpr(37); }
+        private void barSpecialZak_ItemClick(object sender, ItemClickEventArgs e) { SOLRILIAGlobal.oFuncXpo.RunAnySpr(39); }
+        private void barObosnIzm_ItemClick(object sender, ItemClickEventArgs e) { SOLRILIAGlobal.oFuncXpo.RunAnySpr(34); }
+        private void barBtnObj_ItemClick(object sender, ItemClickEventArgs e) { SOLRILIAGlobal.oFuncXpo.RunAnySpr(25); }
+        private void barBtnVRKOS_ItemClick(object sender, ItemClickEventArgs e) { SOLRILIAGlobal.oFuncXpo.RunAnySpr(33); }
+        private void barBtnOkved2_ItemClick(object sender, ItemClickEventArgs e) { SOLRILIAGlobal.oFuncXpo.RunAnySprTree(14); }
+        private void barBtnOkopf_ItemClick(object sender, ItemClickEventArgs e) { SOLRILIAGlobal.oFuncXpo.RunAnySprTree(35); }
+
+        private void barButtonItem2_ItemClick_1(object sender, ItemClickEventArgs e)
+        {
+            using (formEditUserSettings f = new formEditUserSettings()) f.ShowDialog();
+        }
+
+        // Справка: текст help.txt рядом с программой
+        private void barBtnHelp_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            DevExpress.XtraEditors.XtraMessageBox.Show(System.IO.File.ReadAllText(SOLRILIAGlobal.oApp.BaseDirectory + "\\help.txt"), "Справка", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }

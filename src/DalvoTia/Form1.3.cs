@@ -49,7 +49,7 @@ namespace DalvoTia
             {
                 cls_MSExcel_VFP xls;
                 xls = new cls_MSExcel_VFP(fl, SOLRILIAGlobal.oApp.WorkDate);
-                xls.SetPath(srcFl, dstDir);
+                xls.SetPath(SOLRILIAGlobal.oApp.AppParam.TemplatesDir, dstDir);
                 xls.SetEnebleNull(true, "");
                 xls.SetName(fl, "Plan Zakupok " + DateTime.Now.ToShortDateString() + ".xls");
                 // The output file name and folder follow the work date when this is true, or the

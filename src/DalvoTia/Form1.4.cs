@@ -3,15 +3,12 @@ using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraEditors;
-using Ftp;
 using Ionic.Zip;
 using Microsoft.Office.Interop.Excel;
-using Objects;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using System.Diagnostics;
 using DevExpress.Data.Filtering;
-using PriceProcessLIB;
 
 namespace DalvoTia {
     public partial class Form1 : DevExpress.XtraBars.Ribbon.RibbonForm {

@@ -10,10 +10,6 @@ using System.Data.SqlClient;
 using FirebirdSql.Data.FirebirdClient;
 using DevExpress.XtraEditors.Repository;
 
-using EBaseDocument;
-using JalviNex.Properties;
-using ClassLibrary1;
-using Commerce;
 
 namespace DalvoTia
 {

@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using DevExpress.Data.Filtering;
-using SOLRILIA.Global;
 using Ionic.Zip;
 using Ionic.Zlib;
 using System.Text;
@@ -15,10 +14,10 @@ using System.IO;
 
 namespace DalvoTia
 {
+    public delegate void RefreshChildForm();
+
     public partial class Form1 : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        private System.ComponentModel.IContainer components = null;
-
         public Form1()
         {
             InitializeComponent();
@@ -899,6 +898,24 @@ namespace DalvoTia
         {
             barProgress.EditValue = iValue;
             if (flCaption) barProgress.Caption = iValue.ToString() + " ";
+        }
+        /// <summary>
+        /// Shows the given progress bar between min and max at pos; a null bar means the status
+        /// bar's own progress.
+        /// </summary>
+        public void ProgressBar(bool show, ProgressBarControl bar, int min, int max, int pos)
+        {
+            if (bar == null)
+            {
+                if (!show) { Progress_Stop(); return; }
+                Progress_Start(min, max);
+                Progress_Position(pos);
+                return;
+            }
+            bar.Properties.Minimum = min;
+            bar.Properties.Maximum = max;
+            bar.Position = pos;
+            bar.Visible = show;
         }
         public void Progress_Stop()
         {

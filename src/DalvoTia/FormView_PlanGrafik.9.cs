@@ -10,7 +10,6 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.Xpo;
 using Ionic.Zip;
 using log4net;
-using Ftp;
 using System.Threading;
 using System.Diagnostics;
 using FirebirdSql.Data.FirebirdClient;

@@ -9,7 +9,6 @@ using DevExpress.Xpo;
 using System.Data.SqlClient;
 using System.Xml;
 
-using SolriliaSplash;
 
 using System.IO;
 using System.Data.SqlClient;

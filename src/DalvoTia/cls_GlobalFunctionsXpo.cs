@@ -10,7 +10,6 @@ using DevExpress.Xpo.Generators;
 using DevExpress.Xpo.Metadata;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using SOLRILIA.Logger;
 
 namespace DalvoTia
 {
@@ -133,9 +132,7 @@ namespace DalvoTia
                     rez.Service_Xpo_Sync = Get_LocalSettings_Param(ses, "Service_Xpo_Sync", "http://localhost:55649/ServiceZakupkiXpo.asmx");
                     rez.Service_URL_Mess = Get_LocalSettings_Param(ses, "Service_URL_Mess", "http://localhost:56985/ServiceZakupkiMess.asmx");
                     rez.Service_to_Updates = Get_LocalSettings_Param(ses, "Service_to_Updates", "http://203.0.113.10/appservices/ServiceDownload.asmx");
-                    // This call passes flUpd true, so the hard-coded address is written back on
-                    // every load and overrides any stored value.
-                    rez.Server_to_Info = Get_LocalSettings_Param(ses, "Server_to_Info", "203.0.113.10,1212", true, true);
+                    rez.Server_to_Info = Get_LocalSettings_Param(ses, "Server_to_Info", "203.0.113.10,1212");
 
                     ses.Disconnect();
                 }

@@ -1439,7 +1439,7 @@ namespace DalvoTia
             if (nSheetIns <= 0 || nSheetShbl <= 0) return -1;
 
             ((Microsoft.Office.Interop.Excel.Worksheet)oExcel.ActiveWorkbook.Sheets[nSheetShbl]).Select(System.Reflection.Missing.Value);
-            ((Microsoft.Office.Interop.Excel.Worksheet)oExcel.ActiveWorkbook.Sheets[nSheetShbl]).Copy(System.Reflection.Type.Missing, (Microsoft.Office.Interop.Excel.Worksheet)oExcel.ActiveWorkbook.Sheets[nSheetIns]);
+            ((Microsoft.Office.Interop.Excel.Worksheet)oExcel.ActiveWorkbook.Sheets[nSheetShbl]).Copy(System.Type.Missing, (Microsoft.Office.Interop.Excel.Worksheet)oExcel.ActiveWorkbook.Sheets[nSheetIns]);
             nSheetIns++;
 
             if (_lFirst)

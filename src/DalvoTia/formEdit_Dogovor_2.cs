@@ -2,14 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using DalvoTia.tree_Functions;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid.Columns;
 
-using SOLRILIA_Error;
-using SOLRILIA_Mess;
 using DalvoTia;
 
 using DevExpress.Xpo;

@@ -13,7 +13,6 @@ namespace DalvoTia {
     using DevExpress.XtraBars;
     using DevExpress.XtraVerticalGrid.Rows;
 
-    using FTP = Ftp;
 
     public partial class formEdit_PlanZak : DevExpress.XtraEditors.XtraForm {
         /// <summary>

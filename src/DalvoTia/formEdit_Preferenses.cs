@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo.DB;
-using SolriliaZakup.DBqueries;
 
 namespace DalvoTia
 {

@@ -7,7 +7,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraBars;
 using System.Data.Common;
 using System.Data.SqlClient;
-using BaseClasses;
 using System.Threading;
 using Ionic.Zip;
 using FirebirdSql.Data.FirebirdClient;

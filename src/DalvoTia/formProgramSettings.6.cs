@@ -1,4 +1,3 @@
-using RalmeRiaLib.ProgramSettings;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -8,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 
 
-using SOLRILIA_DLL;
 using Ionic.Zip;
 using DevExpress.XtraEditors;
 using log4net;
@@ -18,7 +16,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Data.Filtering;
-using DB_DLL.Organization;
 using System.Threading;
 
 namespace DalvoTia

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using JalviNexStorage.Crypto;
 
 using FirebirdSql.Data.FirebirdClient;
 

@@ -35,8 +35,6 @@ using System.Xml.XPath;
 using Microsoft.Win32;
 
 using System.Security.Cryptography.X509Certificates;
-using cls_VerticalGridEx;
-using cls_forms_interface;
 
 namespace DalvoTia
 {

@@ -16,8 +16,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Xpo;
 
-using Bars.Classes;
-using Bars.AccClasses;
 using DalvoTia;
 using Excel = Microsoft.Office.Interop.Excel;
 using log4net;

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using SOLRILIAGlobal;
+using static SOLRILIAGlobal;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -11,7 +11,6 @@ using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraGrid;
 using System.Threading;
-using ExcelLis;
 
 namespace DalvoTia
 {

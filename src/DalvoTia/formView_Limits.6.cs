@@ -10,8 +10,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes.Operations;
-using DalvoTia.UI;
-using DalvoTia.DataAccess;
 using log4net;
 
 namespace DalvoTia

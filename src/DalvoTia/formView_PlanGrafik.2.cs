@@ -20,8 +20,6 @@ using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.DB.Helpers;
 using DevExpress.Data.Filtering;
-using DalvoTia.Spr;
-using DalvoTia.Classes;
 using DevExpress.Data;
 
 namespace DalvoTia
@@ -493,7 +491,7 @@ namespace DalvoTia
                     // Id is still -1 here, so the edit form opens for a new entry rather than an
                     // existing one.
                     formEdit_PlanGrafik frm_PG = new formEdit_PlanGrafik(Id);
-                    frm_PG.Location = DalvoTia.Classes.cls_App.GetStartPositionPoint(200, 150, frm_PG.Width, frm_PG.Height);
+                    frm_PG.Location = DalvoTia.cls_App.GetStartPositionPoint(200, 150, frm_PG.Width, frm_PG.Height);
                     frm_PG.Set_idZ(retValue);
                     // For a specific year the entry is preset to that year. With "Все" the edit
                     // form keeps its own default.
@@ -537,7 +535,7 @@ namespace DalvoTia
                     formEdit_PlanGrafik frm = new formEdit_PlanGrafik(Id);
                     // In read-only mode the form is opened without allowing changes.
                     if (flRead) frm.fl_readOnly = true;
-                    frm.Location = DalvoTia.Classes.cls_App.GetStartPositionPoint(200, 150, frm.Width, frm.Height);
+                    frm.Location = DalvoTia.cls_App.GetStartPositionPoint(200, 150, frm.Width, frm.Height);
                     frm.ShowDialog();
 
                     if (frm.FlagOK)

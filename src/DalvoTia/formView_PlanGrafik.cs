@@ -15,14 +15,11 @@ using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using Ionic.Zip;
 using FirebirdSql.Data.FirebirdClient;
-using EmpMan.systems;
 using System.Diagnostics;
 using DevExpress.Xpo.Metadata;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraEditors.Repository;
-using EmpMan.Models;
-using Zakupki.Src;
 
 namespace DalvoTia
 {

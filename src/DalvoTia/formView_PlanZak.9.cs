@@ -9,7 +9,6 @@ namespace DalvoTia
     using System.Windows.Forms;
     using System.Xml;
     using System.Xml.Serialization;
-    using SOLRILIASqlBaseSpace;
     using Ionic.Zip;
     using DevExpress.XtraTreeList;
     using System.Threading;

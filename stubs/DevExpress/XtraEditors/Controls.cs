@@ -1,0 +1,157 @@
+// Stand-in for the DevExpress.XtraEditors plain controls (label, buttons, panels, split container, list
+// boxes) on the real Windows Forms controls; styling properties only keep their value.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors
+{
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum SplitFixedPanel { None, Panel1, Panel2 }
+
+    public partial class LabelControl : Label
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public LabelAutoSizeMode AutoSizeMode { get; set; }
+    }
+
+    public partial class SimpleButton : Button
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public new object ImageList { get; set; }
+        public string ToolTip { get; set; }
+    }
+
+    public partial class CheckButton : SimpleButton
+    {
+        bool isChecked;
+        public bool Checked
+        {
+            get { return isChecked; }
+            set
+            {
+                if (isChecked == value) return;
+                isChecked = value;
+                FlatStyle = value ? FlatStyle.Flat : FlatStyle.Standard;
+                CheckedChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+        public event EventHandler CheckedChanged;
+        protected override void OnClick(EventArgs e) { Checked = !Checked; base.OnClick(e); }
+    }
+
+    public partial class PanelControl : Panel, ISupportInitialize
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public new BorderStyles BorderStyle { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    /// <summary>A panel that draws its Text as a caption above its content.</summary>
+    public partial class GroupControl : PanelControl
+    {
+        public GroupControl() { Padding = new Padding(2, 20, 2, 2); ((Panel)this).BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            TextRenderer.DrawText(e.Graphics, Text, Font, new Point(4, 3), ForeColor);
+        }
+    }
+
+    /// <summary>DevExpress's Horizontal = true puts the panels side by side; SplitterPosition is the size of
+    /// the fixed panel (Panel1 unless Panel2 is fixed).</summary>
+    public partial class SplitContainerControl : SplitContainer
+    {
+        bool horizontal = true;
+        int splitterPosition = -1;
+        SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1;
+
+        public SplitContainerControl() { Orientation = Orientation.Vertical; }
+
+        public bool Horizontal
+        {
+            get { return horizontal; }
+            set { horizontal = value; Orientation = value ? Orientation.Vertical : Orientation.Horizontal; PlaceSplitter(); }
+        }
+
+        public new SplitFixedPanel FixedPanel
+        {
+            get { return fixedPanel; }
+            set { fixedPanel = value; base.FixedPanel = (FixedPanel)value; PlaceSplitter(); }
+        }
+
+        public int SplitterPosition
+        {
+            get { return splitterPosition; }
+            set { splitterPosition = value; PlaceSplitter(); }
+        }
+
+        void PlaceSplitter()
+        {
+            int total = horizontal ? Width : Height;
+            if (splitterPosition < 0 || total <= 0) return;
+            int d = fixedPanel == SplitFixedPanel.Panel2 ? total - splitterPosition - SplitterWidth : splitterPosition;
+            d = Math.Max(Panel1MinSize, Math.Min(total - Panel2MinSize - SplitterWidth, d));
+            if (d >= Panel1MinSize && d != SplitterDistance) SplitterDistance = d;
+        }
+
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (fixedPanel == SplitFixedPanel.None) PlaceSplitter(); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); PlaceSplitter(); }
+    }
+
+    public partial class ListBoxControl : ListBox, ISupportInitialize
+    {
+        public object ImageList { get; set; }
+        public int ItemCount { get { return Items.Count; } }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public partial class ImageListBoxControl : ListBoxControl
+    {
+        public ImageListBoxControl() { Items = new ImageListBoxItemCollection(base.Items); }
+        public new ImageListBoxItemCollection Items { get; }
+    }
+
+    /// <summary>Like the original, its first two child controls are its scroll bars; content added to
+    /// Controls scrolls.</summary>
+    public partial class CheckedListBoxControl : Panel, ISupportInitialize
+    {
+        public CheckedListBoxControl()
+        {
+            AutoScroll = true;
+            BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            Controls.Add(new VScrollBar { Visible = false });
+            Controls.Add(new HScrollBar { Visible = false });
+        }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class ImageListBoxItem
+    {
+        public ImageListBoxItem(object value, int imageIndex) { Value = value; ImageIndex = imageIndex; }
+        public object Value { get; set; }
+        public int ImageIndex { get; set; }
+        public override string ToString() { return Value == null ? "" : Value.ToString(); }
+    }
+
+    /// <summary>The items of an ImageListBoxControl, kept in its real list box.</summary>
+    public class ImageListBoxItemCollection
+    {
+        readonly ListBox.ObjectCollection items;
+        internal ImageListBoxItemCollection(ListBox.ObjectCollection items) { this.items = items; }
+        public int Count { get { return items.Count; } }
+        public ImageListBoxItem this[int index] { get { return (ImageListBoxItem)items[index]; } }
+        public int Add(object value, int imageIndex) { return items.Add(new ImageListBoxItem(value, imageIndex)); }
+        public void Remove(object item) { items.Remove(item); }
+    }
+}

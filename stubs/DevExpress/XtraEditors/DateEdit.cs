@@ -1,0 +1,112 @@
+// Stand-in for DevExpress.XtraEditors.DateEdit, CheckEdit and ProgressBarControl, on a real DateTimePicker
+// (its check box empties the value), CheckBox and ProgressBar.
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public partial class DateEdit : PopupBaseEdit
+    {
+        DateTimePicker Picker { get { return (DateTimePicker)Inner; } }
+
+        protected override Control CreateInner()
+        {
+            var d = new DateTimePicker { Format = DateTimePickerFormat.Short, ShowCheckBox = true, Checked = false };
+            d.ValueChanged += (s, e) => SetValueFromUser(ParseText(null));
+            return d;
+        }
+
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemDateEdit(); }
+        public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
+        protected override object ParseText(string text) { return Picker.Checked ? (object)Picker.Value.Date : null; }
+
+        public DateTime DateTime
+        {
+            get { return EditValue is DateTime d ? d : DateTime.MinValue; }
+            set { EditValue = value; }
+        }
+
+        protected override void ShowValue()
+        {
+            Showing = true;
+            try
+            {
+                object v = EditValue;
+                if (v is string s && s.Length > 0) v = Convert.ToDateTime(s);
+                Picker.Checked = v is DateTime;
+                if (v is DateTime d) Picker.Value = d < Picker.MinDate ? Picker.MinDate : d > Picker.MaxDate ? Picker.MaxDate : d;
+            }
+            finally { Showing = false; }
+        }
+
+        protected internal override void ApplyProperties() { base.ApplyProperties(); Picker.Enabled = !Properties.ReadOnly; }
+    }
+
+    public partial class CheckEdit : BaseEdit
+    {
+        public CheckEdit()
+        {
+            var c = new CheckBox();
+            c.CheckedChanged += (s, e) => { SetValueFromUser(c.Checked); CheckedChanged?.Invoke(this, e); };
+            Host(c);
+            EditValue = false;
+        }
+
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCheckEdit(); }
+        public new RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)base.Properties; } }
+        public event EventHandler CheckedChanged;
+
+        public bool Checked
+        {
+            get { return EditValue is bool b && b; }
+            set { EditValue = value; }
+        }
+
+        public override string Text
+        {
+            get { return base.Properties == null ? "" : Properties.Caption; }
+            set { Properties.Caption = value; }
+        }
+
+        protected override void ShowValue()
+        {
+            Showing = true;
+            try { ((CheckBox)Inner).Checked = Checked; } finally { Showing = false; }
+        }
+
+        protected internal override void ApplyProperties()
+        {
+            var c = (CheckBox)Inner;
+            c.Text = Properties.Caption;
+            c.AutoCheck = !Properties.ReadOnly;
+        }
+    }
+
+    public partial class ProgressBarControl : BaseEdit
+    {
+        public ProgressBarControl() { Host(new ProgressBar()); EditValue = 0; }
+
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemProgressBar(); }
+        public new RepositoryItemProgressBar Properties { get { return (RepositoryItemProgressBar)base.Properties; } }
+        ProgressBar Bar { get { return (ProgressBar)Inner; } }
+
+        public int Position
+        {
+            get { return Convert.ToInt32(EditValue); }
+            set { EditValue = Math.Max(Properties.Minimum, Math.Min(Properties.Maximum, value)); }
+        }
+
+        public void PerformStep() { Position += Properties.Step; }
+        public void Increment(int value) { Position += value; }
+
+        protected override void ShowValue() { Bar.Value = Math.Max(Bar.Minimum, Math.Min(Bar.Maximum, Position)); }
+
+        protected internal override void ApplyProperties()
+        {
+            Bar.Minimum = Properties.Minimum;
+            Bar.Maximum = Math.Max(Properties.Minimum, Properties.Maximum);
+            ShowValue();
+        }
+    }
+}

@@ -1,0 +1,137 @@
+// Stand-in for DevExpress.XtraGrid.GridControl: a Windows Forms control showing its main view in a
+// DataGridView, with a find box above and a summary footer below; plus the summary item types.
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid
+{
+    public partial class GridControl : UserControl, ISupportInitialize
+    {
+        public const int InvalidRowHandle = int.MinValue;
+        internal readonly DataGridView Grid = new DataGridView();
+        internal readonly TextBox FindBox = new TextBox { Dock = DockStyle.Top, Visible = false };
+        internal readonly DataGridView DetailGrid = new DataGridView { Dock = DockStyle.Bottom, Visible = false };
+        readonly Splitter detailSplitter = new Splitter { Dock = DockStyle.Bottom, Visible = false };
+        internal readonly Control Footer = new Control { Dock = DockStyle.Bottom, Visible = false, Height = 20 };
+        BaseView mainView;
+        Views.Grid.GridView detailView;
+        object dataSource;
+        bool syncPending;
+
+        public GridControl()
+        {
+            Controls.Add(Grid);
+            Controls.Add(detailSplitter);
+            Controls.Add(DetailGrid);
+            Controls.Add(Footer);
+            Controls.Add(FindBox);
+            Grid.Dock = DockStyle.Fill;
+        }
+
+        public GridLevelNode LevelTree { get; } = new GridLevelNode();
+        public ViewCollection ViewCollection { get; } = new ViewCollection();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+
+        public BaseView MainView
+        {
+            get { return mainView; }
+            set
+            {
+                if (mainView == value) return;
+                mainView?.Detach();
+                mainView = value;
+                if (value == null) return;
+                if (!ViewCollection.Contains(value)) ViewCollection.Add(value);
+                value.GridControl = this;
+                value.Attach();
+                value.SetDataSource(dataSource);
+            }
+        }
+
+        public object DataSource
+        {
+            get { return dataSource; }
+            set { dataSource = value; mainView?.SetDataSource(value); }
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        /// <summary>Brings the DataGridView up to date with the main view on the next message loop turn.</summary>
+        internal void RequestSync()
+        {
+            if (syncPending || !IsHandleCreated) return;
+            syncPending = true;
+            BeginInvoke((MethodInvoker)Sync);
+        }
+
+        void Sync() { syncPending = false; mainView?.Sync(); detailView?.Sync(); }
+
+        /// <summary>Shows a detail view bound to a child list below the main view, or hides it (view null).</summary>
+        internal void ShowDetail(Views.Grid.GridView view, object childList)
+        {
+            if (detailView != view)
+            {
+                detailView?.Detach(DetailGrid);
+                detailView = view;
+                if (view != null) { view.GridControl = this; view.Attach(DetailGrid); DetailGrid.Height = Height * 2 / 5; }
+            }
+            view?.SetDataSource(childList);
+            DetailGrid.Visible = detailSplitter.Visible = view != null;
+        }
+
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Sync(); }
+    }
+
+    public class GridLevelNode
+    {
+        public string RelationName { get; set; }
+        public BaseView LevelTemplate { get; set; }
+        public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
+    }
+
+    public class GridLevelNodeCollection : Collection<GridLevelNode>
+    {
+        public void AddRange(GridLevelNode[] nodes) { foreach (GridLevelNode n in nodes) Add(n); }
+    }
+
+    public class ViewCollection : Collection<BaseView>
+    {
+        public void AddRange(BaseView[] views) { foreach (BaseView v in views) Add(v); }
+    }
+
+    public class GridSummaryItem
+    {
+        public SummaryItemType SummaryType { get; set; } = SummaryItemType.None;
+        public string FieldName { get; set; }
+        public string DisplayFormat { get; set; }
+    }
+
+    public class GridColumnSummaryItem : GridSummaryItem
+    {
+        internal GridColumn Column;
+    }
+
+    public class GridGroupSummaryItem : GridSummaryItem
+    {
+        public GridColumn ShowInGroupColumnFooter { get; set; }
+    }
+
+    public class GridGroupSummaryItemCollection : Collection<GridSummaryItem> { }
+}
+
+// Namespaces the program names in using directives only.
+namespace DevExpress.XtraGrid.Repository { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.RepositoryItems { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Export { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Menu { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Views { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Views.BandedGrid { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Views.Layout { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Views.Card { internal static class NamespaceMarker { } }

@@ -1,0 +1,2 @@
+// Stand-in for the DevExpress.XtraTabbedMdi namespace, which the program names only in `using` lines.
+namespace DevExpress.XtraTabbedMdi { internal static class NamespaceAnchor { } }
