@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace DevExpress.XtraBars
 {
     public enum BarItemVisibility { Always, Never }
-    public enum BarItemLinkAlignment { Default, Left, Right }
+    public enum BarItemLinkAlignment { Default, Right }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -33,11 +33,8 @@ namespace DevExpress.XtraBars
         public int Id { get; set; }
         public int ImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
-        public Image Glyph { get; set; }
-        public Image LargeGlyph { get; set; }
         public Guid CategoryGuid { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
-        public string Hint { get; set; }
         public string Caption { get { return caption; } set { caption = value; Update(); } }
         public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Update(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; Update(); } }
@@ -85,7 +82,6 @@ namespace DevExpress.XtraBars
             if (v is ToolStripSeparator) return;
             v.Enabled = enabled;
             v.Text = caption;
-            v.ToolTipText = Hint;
         }
 
         internal void Update()

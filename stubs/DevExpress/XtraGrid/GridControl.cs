@@ -3,6 +3,8 @@
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.XtraEditors.Repository;
@@ -58,6 +60,33 @@ namespace DevExpress.XtraGrid
         {
             get { return dataSource; }
             set { dataSource = value; mainView?.SetDataSource(value); }
+        }
+
+        /// <summary>Previews the main view's columns and rows for printing.</summary>
+        public void ShowRibbonPrintPreview()
+        {
+            if (!(mainView is ColumnView v)) return;
+            var cols = v.Columns.VisibleColumns;
+            int row = 0;
+            using (PrintDocument doc = new PrintDocument())
+            using (PrintPreviewDialog dlg = new PrintPreviewDialog { Document = doc })
+            {
+                doc.BeginPrint += (s, e) => row = 0;
+                doc.PrintPage += (s, e) =>
+                {
+                    Rectangle m = e.MarginBounds;
+                    float y = m.Top, w = m.Width / (float)Math.Max(cols.Count, 1), h = Font.GetHeight(e.Graphics) + 2;
+                    Action<Func<GridColumn, string>> line = text =>
+                    {
+                        for (int i = 0; i < cols.Count; i++) e.Graphics.DrawString(text(cols[i]), Font, Brushes.Black, new RectangleF(m.Left + i * w, y, w, h));
+                        y += h;
+                    };
+                    line(c => c.Caption);
+                    for (; row < v.DataRowCount && y + h <= m.Bottom; row++) { int r = row; line(c => v.GetDisplayText(c, v.GetRowCellValue(r, c.FieldName))); }
+                    e.HasMorePages = row < v.DataRowCount;
+                };
+                dlg.ShowDialog(FindForm());
+            }
         }
 
         public void BeginInit() { }

@@ -169,7 +169,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 ? rowHandle < dataRows.Length : GetGroup(rowHandle) != null; }
         public bool IsGroupRow(int rowHandle) { return GetGroup(rowHandle) != null; }
         public int GetDataSourceRowIndex(int rowHandle) { return rowHandle >= 0 && rowHandle < dataRows.Length ? dataRows[rowHandle] : -1; }
-        public object GetRow(int rowHandle) { int i = GetDataSourceRowIndex(rowHandle); return i < 0 ? null : list[i]; }
+        public object GetRow(int rowHandle) { int i = GetDataSourceRowIndex(rowHandle); return i < 0 || i >= list.Count ? null : list[i]; }
         public System.Data.DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as System.Data.DataRowView)?.Row; }
         public object GetFocusedRow() { return GetRow(focused); }
 
@@ -286,13 +286,21 @@ namespace DevExpress.XtraGrid.Views.Base
             return p == null ? typeof(object) : Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
         }
 
-        internal string GetDisplayText(GridColumn c, object value) { return c.DisplayFormat.GetDisplayText(value); }
+        /// <summary>The text of a cell: an image combo editor's item description, else the value in the column's format.</summary>
+        internal string GetDisplayText(GridColumn c, object value)
+        {
+            if (c.ColumnEdit is XtraEditors.Repository.RepositoryItemImageComboBox ic)
+                foreach (XtraEditors.Controls.ImageComboBoxItem i in ic.Items)
+                    if (ValueComparer.Instance.Compare(i.Value, value) == 0) return i.Description;
+            return c.DisplayFormat.GetDisplayText(value);
+        }
 
         /// <summary>A summary over the data rows first..first+count-1, or null when the item has no kind.</summary>
         internal object Summary(GridSummaryItem item, int first, int count)
         {
             IEnumerable<int> rows = Enumerable.Range(first, count);
-            List<object> values = rows.Select(h => GetRowCellValue(h, item.FieldName)).Where(v => v != null && v != DBNull.Value).ToList();
+            string field = item.FieldName ?? (item as GridColumnSummaryItem)?.Column.FieldName;
+            List<object> values = rows.Select(h => GetRowCellValue(h, field)).Where(v => v != null && v != DBNull.Value).ToList();
             Func<IEnumerable<decimal>> nums = () => values.Select(v => Convert.ToDecimal(v));
             switch (item.SummaryType)
             {
@@ -305,7 +313,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     CustomSummaryEventArgs e = new CustomSummaryEventArgs { Item = item, SummaryProcess = CustomSummaryProcess.Start };
                     CustomSummaryCalculate?.Invoke(this, e);
                     e.SummaryProcess = CustomSummaryProcess.Calculate;
-                    foreach (int h in rows) { e.RowHandle = h; e.FieldValue = GetRowCellValue(h, item.FieldName); CustomSummaryCalculate?.Invoke(this, e); }
+                    foreach (int h in rows) { e.RowHandle = h; e.FieldValue = GetRowCellValue(h, field); CustomSummaryCalculate?.Invoke(this, e); }
                     e.SummaryProcess = CustomSummaryProcess.Finalize;
                     CustomSummaryCalculate?.Invoke(this, e);
                     return e.TotalValue;

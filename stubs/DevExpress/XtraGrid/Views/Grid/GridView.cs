@@ -73,6 +73,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             gc.ShowDetail(node?.LevelTemplate as GridView, child.ChildList);
         }
 
+        /// <summary>The column filter as a DataView row filter; the stand-in sets no column filter, so it is empty.</summary>
+        public string RowFilter { get { return ""; } }
+
         public void ShowFindPanel() { if (GridControl != null) GridControl.FindBox.Visible = true; }
 
         public void HideFindPanel()
@@ -131,7 +134,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             syncing = true;
             try
             {
-                var cols = Columns.VisibleColumns;
+                var cols = Columns.VisibleColumns.Where(c => c.GroupIndex < 0).ToList();
                 bool editable = OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
                 string now = string.Join("|", cols.Select(c => c.GetHashCode() + c.Caption + c.Width + c.OptionsColumn.FixedWidth + c.OptionsColumn.AllowEdit + c.OptionsColumn.ReadOnly)) + editable + OptionsView.ColumnAutoWidth;
                 if (now != layout)
