@@ -10,6 +10,7 @@ namespace DalvoTia
     using DevExpress.XtraTreeList;
     using System;
     using System.Data;
+    using System.Windows.Forms;
 
     public partial class Form1 : RibbonForm
     {
@@ -184,7 +185,7 @@ namespace DalvoTia
                     }
                     string str_crit_plZak = "org==? and fin_god==?";
                     DevExpress.Data.Filtering.CriteriaOperator crit_plZak = DevExpress.Data.Filtering.CriteriaOperator.Parse(str_crit_plZak, zakazchik.Oid, nom_in);
-                    short num_izm = 0;
+                    int num_izm = 0;
                     DevExpress.Xpo.XPCollection<set_PlanZak> colPlZ = new DevExpress.Xpo.XPCollection<set_PlanZak>(session, crit_plZak, new DevExpress.Xpo.SortProperty("num_izm", DevExpress.Xpo.DB.SortingDirection.Descending));
                     if (colPlZ.Count > 0)
                     {
@@ -372,7 +373,7 @@ namespace DalvoTia
                     }
                     string str_crit_plZak = "org==? and fin_god==?";
                     DevExpress.Data.Filtering.CriteriaOperator crit_plZak = DevExpress.Data.Filtering.CriteriaOperator.Parse(str_crit_plZak, SOLRILIAGlobal.oXpo.Org.Oid, nom_in);
-                    short num_izm = 0;
+                    int num_izm = 0;
                     DevExpress.Xpo.XPCollection<set_PlanGrafikZak> colPlZ = new DevExpress.Xpo.XPCollection<set_PlanGrafikZak>(session, crit_plZak, new DevExpress.Xpo.SortProperty("num_izm", DevExpress.Xpo.DB.SortingDirection.Descending));
                     if (colPlZ.Count > 0)
                     {

@@ -16,7 +16,7 @@ namespace DalvoTia
         /// <summary>
         /// формирование план-графика
         /// </summary>
-        private void Print_PlanGrafik(string god)
+        internal void Print_PlanGrafik(string god, string name = "")
         {
             string templ = "Plan-Grafik.xlt";           
             string templateDir = SOLRILIAGlobal.oApp.AppParam.TemplatesDir;
@@ -49,7 +49,7 @@ namespace DalvoTia
                 Print.SetEnebleNull(true, "");
                 // The output file name includes the current short date, so exports made on the
                 // same day share a name.
-                Print.SetName(templ, "Plan-Grafik Zakupok " + DateTime.Now.ToShortDateString() + ".xls");
+                Print.SetName(templ, name != "" ? name : "Plan-Grafik Zakupok " + DateTime.Now.ToShortDateString() + ".xls");
 
                 bool Print_vid = true;
 

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using SharpCompress.Archives.Rar;
+using SharpCompress.Archives;
 using SharpCompress.Common;
 
 namespace DalvoTia

@@ -236,6 +236,9 @@ using DalvoTia;
                 }
             }
 
+            internal class m { public int num_lines; public void mu() { SOLRILIAGlobal.oApp.Progress_Maximum = num_lines; SOLRILIAGlobal.oApp.Progress_Value = 0; } }
+            internal class q { public m mv; public int i; public void mw() { SOLRILIAGlobal.oApp.Progress_Value = i; } }
+
             private void FillAppParam()
             {
                 try

@@ -86,10 +86,10 @@ namespace DalvoTia
                         CriteriaOperator whereClause3 = new BinaryOperator("Dogovor", currDog);
                         //
                         set_Org org = SOLRILIAGlobal.oXpo.GetOrgBySession(oSession);
-                        textEdit1.Text = currDog.User_create != null ? currDog.User_create : "";
+                        textEdit1.Text = currDog.User_create != null ? currDog.User_create.ToString() : "";
                         textEdit2.Text = currDog.Date_create.ToShortDateString();
                         if (currDog.User_update != null)
-                            textEdit3.Text = currDog.User_update;
+                            textEdit3.Text = currDog.User_update.ToString();
                         //                      
                         if (currDog.Date_update != DateTime.MinValue)
                             textEdit4.Text = currDog.Date_update.ToShortDateString();

@@ -15,17 +15,6 @@ namespace DalvoTia
 {
     public partial class formView_Dogovors : XtraForm
     {
-        private double tmp1 = 0;
-        private double tmp2 = 0;
-        private int id_doc;
-        public string xlsName;
-
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
-        private DevExpress.XtraEditors.ComboBoxEdit cbImport;
-        private DevExpress.XtraEditors.CheckButton chFind;
-        private DevExpress.XtraEditors.CheckButton chFilter;
-        string folderData;
-
         private void gridView1_CustomSummaryCalculate(object sender, DevExpress.Data.CustomSummaryEventArgs e)
         {
             try
@@ -475,6 +464,16 @@ namespace DalvoTia
             }
         }
 
+        private void cf1()
+        {
+            SOLRILIAGlobal.oApp.Progress_Start(0, 1000);
+        }
+
+        private void cf3()
+        {
+            SOLRILIAGlobal.oApp.Progress_Step();
+        }
+
         private void cf4()
         {
             SOLRILIAGlobal.oApp.Progress_Stop();
@@ -538,8 +537,8 @@ namespace DalvoTia
                         break;
                 }
 
-                // If no import source is selected, folderData keeps its previous value, which may
-                // be null and so passes this check.
+                // If no import source is selected, folderData keeps its previous value, "" at
+                // first, and this check stops.
                 if (folderData == "")
                 {
                     XtraMessageBox.Show("Не выбран путь базы данных!", " Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -8,6 +8,14 @@ namespace DalvoTia {
     using FirebirdSql.Data.FirebirdClient;
 
     public partial class formView_Dogovors : DevExpress.XtraEditors.XtraForm {
+        // Row counter of ImportKrista, shared with the UI thread that shows it in each loop.
+        class cg {
+            public int ii;
+            public void si() { SOLRILIAGlobal.oApp.Progress_Value = ii; }
+            public void sj() { SOLRILIAGlobal.oApp.Progress_Value = ii; }
+            public void sk() { SOLRILIAGlobal.oApp.Progress_Value = ii; }
+        }
+
         void ImportKrista() {
             try {
                 Program._mainForm.SetFormInfo("Импорт договоров");

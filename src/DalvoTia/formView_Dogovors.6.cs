@@ -30,6 +30,10 @@ namespace DalvoTia
     /// </summary>
     public partial class formView_Dogovors : DevExpress.XtraEditors.XtraForm
     {
+        // Progress steps of ImportKrista1's three loops, queued to the UI thread.
+        private void sl() { SOLRILIAGlobal.oApp.Progress_Step(); }
+        private void sl2() { SOLRILIAGlobal.oApp.Progress_Step(); }
+        private void sl3() { SOLRILIAGlobal.oApp.Progress_Step(); }
 
         /// <summary>
         /// Процедура импорта из Кристы-1.

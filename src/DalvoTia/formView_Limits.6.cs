@@ -24,7 +24,7 @@ namespace DalvoTia
         /// budget code and INN into dtData. It then copies the rows into dtExport in the column
         /// order the ExportURM.xlt template expects, and writes the Excel report.
         /// </summary>
-        private void ExportUrm()
+        internal static void ExportUrm()
         {
             string TemplateFile = "ExportURM.xlt";  //Имя шаблона отчета
             var templatePath = SOLRILIAGlobal.oApp.AppParam.TemplatesDir;  //Получим пут к директории с шаблонами

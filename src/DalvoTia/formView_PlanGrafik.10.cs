@@ -986,7 +986,7 @@ namespace DalvoTia
                                             // Exactly one of oOKPD2 and oOKPD is looked up, chosen
                                             // by the element name; the other stays null. A code
                                             // that is not found leaves both null.
-                                            if (p.ItemElementName == DalvoTia.ItemChoiceType35.OKPD2)
+                                            if (p.ItemElementName == ItemChoiceType35.OKPD2)
                                             {
                                                 oOKPD2 = session.FindObject<set_Okpd2>(CriteriaOperator.Parse("Kod==?", p.Item.code), false);
                                             }
@@ -3216,6 +3216,16 @@ namespace DalvoTia
                     ("{0}\r\n                         {1}", ex.Message, ex.StackTrace));
                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
             }
+        }
+
+        private void ImportData1()
+        {
+            Program._mainForm.SetFormInfo("Загрузка позиций плана-графика");
+        }
+
+        private void DoPlanShowFilter()
+        {
+            gridView1.OptionsView.ShowAutoFilterRow = chFilter.Checked;
         }
     }
 }

@@ -455,7 +455,7 @@ namespace DalvoTia
 
                                                 if (item.commonInfo.positionModification.decision != null)
                                                 {
-                                                    if (item.commonInfo.positionModification.decision.ItemElementName == DalvoTia.ItemChoiceType37.purchaseCanceled)
+                                                    if (item.commonInfo.positionModification.decision.ItemElementName == ItemChoiceType37.purchaseCanceled)
                                                     {
                                                         // A cancelled purchase marks every plan-graph entry
                                                         // of the procurement as cancelled and zeroes its

@@ -1189,5 +1189,7 @@ namespace DalvoTia
                 XtraMessageBox.Show(exceptions.Message);
             }
         }
+
+        private void ExportUrm() { formView_Limits.ExportUrm(); }
     }
 }

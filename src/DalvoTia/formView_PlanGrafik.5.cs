@@ -806,5 +806,10 @@ namespace DalvoTia
             }
         }
         #endregion
+
+        private void Progress_One()
+        {
+            SOLRILIAGlobal.oApp.Progress_Step();
+        }
     }
 }

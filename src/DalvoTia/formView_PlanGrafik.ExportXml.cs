@@ -336,7 +336,7 @@ namespace DalvoTia
                                 pr++;
                             }
 
-                            PlanGrafik.positions[j].Item = new Object[1];
+                            PlanGrafik.positions[j].Item = new zfcs_tenderPlan2017PositionTypePurchaseObjectInfo { Items = new Object[1] };
 
                             if ((PlanGrafik.positions[j].Item.GetType() == typeof(zfcs_tenderPlan2017PositionTypeKTRUInfo)))
                             {
@@ -346,7 +346,7 @@ namespace DalvoTia
                             else
                             {
                                 ((zfcs_tenderPlan2017PositionTypePurchaseObjectInfo)PlanGrafik.positions[j].Item).Items[0] = new zfcs_tenderPlan2017PositionTypePurchaseObjectInfoProductsSpecification[prod.Length];
-                                ((zfcs_tenderPlan2017PositionTypePurchaseObjectInfo)PlanGrafik.positions[j].Item).Items[0] = prod;
+                                ((zfcs_tenderPlan2017PositionTypePurchaseObjectInfo)PlanGrafik.positions[j].Item).Items[0] = new zfcs_tenderPlan2017PositionTypePurchaseObjectInfoProductsSpecification { product = prod };
                             }
                             PlanGrafik.positions[j].purchaseConditions = new zfcs_tenderPlan2017PositionTypePurchaseConditions();
                             // Zero amounts mean the security or advance is not required, so the
@@ -434,13 +434,13 @@ namespace DalvoTia
                                     PlanGrafik.positions[j].purchaseConditions.preferensesRequirements[pr] = new zfcs_tenderPlan2017PrefsReqsType();
                                     PlanGrafik.positions[j].purchaseConditions.preferensesRequirements[pr].shortName = pp.code;
 
-                                    if (pp.Oid == 1 && pg.proc_uis != 0 && PlanGrafik.positions[j].purchaseConditions.preferensesRequirements[pr].Item.GetType() == typeof(string))
+                                    if (pp.Oid == 1 && pg.proc_uis != 0)
                                         PlanGrafik.positions[j].purchaseConditions.preferensesRequirements[pr].Item = pg.proc_uis.ToString();
-                                    if (pp.Oid == 2 && pg.proc_invalid != 0 && PlanGrafik.positions[j].purchaseConditions.preferensesRequirements[pr].Item.GetType() == typeof(string))
+                                    if (pp.Oid == 2 && pg.proc_invalid != 0)
                                         PlanGrafik.positions[j].purchaseConditions.preferensesRequirements[pr].Item = pg.proc_invalid.ToString();
-                                    if (pp.Oid == 10 && pg.proc_155 != 0 && PlanGrafik.positions[j].purchaseConditions.preferensesRequirements[pr].Item.GetType() == typeof(string))
+                                    if (pp.Oid == 10 && pg.proc_155 != 0)
                                         PlanGrafik.positions[j].purchaseConditions.preferensesRequirements[pr].Item = pg.proc_155.ToString();
-                                    if (pp.Oid == 9 && pg.dop_treb != "" && PlanGrafik.positions[j].purchaseConditions.preferensesRequirements[pr].Item.GetType() == typeof(string))
+                                    if (pp.Oid == 9 && pg.dop_treb != "")
                                         PlanGrafik.positions[j].purchaseConditions.preferensesRequirements[pr].Item = pg.dop_treb;
 
                                     pr++;
@@ -677,6 +677,24 @@ namespace DalvoTia
             {
                 // Every failure in the export, including conversion and substring errors, is
                 // logged at Debug level and shown to the user. No success message follows.
+                SOLRILIAGlobal._logger.Debug(String.Format("{0}\r\n                         {1}", ex.Message, ex.StackTrace));
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+
+        public void Print_Reports(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                string god = treeList1.FocusedNode != null ? (string)treeList1.FocusedNode.GetValue(0) : "";
+                // For "Все" the year comes from the focused row or year group.
+                if (god == "Все")
+                    god = gridView1.FocusedRowHandle < 0 ? gridView1.GetGroupRowValue(gridView1.FocusedRowHandle, gridView1.Columns["fin_god"]).ToString()
+                        : gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "fin_god").ToString();
+                Program._mainForm.Print_PlanGrafik(god, name_file);
+            }
+            catch (Exception ex)
+            {
                 SOLRILIAGlobal._logger.Debug(String.Format("{0}\r\n                         {1}", ex.Message, ex.StackTrace));
                 XtraMessageBox.Show(ex.Message);
             }

@@ -30,12 +30,6 @@ namespace DalvoTia
     public partial class formView_PlanZak : DevExpress.XtraEditors.XtraForm
     {   
         /// <summary>
-        /// Full path of the workbook. It is inserted unquoted into the OLE DB connection string as
-        /// the Data Source.
-        /// </summary>
-        public string xlsName;
-
-        /// <summary>
         /// Imports the first sheet of the workbook into purchases, their items, identification
         /// records, nomenclature and plan entries for the year chosen in the dialog. Progress and
         /// view updates are posted to the form's UI thread with BeginInvoke.

@@ -950,5 +950,18 @@ namespace DalvoTia
                 DevExpress.XtraEditors.XtraMessageBox.Show(e.Message);
             }
         }
+
+        /// <summary>
+        /// The imported plan and the progress steps ImportXml posts to the form's thread.
+        /// </summary>
+        private sealed class dyn
+        {
+            public zfcs_purchasePlanType plan;
+
+            public void pk() { SOLRILIAGlobal.oApp.Progress_Start(0, plan.positions.Length); }
+            public void pn() { SOLRILIAGlobal.oApp.Progress_Step(); }
+            public void pl() { SOLRILIAGlobal.oApp.Progress_Start(0, plan.specialPurchases.Length); }
+            public void pp() { SOLRILIAGlobal.oApp.Progress_Step(); }
+        }
     }
 }

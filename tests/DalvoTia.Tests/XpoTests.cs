@@ -48,7 +48,7 @@ public class XpoTests
             {
                 var o = (XPObject)Activator.CreateInstance(t, s);
                 foreach (var m in s.GetClassInfo(t).PersistentProperties.Where(m => m.Name != "Oid" && m.ReferenceType == null))
-                    m.SetValue(o, Sample(m.MemberType));
+                    o.SetMemberValue(m.Name, Sample(m.MemberType));
                 o.Save();
                 keys[t] = o.Oid;
             }
@@ -57,7 +57,7 @@ public class XpoTests
             {
                 var o = (XPObject)s.GetObjectByKey(t, keys[t]);
                 foreach (var m in s.GetClassInfo(t).PersistentProperties.Where(m => m.Name != "Oid" && m.ReferenceType == null))
-                    Assert.Equal(Sample(m.MemberType), m.GetValue(o));
+                    Assert.Equal(Sample(m.MemberType), o.GetMemberValue(m.Name));
             }
         Assert.Contains(typeof(set_LocalSettings), types);
     }

@@ -12,7 +12,6 @@ namespace DevExpress.Data
         public object Item { get; internal set; }
         public CustomSummaryProcess SummaryProcess { get; internal set; }
         public int RowHandle { get; internal set; }
-        public object FieldValue { get; internal set; }
         public object TotalValue { get; set; }
     }
 

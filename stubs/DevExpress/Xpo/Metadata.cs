@@ -54,7 +54,7 @@ namespace DevExpress.Xpo.Metadata
         readonly List<XPMemberInfo> persistent = new List<XPMemberInfo>(), collections = new List<XPMemberInfo>();
         internal XPClassInfo(Type type) { ClassType = type; }
 
-        public Type ClassType { get; }
+        internal Type ClassType { get; }
         internal string TableName { get { return ClassType.Name; } }
         // The key (Oid) comes first.
         public IList<XPMemberInfo> PersistentProperties { get { return persistent; } }
@@ -62,7 +62,7 @@ namespace DevExpress.Xpo.Metadata
         internal IEnumerable<XPMemberInfo> References { get { return persistent.Where(m => m.ReferenceType != null); } }
         internal PropertyDescriptorCollection Descriptors { get; private set; }
 
-        public XPMemberInfo FindMember(string name)
+        internal XPMemberInfo FindMember(string name)
         {
             return persistent.FirstOrDefault(m => m.Name == name) ?? collections.FirstOrDefault(m => m.Name == name);
         }
@@ -150,8 +150,8 @@ namespace DevExpress.Xpo.Metadata
         // Table of a many-to-many association: one column per collection, named by it, holding the key of that collection's owner.
         internal string LinkTable { get { return Association.Replace('-', '_'); } }
 
-        public object GetValue(object obj) { return member is FieldInfo f ? f.GetValue(obj) : ((PropertyInfo)member).GetValue(obj); }
-        public void SetValue(object obj, object value)
+        internal object GetValue(object obj) { return member is FieldInfo f ? f.GetValue(obj) : ((PropertyInfo)member).GetValue(obj); }
+        internal void SetValue(object obj, object value)
         {
             if (member is FieldInfo f) f.SetValue(obj, value); else ((PropertyInfo)member).SetValue(obj, value);
         }

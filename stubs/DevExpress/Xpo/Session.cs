@@ -216,9 +216,10 @@ namespace DevExpress.Xpo
             return Load(ci, "Oid=@p0", new object[] { key }, true).FirstOrDefault();
         }
 
-        public T FindObject<T>(CriteriaOperator criteria, bool selectDeleted = false)
+        public T FindObject<T>(CriteriaOperator criteria, bool selectDeleted = false) { return (T)FindObject(typeof(T), criteria, selectDeleted); }
+        public object FindObject(Type classType, CriteriaOperator criteria, bool selectDeleted = false)
         {
-            return (T)(object)GetObjects(GetClassInfo(typeof(T)), criteria, null, 1).FirstOrDefault();
+            return GetObjects(GetClassInfo(classType), criteria, null, 1).FirstOrDefault();
         }
 
         // Only the aggregate the program asks for: Count() of the objects that fit the criteria.
@@ -332,14 +333,14 @@ namespace DevExpress.Xpo
         #endregion
 
         #region values
-        // Dates are stored as text (yyyy-MM-dd HH:mm:ss.fff), DateTime.MinValue as NULL, references as the key, booleans as 0/1.
+        // Dates are stored as text (yyyy-MM-dd HH:mm:ss.FFFFFFF), DateTime.MinValue as NULL, references as the key, booleans as 0/1.
         internal static object DbValue(object v)
         {
             switch (v)
             {
                 case null: return DBNull.Value;
                 case XPBaseObject x: return x.IsNew ? (object)DBNull.Value : x.Key;
-                case DateTime d: return d == DateTime.MinValue ? (object)DBNull.Value : d.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
+                case DateTime d: return d == DateTime.MinValue ? (object)DBNull.Value : d.ToString("yyyy-MM-dd HH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture);
                 case bool b: return b ? 1 : 0;
                 case Enum e: return Convert.ToInt32(e);
                 default: return v;
@@ -420,6 +421,15 @@ namespace DevExpress.Xpo.DB
             var c = new SqliteConnection("Data Source=" + path + ";Version=3;Default Timeout=30");
             c.Open();
             return c;
+        }
+    }
+
+    // XPO's Firebird provider: the program only asks it for a connection, made from FirebirdClient by name.
+    public class FirebirdConnectionProvider
+    {
+        public static System.Data.IDbConnection CreateConnection(string connectionString)
+        {
+            return (System.Data.IDbConnection)Activator.CreateInstance(Type.GetType("FirebirdSql.Data.FirebirdClient.FbConnection, FirebirdSql.Data.FirebirdClient", true), connectionString);
         }
     }
 

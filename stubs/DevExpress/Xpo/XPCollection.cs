@@ -20,9 +20,9 @@ namespace DevExpress.Xpo
             Property = CriteriaOperator.Parse(propertyName);
             Direction = direction;
         }
-        public string PropertyName { get; }
-        public CriteriaOperator Property { get; }
-        public SortingDirection Direction { get; }
+        internal string PropertyName { get; }
+        internal CriteriaOperator Property { get; }
+        internal SortingDirection Direction { get; }
     }
 
     public class SortingCollection : List<SortProperty>
@@ -32,10 +32,11 @@ namespace DevExpress.Xpo
 
     public class XPCollection : IList, ITypedList
     {
+        readonly Session session;
         readonly XPClassInfo ci;
-        CriteriaOperator criteria, filter;
-        SortingCollection sorting;
-        List<object> all, view;
+        readonly CriteriaOperator criteria;
+        readonly SortingCollection sorting;
+        List<object> all;
         // Association end: the owner and its collection member; changes wait for the owner's Save.
         readonly XPBaseObject owner;
         readonly XPMemberInfo member;
@@ -43,68 +44,58 @@ namespace DevExpress.Xpo
 
         public XPCollection(Session session, Type objType, CriteriaOperator theCriteria = null, params SortProperty[] sortProperties)
         {
-            Session = session;
+            this.session = session;
             ci = session.GetClassInfo(objType);
             criteria = theCriteria;
             sorting = new SortingCollection(sortProperties ?? new SortProperty[0]);
         }
         internal XPCollection(XPBaseObject owner, XPMemberInfo member)
         {
-            Session = owner.Session;
+            session = owner.Session;
             ci = member.CollectionElementType;
             this.owner = owner;
             this.member = member;
-            sorting = new SortingCollection();
         }
 
-        public Session Session { get; }
         public XPClassInfo ObjectClassInfo { get { return ci; } }
-        public CriteriaOperator Criteria { get { return criteria; } set { criteria = value; Reload(); } }
-        public SortingCollection Sorting { get { return sorting; } set { sorting = value ?? new SortingCollection(); Reload(); } }
-        // Applied to the loaded objects, as XPO does with a collection filter.
-        public CriteriaOperator Filter { get { return filter; } set { filter?.Validate(ci); filter = value; view = null; } }
 
+        // Loaded on first use.
         List<object> All
         {
             get
             {
-                if (all == null) all = Session.GetObjects(ci, LoadCriteria(), sorting).Cast<object>().ToList();
+                if (all == null) all = session.GetObjects(ci, LoadCriteria(), sorting).Cast<object>().ToList();
                 return all;
             }
         }
-        List<object> View { get { return view ?? (view = ReferenceEquals(filter, null) ? All : All.Where(filter.Fits).ToList()); } }
 
         CriteriaOperator LoadCriteria()
         {
             if (owner == null) return criteria;
             if (owner.IsNew) return new InKeys(new int[0]);
-            if (!member.Partner.IsCollection) return new GroupOperator(new BinaryOperator(member.Partner.Name, owner), criteria);
-            return new GroupOperator(new InKeys(Session.LinkedKeys(member, owner.Key)), criteria);
+            if (!member.Partner.IsCollection) return new BinaryOperator(member.Partner.Name, owner);
+            return new InKeys(session.LinkedKeys(member, owner.Key));
         }
 
-        public void Reload() { all = view = null; }
-        public void Load() { Reload(); view = View; }
-        public int Count { get { return View.Count; } }
-        public object this[int index] { get { return View[index]; } set { throw new NotSupportedException(); } }
-        public int IndexOf(object value) { return View.IndexOf(value); }
-        public bool Contains(object value) { return View.Contains(value); }
-        public IEnumerator GetEnumerator() { return View.ToArray().GetEnumerator(); }
+        public int Count { get { return All.Count; } }
+        public object this[int index] { get { return All[index]; } set { throw new NotSupportedException(); } }
+        public int IndexOf(object value) { return All.IndexOf(value); }
+        public bool Contains(object value) { return All.Contains(value); }
+        public IEnumerator GetEnumerator() { return All.ToArray().GetEnumerator(); }
 
         public int Add(object newObject)
         {
             var o = (XPBaseObject)newObject;
             if (!All.Contains(o)) { all.Add(o); Change(o, true); }
-            view = null;
-            return View.IndexOf(o);
+            return all.IndexOf(o);
         }
         public void Remove(object theObject)
         {
             var o = (XPBaseObject)theObject;
             if (All.Remove(o)) Change(o, false);
-            view = null;
         }
         public void RemoveAt(int index) { Remove(this[index]); }
-        public void Clear() { foreach (object o in View.ToArray()) Remove(o); }
+        public void Clear() { foreach (object o in All.ToArray()) Remove(o); }
         public void Insert(int index, object value) { Add(value); }
 
         // One-to-many: the element's reference follows the collection; many-to-many: the link and the other end's loaded list follow.
@@ -118,18 +109,17 @@ namespace DevExpress.Xpo
             {
                 if (added && !other.all.Contains(owner)) other.all.Add(owner);
                 if (!added) other.all.Remove(owner);
-                other.view = null;
             }
         }
-        internal void Forget(XPBaseObject o) { if (all != null && all.Remove(o)) view = null; }
+        internal void Forget(XPBaseObject o) { all?.Remove(o); }
 
         internal void SaveChanges()
         {
             foreach (var c in changes.ToArray())
             {
                 if (c.Key.IsDeleted) continue;
-                Session.SaveOne(c.Key);
-                if (member.Partner.IsCollection) Session.Link(member, owner.Key, c.Key.Key, c.Value);
+                session.SaveOne(c.Key);
+                if (member.Partner.IsCollection) session.Link(member, owner.Key, c.Key.Key, c.Value);
             }
             changes.Clear();
         }
@@ -139,7 +129,7 @@ namespace DevExpress.Xpo
         int ICollection.Count { get { return Count; } }
         object ICollection.SyncRoot { get { return this; } }
         bool ICollection.IsSynchronized { get { return false; } }
-        void ICollection.CopyTo(Array array, int index) { ((ICollection)View).CopyTo(array, index); }
+        void ICollection.CopyTo(Array array, int index) { ((ICollection)All).CopyTo(array, index); }
         PropertyDescriptorCollection ITypedList.GetItemProperties(PropertyDescriptor[] listAccessors) { return ci.Descriptors; }
         string ITypedList.GetListName(PropertyDescriptor[] listAccessors) { return ci.ClassType.Name; }
     }

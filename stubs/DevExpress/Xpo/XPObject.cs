@@ -37,9 +37,9 @@ namespace DevExpress.Xpo
         protected XPBaseObject() { }
         protected XPBaseObject(Session session) { Session = session; }
 
-        public Session Session { get; internal set; }
-        public XPClassInfo ClassInfo { get { return XPDictionary.Default.GetClassInfo(GetType()); } }
-        public bool IsDeleted { get; internal set; }
+        internal Session Session { get; set; }
+        internal XPClassInfo ClassInfo { get { return XPDictionary.Default.GetClassInfo(GetType()); } }
+        internal bool IsDeleted { get; set; }
         internal bool IsNew = true;
         internal abstract int Key { get; set; }
         internal override PropertyDescriptorCollection Properties { get { return ClassInfo.Descriptors; } }

@@ -83,7 +83,7 @@ namespace DevExpress.Xpo
             return p;
         }
 
-        public void Reload() { records = null; descriptors = null; }
+        void Reload() { records = null; descriptors = null; }
 
         List<ViewRecord> Records
         {

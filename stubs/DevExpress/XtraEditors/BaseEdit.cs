@@ -100,10 +100,19 @@ namespace DevExpress.XtraEditors
             if (Inner != null && Inner.CanFocus) Inner.Focus();
         }
 
+        protected override System.Drawing.Size DefaultSize { get { return new System.Drawing.Size(100, 20); } }
+
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
             ApplyProperties();
+        }
+
+        // Mono lays a multiline hosted box out at one line's height until a layout after it shows.
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            PerformLayout();
         }
 
         public event EventHandler EditValueChanged;

@@ -33,6 +33,7 @@ namespace DevExpress.XtraEditors
 
         protected override object ParseText(string text)
         {
+            if (Combo.SelectedItem != null && Combo.SelectedItem.ToString() == text) return EntryValue(Combo.SelectedItem);
             foreach (object o in Combo.Items) if (o != null && o.ToString() == text) return EntryValue(o);
             return FreeText && text.Length > 0 ? text : null;
         }
@@ -53,7 +54,8 @@ namespace DevExpress.XtraEditors
         protected internal override void ApplyProperties()
         {
             base.ApplyProperties();
-            Combo.DropDownStyle = FreeText ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            ComboBoxStyle style = FreeText ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            if (Combo.DropDownStyle != style) Combo.DropDownStyle = style;
             Combo.Enabled = !Properties.ReadOnly;
             Showing = true;
             try
@@ -101,7 +103,7 @@ namespace DevExpress.XtraEditors
         /// <summary>One row of the data source, shown by its display member.</summary>
         sealed class Entry
         {
-            public object Row, Value;
+            public object Value;
             public string Text;
             public override string ToString() { return Text; }
         }
@@ -121,7 +123,7 @@ namespace DevExpress.XtraEditors
             {
                 PropertyDescriptorCollection p = props ?? TypeDescriptor.GetProperties(row);
                 object display = Field(p, row, Properties.DisplayMember);
-                list.Add(new Entry { Row = row, Value = Field(p, row, Properties.ValueMember), Text = display == null ? "" : display.ToString() });
+                list.Add(new Entry { Value = Field(p, row, Properties.ValueMember), Text = display == null ? "" : display.ToString() });
             }
             return list;
         }
@@ -131,7 +133,5 @@ namespace DevExpress.XtraEditors
             PropertyDescriptor d = string.IsNullOrEmpty(member) ? null : p.Find(member, true);
             return d == null ? row : d.GetValue(row);
         }
-
-        public object GetSelectedDataRow() { return SelectedIndex < 0 ? null : ((Entry)Combo.SelectedItem).Row; }
     }
 }

@@ -9,13 +9,11 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum SplitFixedPanel { None, Panel1, Panel2 }
 
     public partial class LabelControl : Label
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public LabelAutoSizeMode AutoSizeMode { get; set; }
     }
 
     public partial class SimpleButton : Button
@@ -45,8 +43,6 @@ namespace DevExpress.XtraEditors
 
     public partial class PanelControl : Panel, ISupportInitialize
     {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public new BorderStyles BorderStyle { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -54,7 +50,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A panel that draws its Text as a caption above its content.</summary>
     public partial class GroupControl : PanelControl
     {
-        public GroupControl() { Padding = new Padding(2, 20, 2, 2); ((Panel)this).BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
+        public GroupControl() { Padding = new Padding(2, 20, 2, 2); BorderStyle = BorderStyle.FixedSingle; }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -64,11 +60,11 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>DevExpress's Horizontal = true puts the panels side by side; SplitterPosition is the size of
-    /// the fixed panel (Panel1 unless Panel2 is fixed).</summary>
+    /// the fixed panel (Panel1 unless Panel2 is fixed), applied once the control has its first size.</summary>
     public partial class SplitContainerControl : SplitContainer
     {
         bool horizontal = true;
-        int splitterPosition = -1;
+        int requested = -1;
         SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1;
 
         public SplitContainerControl() { Orientation = Orientation.Vertical; }
@@ -85,22 +81,23 @@ namespace DevExpress.XtraEditors
             set { fixedPanel = value; base.FixedPanel = (FixedPanel)value; PlaceSplitter(); }
         }
 
+        int Extent { get { return horizontal ? Width : Height; } }
+
         public int SplitterPosition
         {
-            get { return splitterPosition; }
-            set { splitterPosition = value; PlaceSplitter(); }
+            get { return fixedPanel == SplitFixedPanel.Panel2 ? Extent - SplitterDistance - SplitterWidth : SplitterDistance; }
+            set { requested = value; PlaceSplitter(); }
         }
 
         void PlaceSplitter()
         {
-            int total = horizontal ? Width : Height;
-            if (splitterPosition < 0 || total <= 0) return;
-            int d = fixedPanel == SplitFixedPanel.Panel2 ? total - splitterPosition - SplitterWidth : splitterPosition;
-            d = Math.Max(Panel1MinSize, Math.Min(total - Panel2MinSize - SplitterWidth, d));
+            if (requested < 0 || Extent <= 0) return;
+            int d = fixedPanel == SplitFixedPanel.Panel2 ? Extent - requested - SplitterWidth : requested;
+            d = Math.Max(Panel1MinSize, Math.Min(Extent - Panel2MinSize - SplitterWidth, d));
             if (d >= Panel1MinSize && d != SplitterDistance) SplitterDistance = d;
         }
 
-        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (fixedPanel == SplitFixedPanel.None) PlaceSplitter(); }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (!IsHandleCreated) PlaceSplitter(); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); PlaceSplitter(); }
     }
 

@@ -21,6 +21,12 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
         protected override object ParseText(string text) { return Picker.Checked ? (object)Picker.Value.Date : null; }
 
+        public override string Text
+        {
+            get { return EditValue == null ? "" : base.Text; }
+            set { DateTime d; EditValue = DateTime.TryParse(value, out d) ? d : (object)null; }
+        }
+
         public DateTime DateTime
         {
             get { return EditValue is DateTime d ? d : DateTime.MinValue; }
@@ -98,7 +104,6 @@ namespace DevExpress.XtraEditors
         }
 
         public void PerformStep() { Position += Properties.Step; }
-        public void Increment(int value) { Position += value; }
 
         protected override void ShowValue() { Bar.Value = Math.Max(Bar.Minimum, Math.Min(Bar.Maximum, Position)); }
 

@@ -16,7 +16,6 @@ namespace DevExpress.XtraEditors
             Control c = CreateInner();
             c.TextChanged += (s, e) => SetValueFromUser(ParseText(c.Text));
             Host(c);
-            Size = new System.Drawing.Size(100, 20);
         }
 
         protected virtual Control CreateInner() { return new TextBox(); }
@@ -31,7 +30,7 @@ namespace DevExpress.XtraEditors
             if (v == null || v == DBNull.Value) return "";
             if (v is IFormattable f && Mask.EditMask.Length > 0 && (Mask.MaskType == MaskType.Numeric || Mask.MaskType == MaskType.DateTime))
                 try { return f.ToString(Mask.EditMask, CultureInfo.CurrentCulture); } catch (FormatException) { }
-            return Properties.DisplayFormat.GetDisplayText(v);
+            return Properties.EditFormat.GetDisplayText(v);
         }
 
         /// <summary>The value for a text the user typed: a number under a numeric mask, else the text.</summary>
@@ -53,7 +52,6 @@ namespace DevExpress.XtraEditors
             if (Inner is TextBoxBase tb)
             {
                 tb.ReadOnly = Properties.ReadOnly || TextLocked;
-                tb.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
                 if (tb is TextBox t) t.PasswordChar = Properties.PasswordChar;
             }
         }
@@ -63,7 +61,7 @@ namespace DevExpress.XtraEditors
         public override string Text
         {
             get { return base.Text; }
-            set { EditValue = value; }
+            set { EditValue = ParseText(value ?? ""); }
         }
 
         public void SelectAll()
@@ -121,13 +119,21 @@ namespace DevExpress.XtraEditors
             buttons.Controls.Clear();
             foreach (EditorButton b in Properties.Buttons)
             {
-                if (!b.Visible || InnerShows(b)) continue;
-                var btn = new Button { Text = string.IsNullOrEmpty(b.Caption) ? Glyph(b.Kind) : b.Caption, Image = b.Image, Enabled = b.Enabled, Tag = b, Width = 20, Dock = Inner.Visible ? DockStyle.Right : DockStyle.Fill };
+                if (InnerShows(b)) continue;
+                var btn = new Button { Text = Glyph(b.Kind), Tag = b, Width = 20, Dock = Inner.Visible ? DockStyle.Right : DockStyle.Fill };
                 btn.Click += (s, e) => PerformClick((EditorButton)((Control)s).Tag);
+                btn.Paint += PaintGlyph;
                 buttons.Controls.Add(btn);
             }
             buttons.Width = 20 * buttons.Controls.Count;
             buttons.Dock = Inner.Visible ? DockStyle.Right : DockStyle.Fill;
+        }
+
+        // Mono leaves a button's text out when the button is lower than about 23 pixels.
+        static void PaintGlyph(object sender, PaintEventArgs e)
+        {
+            var b = (Button)sender;
+            if (b.Height < 23) TextRenderer.DrawText(e.Graphics, b.Text, b.Font, b.ClientRectangle, b.ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
 
         static string Glyph(ButtonPredefines k)
@@ -176,7 +182,12 @@ namespace DevExpress.XtraEditors
         {
             var n = (NumericUpDown)Inner;
             Showing = true;
-            try { n.Value = Math.Max(n.Minimum, Math.Min(n.Maximum, Value)); } finally { Showing = false; }
+            try
+            {
+                n.DecimalPlaces = Math.Min(4, (decimal.GetBits(Value)[3] >> 16) & 0xFF);
+                n.Value = Math.Max(n.Minimum, Math.Min(n.Maximum, Value));
+            }
+            finally { Showing = false; }
         }
 
         protected internal override void ApplyProperties()
@@ -190,7 +201,6 @@ namespace DevExpress.XtraEditors
             {
                 n.Minimum = limited ? Properties.MinValue : decimal.MinValue;
                 n.Maximum = limited ? Properties.MaxValue : decimal.MaxValue;
-                n.Increment = Properties.Increment;
             }
             finally { Showing = false; }
             ShowValue();

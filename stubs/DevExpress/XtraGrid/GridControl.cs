@@ -1,5 +1,4 @@
-// Stand-in for DevExpress.XtraGrid.GridControl: a Windows Forms control showing its main view in a
-// DataGridView, with a find box above and a summary footer below; plus the summary item types.
+// Stand-in for DevExpress.XtraGrid.GridControl: shows its main view in a DataGridView, with find box, footer and detail view.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;

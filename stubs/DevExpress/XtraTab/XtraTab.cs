@@ -1,7 +1,6 @@
 // Stand-in for DevExpress.XtraTab: XtraTabControl and XtraTabPage on the real TabControl and TabPage.
 using System.ComponentModel;
 using System.Windows.Forms;
-using DevExpress.Utils;
 
 namespace DevExpress.XtraTab
 {
@@ -10,12 +9,20 @@ namespace DevExpress.XtraTab
     public partial class XtraTabControl : TabControl, ISupportInitialize
     {
         public TabHeaderLocation HeaderLocation { get; set; }
-        public DefaultBoolean ShowTabHeader { get; set; }
 
+        XtraTabPage pending;
+
+        /// <summary>A page not added yet is selected when it is added (the designer sets this first).</summary>
         public XtraTabPage SelectedTabPage
         {
             get { return (XtraTabPage)SelectedTab; }
-            set { SelectedTab = value; }
+            set { if (TabPages.Contains(value)) SelectedTab = value; else pending = value; }
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control == pending) { SelectedTab = pending; pending = null; }
         }
 
         public void BeginInit() { }

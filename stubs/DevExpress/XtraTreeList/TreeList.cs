@@ -1,5 +1,4 @@
-// Stand-in for DevExpress.XtraTreeList: a tree of nodes holding one value per column, shown in a TreeView
-// (a node's text is its value in the first column), with the focused node and its change event.
+// Stand-in for DevExpress.XtraTreeList: a tree of nodes with one value per column, shown in a TreeView.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -61,10 +60,9 @@ namespace DevExpress.XtraTreeList
             set
             {
                 if (focused == value) return;
-                TreeListNode old = focused;
                 focused = value;
                 view.SelectedNode = value?.Item;
-                FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value));
+                FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs());
             }
         }
 
@@ -73,7 +71,7 @@ namespace DevExpress.XtraTreeList
         public TreeListNode AppendNode(object nodeData, int parentNodeId, int imageIndex, int selectImageIndex, int stateImageIndex)
         {
             TreeListNode parent = parentNodeId < 0 ? null : FindNodeByID(parentNodeId, Nodes);
-            TreeListNode node = new TreeListNode(this, parent, nodeData as object[] ?? new[] { nodeData });
+            TreeListNode node = new TreeListNode(this, nodeData as object[] ?? new[] { nodeData });
             node.Item.ImageIndex = Math.Max(imageIndex, 0);
             node.Item.SelectedImageIndex = selectImageIndex < 0 ? node.Item.ImageIndex : selectImageIndex;
             (parent == null ? Nodes : parent.Nodes).Add(node);
@@ -111,9 +109,6 @@ namespace DevExpress.XtraTreeList
 
     public class FocusedNodeChangedEventArgs : EventArgs
     {
-        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) { OldNode = oldNode; Node = node; }
-        public TreeListNode OldNode { get; }
-        public TreeListNode Node { get; }
     }
     public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
 }
@@ -125,18 +120,16 @@ namespace DevExpress.XtraTreeList.Nodes
         readonly object[] values;
         internal readonly TreeNode Item;
 
-        internal TreeListNode(TreeList treeList, TreeListNode parent, object[] values)
+        internal TreeListNode(TreeList treeList, object[] values)
         {
             TreeList = treeList;
-            ParentNode = parent;
             this.values = values;
             Id = treeList.NextId++;
             Nodes = new TreeListNodes(treeList, this);
             Item = new TreeNode(values.Length > 0 && values[0] != null ? values[0].ToString() : "") { Tag = this };
         }
 
-        public TreeList TreeList { get; }
-        public TreeListNode ParentNode { get; }
+        internal TreeList TreeList { get; }
         public TreeListNodes Nodes { get; }
         public int Id { get; }
 

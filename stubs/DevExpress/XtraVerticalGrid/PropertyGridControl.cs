@@ -1,6 +1,4 @@
-// Stand-in for DevExpress.XtraVerticalGrid.PropertyGridControl: a caption and a live editor per row (the
-// row's RowEdit editor, or a text box) showing and editing a property of SelectedObject; category rows
-// head their child rows. An edit writes the property and raises CellValueChanged.
+// Stand-in for DevExpress.XtraVerticalGrid.PropertyGridControl: a caption and an editor per row for a property of SelectedObject.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -82,7 +80,7 @@ namespace DevExpress.XtraVerticalGrid
             rebuildPending = false;
             loading = true;
             table.SuspendLayout();
-            table.Controls.Clear();
+            while (table.Controls.Count > 0) table.Controls[0].Dispose();
             table.RowStyles.Clear();
             table.ColumnStyles.Clear();
             table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, RowHeaderWidth));
@@ -129,7 +127,7 @@ namespace DevExpress.XtraVerticalGrid
             if (loading) return;
             FocusedRow = row;
             row.Properties.Value = value;
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(row, row.Properties.Value));
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs());
         }
     }
 }
@@ -210,9 +208,6 @@ namespace DevExpress.XtraVerticalGrid.Events
 {
     public class CellValueChangedEventArgs : EventArgs
     {
-        public CellValueChangedEventArgs(BaseRow row, object value) { Row = row; Value = value; }
-        public BaseRow Row { get; }
-        public object Value { get; }
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 }

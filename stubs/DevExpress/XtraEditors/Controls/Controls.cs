@@ -1,7 +1,6 @@
 // Stand-in for DevExpress.XtraEditors.Controls: editor buttons, combo items and their collections, editor enums.
 using System;
 using System.Collections.ObjectModel;
-using System.Drawing;
 
 namespace DevExpress.XtraEditors.Controls
 {
@@ -26,12 +25,6 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton() : this(ButtonPredefines.Ellipsis) { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
         public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; }
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
-        public object Tag { get; set; }
-        public string ToolTip { get; set; }
-        public Image Image { get; set; }
         public EditorButtonCollection Collection { get; internal set; }
         public int Index { get { return Collection == null ? -1 : Collection.IndexOf(this); } }
     }
@@ -50,7 +43,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ComboBoxItem
     {
-        public ComboBoxItem() { }
         public ComboBoxItem(object value) { Value = value; }
         public object Value { get; set; }
         public override string ToString() { return Value == null ? "" : Value.ToString(); }
@@ -58,13 +50,12 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ImageComboBoxItem : ComboBoxItem
     {
-        public ImageComboBoxItem() { }
-        public ImageComboBoxItem(object value) : base(value) { }
-        public ImageComboBoxItem(object value, int imageIndex) : base(value) { ImageIndex = imageIndex; }
+        public ImageComboBoxItem(object value) : this(value, -1) { }
+        public ImageComboBoxItem(object value, int imageIndex) : this(value == null ? "" : value.ToString(), value, imageIndex) { }
         public ImageComboBoxItem(string description, object value, int imageIndex) : base(value) { Description = description; ImageIndex = imageIndex; }
         public string Description { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public override string ToString() { return Description ?? base.ToString(); }
+        public override string ToString() { return Description ?? ""; }
     }
 
     /// <summary>Holds the values of the ComboBoxItems added to it; an image combo keeps its items whole.</summary>
@@ -79,10 +70,7 @@ namespace DevExpress.XtraEditors.Controls
         protected override object Prepare(object item) { return item as ImageComboBoxItem ?? new ImageComboBoxItem(item); }
         public new ImageComboBoxItem this[int index] { get { return (ImageComboBoxItem)base[index]; } set { base[index] = value; } }
     }
-}
 
-namespace DevExpress.XtraEditors.Controls
-{
     public class LookUpColumnInfo
     {
         public LookUpColumnInfo(string fieldName, int width) { FieldName = fieldName; Caption = fieldName; Width = width; }

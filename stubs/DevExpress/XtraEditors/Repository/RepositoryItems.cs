@@ -10,13 +10,10 @@ namespace DevExpress.XtraEditors.Repository
 {
     public partial class RepositoryItemTextEdit : RepositoryItem
     {
-        int maxLength;
         string nullText = "";
-        public MaskProperties Mask { get; } = new MaskProperties();
-        public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public FormatInfo EditFormat { get; } = new FormatInfo();
         char passwordChar;
-        public int MaxLength { get { return maxLength; } set { maxLength = value; OnPropertiesChanged(); } }
+        public MaskProperties Mask { get; } = new MaskProperties();
+        public FormatInfo EditFormat { get; } = new FormatInfo();
         public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnPropertiesChanged(); } }
         public string NullText { get { return nullText; } set { nullText = value ?? ""; OnPropertiesChanged(); } }
         public override BaseEdit CreateEditor() { return Bind(new TextEdit()); }
@@ -49,6 +46,8 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemComboBox() { Items.CollectionChanged += Changed; }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public int DropDownRows { get; set; } = 7;
+        /// <summary>The collection the editor lists (an image combo's own).</summary>
+        internal virtual ComboBoxItemCollection ShownItems { get { return Items; } }
         public override BaseEdit CreateEditor() { return Bind(new ComboBoxEdit()); }
     }
 
@@ -61,12 +60,6 @@ namespace DevExpress.XtraEditors.Repository
         public object SmallImages { get; set; }
         public object LargeImages { get; set; }
         public override BaseEdit CreateEditor() { return Bind(new ImageComboBoxEdit()); }
-    }
-
-    public partial class RepositoryItemComboBox
-    {
-        /// <summary>The collection the editor lists (an image combo's own).</summary>
-        internal virtual ComboBoxItemCollection ShownItems { get { return Items; } }
     }
 
     public partial class RepositoryItemTimeEdit : RepositoryItemButtonEdit
@@ -84,7 +77,6 @@ namespace DevExpress.XtraEditors.Repository
         decimal minValue, maxValue;
         public decimal MinValue { get { return minValue; } set { minValue = value; OnPropertiesChanged(); } }
         public decimal MaxValue { get { return maxValue; } set { maxValue = value; OnPropertiesChanged(); } }
-        public decimal Increment { get; set; } = 1;
         public override BaseEdit CreateEditor() { return Bind(new SpinEdit()); }
     }
 
@@ -103,13 +95,9 @@ namespace DevExpress.XtraEditors.Repository
         public int Maximum { get { return maximum; } set { maximum = value; OnPropertiesChanged(); } }
         public int Step { get; set; } = 10;
         public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
         public override BaseEdit CreateEditor() { return Bind(new ProgressBarControl()); }
     }
-}
 
-namespace DevExpress.XtraEditors.Repository
-{
     public partial class RepositoryItemLookUpEdit : RepositoryItemPopupBase
     {
         object dataSource;

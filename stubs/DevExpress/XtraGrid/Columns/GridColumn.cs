@@ -33,7 +33,6 @@ namespace DevExpress.XtraGrid.Columns
         public RepositoryItem ColumnEdit { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public GridColumnSummaryItem SummaryItem { get; }
 
         /// <summary>Visible columns hold indexes 0..n-1 in display order; a hidden column has -1.</summary>
@@ -60,13 +59,14 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
 
-        public int GroupIndex
-        {
-            get { return groupIndex; }
-            set { groupIndex = value; View?.DataChanged(); }
-        }
+        internal int GroupIndex { get { return groupIndex; } }
 
-        public void Group() { GroupIndex = View == null ? 0 : View.GroupCount; }
+        public void Group()
+        {
+            if (groupIndex >= 0) return;
+            groupIndex = View == null ? 0 : View.GroupCount;
+            View?.DataChanged();
+        }
 
         void Changed() { View?.LayoutChanged(); }
         internal int PendingVisibleIndex { get { return visibleIndex; } }
@@ -115,20 +115,19 @@ namespace DevExpress.XtraGrid.Columns
             view.LayoutChanged();
         }
 
-        protected override void RemoveItem(int index)
-        {
-            visible.Remove(this[index]);
-            this[index].View = null;
-            base.RemoveItem(index);
-            view.DataChanged();
-        }
+        protected override void RemoveItem(int index) { Removed(new[] { this[index] }); base.RemoveItem(index); }
+        protected override void ClearItems() { GridColumn[] all = new GridColumn[Count]; CopyTo(all, 0); Removed(all); base.ClearItems(); }
 
-        protected override void ClearItems()
+        void Removed(GridColumn[] columns)
         {
-            foreach (GridColumn c in this) c.View = null;
-            visible.Clear();
-            base.ClearItems();
-            view.DataChanged();
+            bool reorder = false;
+            foreach (GridColumn c in columns)
+            {
+                visible.Remove(c);
+                c.View = null;
+                reorder |= c.GroupIndex >= 0 || c.SortOrder != ColumnSortOrder.None;
+            }
+            if (reorder) view.DataChanged(); else view.LayoutChanged();
         }
     }
 }

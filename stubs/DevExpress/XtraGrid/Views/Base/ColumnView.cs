@@ -1,5 +1,4 @@
-// Stand-in for DevExpress.XtraGrid.Views.Base: BaseView and ColumnView hold the rows of the data source
-// (found, sorted, grouped into row handles: data rows 0..n-1, group rows -1, -2, ...) and the focused row.
+// Stand-in for DevExpress.XtraGrid.Views.Base: views holding the found, sorted and grouped rows of a data source by row handle.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -17,8 +16,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string Name { get; set; } = "";
 
         public event EventHandler DoubleClick;
-        public event KeyEventHandler KeyDown;
-        public event MouseEventHandler MouseDown;
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -31,15 +28,13 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual void FocusChanged() { }
 
         internal void RaiseDoubleClick(EventArgs e) { DoubleClick?.Invoke(this, e); }
-        internal void RaiseKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); }
-        internal void RaiseMouseDown(MouseEventArgs e) { MouseDown?.Invoke(this, e); }
     }
 
     public partial class ColumnView : BaseView
     {
         internal class GroupRow
         {
-            public int Level, First, Count;
+            public int Level, First, Count, Handle;
             public GridColumn Column;
             public object Value;
             public string Key;
@@ -65,9 +60,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CustomSummaryEventHandler CustomSummaryCalculate;
 
-        internal IList List { get { return list; } }
         internal int NextSortIndex() { return ++sortCounter; }
         internal int GroupCount { get { return Columns.Count(c => c.GroupIndex >= 0); } }
+        public int DataRowCount { get { return dataRows.Length; } }
 
         internal override void SetDataSource(object dataSource)
         {
@@ -81,6 +76,7 @@ namespace DevExpress.XtraGrid.Views.Base
             focused = GridControl.InvalidRowHandle;
             Rebuild();
             SetFocus(Display.Count > 0 ? Display[0] : GridControl.InvalidRowHandle, prev);
+            if (focused == prev) FocusChanged();
         }
 
         void OnListChanged(object sender, ListChangedEventArgs e)
@@ -88,9 +84,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (e.ListChangedType == ListChangedType.ItemChanged) LayoutChanged(); else DataChanged();
         }
 
-        public void PopulateColumns()
+        void PopulateColumns()
         {
-            Columns.Clear();
             foreach (PropertyDescriptor p in props)
                 if (p.PropertyType == typeof(string) || !typeof(IList).IsAssignableFrom(p.PropertyType))
                     Columns.Add(new GridColumn { FieldName = p.Name, Name = "col" + p.Name, VisibleIndex = Columns.Count });
@@ -141,6 +136,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 GroupRow g = new GroupRow { Level = level, Column = grouped[level], First = s, Count = i - s, Value = GetRowCellValue(s, grouped[level].FieldName) };
                 g.Key = parentKey + "\u0001" + g.Value;
                 groups.Add(g);
+                g.Handle = -groups.Count;
                 result.Add(g);
                 g.Children = Split(grouped, level + 1, s, i, g.Key);
                 s = i;
@@ -153,7 +149,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (level.Count == 0) { for (int i = start; i < end; i++) Display.Add(i); return; }
             foreach (GroupRow g in level)
             {
-                Display.Add(-1 - groups.IndexOf(g));
+                Display.Add(g.Handle);
                 if (expanded.Contains(g.Key)) AddDisplay(g.Children, g.First, g.First + g.Count);
             }
         }
@@ -165,13 +161,8 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public int RowCount { get { return Display.Count; } }
-        public int DataRowCount { get { return dataRows.Length; } }
-        public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 ? rowHandle < dataRows.Length : GetGroup(rowHandle) != null; }
-        public bool IsGroupRow(int rowHandle) { return GetGroup(rowHandle) != null; }
-        public int GetDataSourceRowIndex(int rowHandle) { return rowHandle >= 0 && rowHandle < dataRows.Length ? dataRows[rowHandle] : -1; }
-        public object GetRow(int rowHandle) { int i = GetDataSourceRowIndex(rowHandle); return i < 0 || i >= list.Count ? null : list[i]; }
-        public System.Data.DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as System.Data.DataRowView)?.Row; }
-        public object GetFocusedRow() { return GetRow(focused); }
+        bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 ? rowHandle < dataRows.Length : GetGroup(rowHandle) != null; }
+        public object GetRow(int rowHandle) { return rowHandle >= 0 && rowHandle < dataRows.Length && dataRows[rowHandle] < list.Count ? list[dataRows[rowHandle]] : null; }
 
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
@@ -182,18 +173,17 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public object GetRowCellValue(int rowHandle, GridColumn column) { return GetRowCellValue(rowHandle, column.FieldName); }
-        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(focused, fieldName); }
 
-        public void SetRowCellValue(int rowHandle, string fieldName, object value)
+        internal void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
             object row = GetRow(rowHandle);
             if (row == null) return;
             int dot = fieldName.LastIndexOf('.');
-            object owner = Find(row, fieldName) != null || dot < 0 ? row : GetValue(row, fieldName.Substring(0, dot));
-            PropertyDescriptor p = Find(owner, owner == row ? fieldName : fieldName.Substring(dot + 1));
+            PropertyDescriptor p = props?.Find(fieldName, false) ?? Find(row, fieldName);
+            if (p == null && dot > 0 && (row = GetValue(row, fieldName.Substring(0, dot))) != null) p = Find(row, fieldName.Substring(dot + 1));
             if (p == null || p.IsReadOnly) return;
             Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-            p.SetValue(owner, value == null || value == DBNull.Value || t.IsInstanceOfType(value) ? value : Convert.ChangeType(value, t));
+            p.SetValue(row, value == null || value == DBNull.Value || t.IsInstanceOfType(value) ? value : Convert.ChangeType(value, t));
             LayoutChanged();
         }
 
@@ -233,7 +223,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (!expanded.Remove(g.Key)) expanded.Add(g.Key);
             RebuildDisplay();
-            if (!Display.Contains(focused)) SetFocus(-1 - groups.IndexOf(g), focused);
+            if (!Display.Contains(focused)) SetFocus(g.Handle, focused);
         }
 
         void RebuildDisplay()
@@ -257,7 +247,7 @@ namespace DevExpress.XtraGrid.Views.Base
             focused = rowHandle;
             LayoutChanged();
             if (rowHandle == prev) return;
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, rowHandle));
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs());
             FocusChanged();
         }
 
@@ -313,7 +303,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     CustomSummaryEventArgs e = new CustomSummaryEventArgs { Item = item, SummaryProcess = CustomSummaryProcess.Start };
                     CustomSummaryCalculate?.Invoke(this, e);
                     e.SummaryProcess = CustomSummaryProcess.Calculate;
-                    foreach (int h in rows) { e.RowHandle = h; e.FieldValue = GetRowCellValue(h, field); CustomSummaryCalculate?.Invoke(this, e); }
+                    foreach (int h in rows) { e.RowHandle = h; CustomSummaryCalculate?.Invoke(this, e); }
                     e.SummaryProcess = CustomSummaryProcess.Finalize;
                     CustomSummaryCalculate?.Invoke(this, e);
                     return e.TotalValue;
@@ -348,7 +338,6 @@ namespace DevExpress.XtraGrid.Views.Base
     public class OptionsBehavior
     {
         public bool Editable { get; set; } = true;
-        public bool ReadOnly { get; set; }
     }
 
     public class OptionsFind
@@ -358,16 +347,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
-        { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
-        public int PrevFocusedRowHandle { get; }
-        public int FocusedRowHandle { get; }
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
     public class RowObjectCustomDrawEventArgs : EventArgs
     {
-        public int RowHandle { get; internal set; }
         public bool Handled { get; set; }
         public Utils.AppearanceObject Appearance { get; internal set; }
         public Utils.Drawing.GraphicsCache Cache { get; internal set; }

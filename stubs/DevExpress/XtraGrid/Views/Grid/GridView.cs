@@ -1,6 +1,4 @@
-// Stand-in for DevExpress.XtraGrid.Views.Grid.GridView: shows its ColumnView rows in the grid control's
-// DataGridView (group rows with their summaries, row styles, editing, find box, footer) and raises the
-// view events from the user's clicks and keys.
+// Stand-in for DevExpress.XtraGrid.Views.Grid.GridView: draws its rows in a DataGridView and raises the view events.
 using System;
 using System.Drawing;
 using System.Linq;
@@ -106,7 +104,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.CellMouseClick += OnCellMouseClick;
             g.ColumnHeaderMouseClick += OnHeaderClick;
             g.DoubleClick += OnDoubleClick;
-            g.KeyDown += OnKeyDown;
             g.MouseDown += OnMouseDown;
             g.MouseUp += OnMouseUp;
             Sync();
@@ -121,7 +118,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.CellMouseClick -= OnCellMouseClick;
             g.ColumnHeaderMouseClick -= OnHeaderClick;
             g.DoubleClick -= OnDoubleClick;
-            g.KeyDown -= OnKeyDown;
             g.MouseDown -= OnMouseDown;
             g.MouseUp -= OnMouseUp;
             grid = null;
@@ -135,7 +131,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             try
             {
                 var cols = Columns.VisibleColumns.Where(c => c.GroupIndex < 0).ToList();
-                bool editable = OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
+                bool editable = OptionsBehavior.Editable;
                 string now = string.Join("|", cols.Select(c => c.GetHashCode() + c.Caption + c.Width + c.OptionsColumn.FixedWidth + c.OptionsColumn.AllowEdit + c.OptionsColumn.ReadOnly)) + editable + OptionsView.ColumnAutoWidth;
                 if (now != layout)
                 {
@@ -159,10 +155,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 int row = Display.IndexOf(FocusedRowHandle);
                 if (row >= 0 && grid.ColumnCount > 0 && (grid.CurrentCell == null || grid.CurrentCell.RowIndex != row))
                     grid.CurrentCell = grid[grid.CurrentCell == null ? 0 : grid.CurrentCell.ColumnIndex, row];
+                else if (row < 0) grid.CurrentCell = null;
                 grid.Invalidate();
-                if (grid == GridControl.Grid)
+                if (grid == GridControl.Grid && (GridControl.Footer.Visible = OptionsView.ShowFooter))
                 {
-                    GridControl.Footer.Visible = OptionsView.ShowFooter;
                     GridControl.Footer.Text = string.Join("   ", Columns.Where(c => c.SummaryItem.SummaryType != Data.SummaryItemType.None)
                         .Select(c => c.Caption + ": " + SummaryText(c.SummaryItem, Summary(c.SummaryItem, 0, DataRowCount))));
                     GridControl.Footer.Invalidate();
@@ -174,7 +170,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         void OnFooterPaint(object sender, PaintEventArgs e)
         {
             Control f = (Control)sender;
-            RowObjectCustomDrawEventArgs a = new RowObjectCustomDrawEventArgs { Appearance = new AppearanceObject(), Cache = new Utils.Drawing.GraphicsCache(e.Graphics), Bounds = f.ClientRectangle, RowHandle = GridControl.InvalidRowHandle };
+            RowObjectCustomDrawEventArgs a = new RowObjectCustomDrawEventArgs { Appearance = new AppearanceObject(), Cache = new Utils.Drawing.GraphicsCache(e.Graphics), Bounds = f.ClientRectangle };
             CustomDrawFooter?.Invoke(this, a);
             if (!a.Handled) e.Graphics.Clear(SystemColors.Control);
             TextRenderer.DrawText(e.Graphics, f.Text, f.Font, f.ClientRectangle, SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
@@ -213,7 +209,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (g != null)
             {
                 e.CellStyle.Font = new Font(grid.Font, FontStyle.Bold);
-                GroupLevelStyle?.Invoke(this, new GroupLevelStyleEventArgs(g.Level, a));
+                GroupLevelStyle?.Invoke(this, new GroupLevelStyleEventArgs(a));
             }
             else RowStyle?.Invoke(this, new RowStyleEventArgs(h, a));
             if (a.BackColor.A > 0) e.CellStyle.BackColor = Opaque(a.BackColor);
@@ -250,13 +246,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         void OnDoubleClick(object sender, EventArgs e) { RaiseDoubleClick(e); }
-        void OnKeyDown(object sender, KeyEventArgs e) { RaiseKeyDown(e); }
 
         void OnMouseDown(object sender, MouseEventArgs e)
         {
             DataGridView.HitTestInfo hit = grid.HitTest(e.X, e.Y);
             if (e.Button == MouseButtons.Right && hit.RowIndex >= 0 && hit.RowIndex < Display.Count) FocusedRowHandle = Display[hit.RowIndex];
-            RaiseMouseDown(e);
         }
 
         void OnMouseUp(object sender, MouseEventArgs e)
@@ -314,8 +308,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GroupLevelStyleEventArgs : EventArgs
     {
-        public GroupLevelStyleEventArgs(int level, AppearanceObject levelAppearance) { Level = level; LevelAppearance = levelAppearance; }
-        public int Level { get; }
+        public GroupLevelStyleEventArgs(AppearanceObject levelAppearance) { LevelAppearance = levelAppearance; }
         public AppearanceObject LevelAppearance { get; }
     }
     public delegate void GroupLevelStyleEventHandler(object sender, GroupLevelStyleEventArgs e);

@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DalvoTia;
+using DevExpress.XtraBars;
+using Mono.Data.Sqlite;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Drives the program as a user does: a fresh base folder (the shipped settings, templates and databases made
+/// from the shipped schema), Form1 started and logged in, ribbon items clicked by caption, modal dialogs and
+/// message boxes answered while they are open. Everything runs on one UI thread.
+/// </summary>
+public sealed class AppHarness : IDisposable
+{
+    static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+    static readonly CultureInfo ru = new CultureInfo("ru-RU");
+
+    static AppHarness()
+    {
+        CultureInfo.DefaultThreadCurrentCulture = ru;
+        var t = new Thread(() => { foreach (var a in queue.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+        t.SetApartmentState(ApartmentState.STA);
+        t.Start();
+    }
+
+    /// <summary>Runs a test body on the UI thread and rethrows what it throws.</summary>
+    public static void Ui(Action body)
+    {
+        Exception error = null;
+        using (var done = new ManualResetEventSlim())
+        {
+            queue.Add(() =>
+            {
+                Thread.CurrentThread.CurrentCulture = ru;
+                try { body(); } catch (Exception e) { error = e; }
+                finally { done.Set(); }
+            });
+            if (!done.Wait(TimeSpan.FromMinutes(3))) throw new TimeoutException("UI test body did not finish");
+        }
+        if (error != null) throw new Exception(error.Message, error);
+    }
+
+    public string BaseDir { get; private set; }
+    public Form1 Main { get; private set; }
+    /// <summary>Texts of the message boxes shown so far.</summary>
+    public readonly List<string> Messages = new List<string>();
+
+    readonly List<Func<Form, bool>> handlers = new List<Func<Form, bool>>();
+    readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 30 };
+    DialogResult defaultAnswer = DialogResult.OK;
+
+    /// <summary>A fresh base folder made from the program's output folder; the program's current folder.</summary>
+    public AppHarness()
+    {
+        string bin = Path.GetDirectoryName(typeof(Form1).Assembly.Location);
+        BaseDir = Path.Combine(Path.GetTempPath(), "dalvotia-" + Guid.NewGuid().ToString("N"));
+        CopyDir(Path.Combine(bin, "settings"), Path.Combine(BaseDir, "settings"));
+        CopyDir(Path.Combine(bin, "templates"), Path.Combine(BaseDir, "templates"));
+        foreach (string d in new[] { "copy", "tmp", "out" }) Directory.CreateDirectory(Path.Combine(BaseDir, d));
+        File.Copy(Path.Combine(bin, "help.txt"), Path.Combine(BaseDir, "help.txt"));
+        foreach (string sql in Directory.GetFiles(Path.Combine(bin, "settings"), "*.sql"))
+            Sql(Path.Combine(BaseDir, Path.GetFileNameWithoutExtension(sql) + ".s3db"), File.ReadAllText(sql));
+        Environment.CurrentDirectory = BaseDir;
+        BVVGlobal.oApp = new cls_App { BaseDirectory = BaseDir };
+        BVVGlobal.oXpo = new cls_Xpo();
+        timer.Tick += (s, e) => Answer();
+        timer.Start();
+    }
+
+    static void CopyDir(string from, string to)
+    {
+        Directory.CreateDirectory(to);
+        foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
+    }
+
+    /// <summary>Runs SQL on one of the base folder's databases (made when missing).</summary>
+    public static void Sql(string dbFile, string sql, params object[] args)
+    {
+        using (var c = new SqliteConnection("Data Source=" + dbFile))
+        {
+            c.Open();
+            using (var cmd = c.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                cmd.ExecuteNonQuery();
+            }
+        }
+    }
+
+    /// <summary>The first column of the first row of a query on ZakupkiBase.s3db.</summary>
+    public object Scalar(string sql, params object[] args)
+    {
+        using (var c = new SqliteConnection("Data Source=" + Path.Combine(BaseDir, "ZakupkiBase.s3db")))
+        {
+            c.Open();
+            using (var cmd = c.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i]);
+                return cmd.ExecuteScalar();
+            }
+        }
+    }
+
+    /// <summary>Starts Form1 as Program.Main does and logs in through the login dialog.</summary>
+    public AppHarness Start(string user = "Администратор", string password = "admin")
+    {
+        OnDialog<formLogin>(f =>
+        {
+            Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cbUser").EditValue = user;
+            Field<DevExpress.XtraEditors.TextEdit>(f, "tPassword").Text = password;
+            Field<DevExpress.XtraEditors.SimpleButton>(f, "bOK").PerformClick();
+        });
+        Main = new Form1();
+        Program._mainForm = Main;
+        Main.Show();
+        Pump(() => Main.IsHandleCreated);
+        return this;
+    }
+
+    /// <summary>Once a form of type T is open (a modal dialog included), runs act on it, once.</summary>
+    public void OnDialog<T>(Action<T> act) where T : Form
+    {
+        handlers.Add(f =>
+        {
+            if (!(f is T) || !f.Visible) return false;
+            act((T)f);
+            return true;
+        });
+    }
+
+    /// <summary>Answers the next message box whose text holds part with the given button.</summary>
+    public void OnMessage(string part, DialogResult answer)
+    {
+        handlers.Add(f =>
+        {
+            string text = MessageText(f);
+            if (text == null || text.IndexOf(part, StringComparison.OrdinalIgnoreCase) < 0) return false;
+            Press(f, answer);
+            return true;
+        });
+    }
+
+    /// <summary>How a message box with no handler of its own is answered (OK, Yes...).</summary>
+    public void AnswerOthers(DialogResult answer) { defaultAnswer = answer; }
+
+    static string MessageText(Form f)
+    {
+        if (f.GetType().Name != "MessageBoxForm") return null;
+        return (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+    }
+
+    static void Press(Form box, DialogResult answer)
+    {
+        var buttons = (Button[])box.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+        Button b = buttons.FirstOrDefault(x => x != null && x.DialogResult == answer) ?? buttons.First(x => x != null);
+        b.PerformClick();
+    }
+
+    void Answer()
+    {
+        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+        {
+            if (!f.Visible) continue;
+            string text = MessageText(f);
+            if (text != null && f.Tag as string != "seen") { Messages.Add(text); f.Tag = "seen"; }
+            Func<Form, bool> h = handlers.FirstOrDefault(x => x(f));
+            if (h != null) { handlers.Remove(h); return; }
+            if (text != null) { Press(f, defaultAnswer); return; }
+        }
+    }
+
+    /// <summary>Lets the UI run (timers, BeginInvoke from worker threads) until cond holds.</summary>
+    public static void Pump(Func<bool> cond, int seconds = 60)
+    {
+        DateTime end = DateTime.Now.AddSeconds(seconds);
+        while (!cond())
+        {
+            if (DateTime.Now > end) throw new TimeoutException("condition not reached");
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+    }
+
+    /// <summary>Waits for the program's single background worker to end.</summary>
+    public void WaitWorker()
+    {
+        Pump(() => !SOLRILIAGlobal.oApp.Get_flagProcess(), 120);
+        Application.DoEvents();
+    }
+
+    /// <summary>Clicks the ribbon item (or application-menu item) with this caption as a user does.</summary>
+    public void Click(string caption)
+    {
+        Main.Ribbon.Items.OfType<BarItem>().First(i => i.Caption == caption).PerformClick();
+        Application.DoEvents();
+    }
+
+    /// <summary>The open MDI view of type T.</summary>
+    public T View<T>() where T : Form { return Main.MdiChildren.OfType<T>().Single(); }
+
+    /// <summary>A private field of a form (its controls are private, as the designer makes them).</summary>
+    public static T Field<T>(object owner, string name)
+    {
+        for (Type t = owner.GetType(); t != null; t = t.BaseType)
+        {
+            FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            if (f != null) return (T)f.GetValue(owner);
+        }
+        throw new MissingFieldException(owner.GetType().Name, name);
+    }
+
+    /// <summary>Calls a private method of a form, e.g. a handler that a control of its own raises.</summary>
+    public static object Call(object owner, string name, params object[] args)
+    {
+        MethodInfo m = owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+        return m.Invoke(owner, args);
+    }
+
+    public void Dispose()
+    {
+        timer.Stop();
+        foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Close(); f.Dispose(); }
+        Program._mainForm = null;
+        Environment.CurrentDirectory = Path.GetTempPath();
+        try { Directory.Delete(BaseDir, true); } catch (IOException) { }
+    }
+}

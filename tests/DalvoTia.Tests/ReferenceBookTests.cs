@@ -1,0 +1,221 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DalvoTia;
+using DevExpress.Xpo;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraVerticalGrid;
+using Xunit;
+using static AppHarness;
+
+// Reference books (form_AnySpr, form_AnySprTree), the organisation card and the user settings as Form1 opens them.
+public class ReferenceBookTests
+{
+    // Runs act on the dialog T once it shows, outside the harness's check, so act may open further dialogs.
+    static void When<T>(AppHarness h, Action<T> act) where T : Form
+    {
+        h.OnDialog<T>(f => f.BeginInvoke(new Action(() => act(f))));
+    }
+
+    static void Press(Form f, string handler) { Call(f, handler, null, EventArgs.Empty); }
+
+    static void Focus(form_AnySpr f, Func<XPObject, bool> row)
+    {
+        GridView v = Field<GridView>(f, "gridView1");
+        for (int i = 0; i < v.DataRowCount; i++)
+            if (row((XPObject)v.GetRow(i))) v.FocusedRowHandle = i;
+    }
+
+    static void FillKvr(formEdit_SprEnumeration e, string kod, string name)
+    {
+        Field<TextEdit>(e, "txtName").Text = kod;
+        Field<MemoEdit>(e, "memoFullName").Text = name;
+        Press(e, "btnSave_Click");
+    }
+
+    [Fact]
+    public void FlatBookAddsEditsDeletesAndPicks()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness())
+            {
+                h.Start();
+                int rows = -1;
+                When<form_AnySpr>(h, spr =>
+                {
+                    // a code of 2 digits is refused as the editor says, then 244 is saved
+                    When<formEdit_SprEnumeration>(h, e => { FillKvr(e, "24", "Прочая"); FillKvr(e, "244", "Прочая закупка"); });
+                    Press(spr, "bAdd_Click");
+                    Focus(spr, o => ((set_KVR)o).Kod == "244");
+                    When<formEdit_SprEnumeration>(h, e => FillKvr(e, "244", "Прочая закупка товаров"));
+                    Press(spr, "bEdit_Click");
+                    rows = Field<GridView>(spr, "gridView1").DataRowCount;
+                    spr.Close();
+                });
+                h.Click("Виды расходов");
+                Assert.Contains("Код должен состоять из 3 цифр", h.Messages);
+                Assert.Equal("Прочая закупка товаров", h.Scalar("SELECT Name FROM set_KVR WHERE Kod='244'"));
+                Assert.Equal(2, rows);   // with the seeded 000
+
+                int oid = Convert.ToInt32(h.Scalar("SELECT Oid FROM set_KVR WHERE Kod='244'"));
+                When<form_AnySpr>(h, spr => { Focus(spr, o => o.Oid == oid); Press(spr, "bSelect_Click"); });
+                Assert.Equal(oid, SOLRILIAGlobal.oFuncXpo.RunAnySpr(11));
+                When<form_AnySpr>(h, spr => spr.Close());
+                Assert.Equal(-1, SOLRILIAGlobal.oFuncXpo.RunAnySpr(11, oid));
+
+                When<form_AnySpr>(h, spr => { Focus(spr, o => o.Oid == oid); h.OnMessage("Удалить запись", DialogResult.Yes); Press(spr, "bDelete_Click"); spr.Close(); });
+                h.Click("Виды расходов");
+                Assert.Equal(0L, h.Scalar("SELECT COUNT(*) FROM set_KVR WHERE Kod='244'"));
+            }
+        });
+    }
+
+    [Fact]
+    public void FlatBookWithoutEditFormEditsInPlace()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness())
+            {
+                h.Start();
+                When<form_AnySpr>(h, spr =>
+                {
+                    // the field editor is a plain dialog with a property grid: filled once it shows
+                    var timer = new Timer { Interval = 30 };
+                    timer.Tick += (o, e) =>
+                    {
+                        Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Controls.OfType<PropertyGridControl>().Any());
+                        if (f == null) return;
+                        timer.Stop();
+                        var rows = f.Controls.OfType<PropertyGridControl>().Single().Rows;
+                        rows.First(r => r.Properties.FieldName == "name").Properties.Value = "Закупка у СМП";
+                        rows.First(r => r.Properties.FieldName == "actual").Properties.Value = true;
+                        f.Controls.OfType<SimpleButton>().Single().PerformClick();
+                    };
+                    timer.Start();
+                    Press(spr, "bAdd_Click");
+                    spr.Close();
+                });
+                h.Click("Типы особых закупок");
+                Assert.Equal(1L, h.Scalar("SELECT COUNT(*) FROM set_SpecialZak WHERE name='Закупка у СМП' AND actual AND g_id IS NOT NULL"));
+            }
+        });
+    }
+
+    [Fact]
+    public void TreeBookShowsParentsFindsAndPicks()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness())
+            {
+                h.Start();
+                Sql(System.IO.Path.Combine(h.BaseDir, "ZakupkiBase.s3db"), @"INSERT INTO set_Okved2(Kod,Name,parent,ref1,actual) VALUES
+                    ('J','Информация и связь','','1',1),('62','Разработка программ','1','2',1),('62.01','Разработка ПО','2','3',1)");
+                string title = null;
+                int children = -1;
+                When<form_AnySprTree>(h, t =>
+                {
+                    title = t.Text;
+                    children = Field<DevExpress.XtraTreeList.TreeList>(t, "treeList1").Nodes.Single().Nodes.Single().Nodes.Count;
+                    Field<TextEdit>(t, "tFind").Text = "62.01";
+                    Press(t, "bFind_Click");
+                    Press(t, "bSelect_Click");
+                });
+                int id = SOLRILIAGlobal.oFuncXpo.RunAnySprTree(14);
+                Assert.Equal("Справочник - ОКВЭД2", title);
+                Assert.Equal(1, children);
+                Assert.Equal("62.01", h.Scalar("SELECT Kod FROM set_Okved2 WHERE Oid=@p0", id));
+
+                When<form_AnySprTree>(h, t => { title = t.Text; t.Close(); });
+                h.Click("ОКОПФ");
+                Assert.Equal("Справочник - ОКОПФ", title);
+            }
+        });
+    }
+
+    [Fact]
+    public void OrganisationCardCreatesTheOrganisationAndMakesItCurrent()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness())
+            {
+                h.Start();
+                When<form_AnySpr>(h, spr =>
+                {
+                    When<formEdit_Org>(h, o =>
+                    {
+                        Field<TextEdit>(o, "txtName").Text = "Школа №1";
+                        Press(o, "btnSave_Click");   // no INN: refused
+                        Field<TextEdit>(o, "txtINN").Text = "6501000001";
+                        When<formEdit_Org_DopInfo>(h, d =>
+                        {
+                            Field<TextEdit[]>(d, "edits")[0].Text = "Администрация";
+                            Press(d, "bSave_Click");
+                        });
+                        Press(o, "bDopInfo_Click");
+                        Press(o, "btnSave_Click");
+                    });
+                    Press(spr, "bAdd_Click");
+                    Focus(spr, o => ((set_Org)o).INN == "6501000001");
+                    Press(spr, "bSelect_Click");
+                });
+                var repo = Field<RepositoryItemComboBox>(h.Main, "repositoryItemComboBoxOrg");
+                Call(h.Main, "repositoryItemComboBoxOrg_ButtonClick", null, new ButtonPressedEventArgs(repo.Buttons[1]));
+                Assert.Contains("Введите ИНН!", h.Messages);
+                Assert.Equal("Администрация", h.Scalar("SELECT NameUpoln FROM set_Org WHERE INN='6501000001'"));
+                Assert.Equal("6501000001", SOLRILIAGlobal.oXpo.Org.INN);
+
+                // in edit mode the extra information is saved by its own dialog
+                int oid = SOLRILIAGlobal.oXpo.Org.Oid;
+                When<formEdit_Org_DopInfo>(h, d => { Field<TextEdit[]>(d, "edits")[6].Text = "Петров"; Press(d, "bSave_Click"); });
+                using (var o = new formEdit_Org(oid)) { o.Show(); Press(o, "bDopInfo_Click"); }
+                Assert.Equal("Петров", h.Scalar("SELECT IspolF FROM set_Org WHERE Oid=@p0", oid));
+                Assert.Equal("Администрация", h.Scalar("SELECT NameUpoln FROM set_Org WHERE Oid=@p0", oid));
+            }
+        });
+    }
+
+    [Fact]
+    public void UserSettingsCreateAUserAndGiveHimOrganisations()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness())
+            {
+                h.Start();
+                int orgs = -1;
+                When<formEditUserSettings>(h, s =>
+                {
+                    When<formEdit_User>(h, u =>
+                    {
+                        Press(u, "bSave_Click");   // no name: refused
+                        Field<TextEdit>(u, "tName").Text = "Иванов";
+                        Field<TextEdit>(u, "tPassword").Text = "secret";
+                        Press(u, "bSave_Click");
+                    });
+                    Field<ImageListBoxControl>(s, "imageListBoxUser").SelectedIndex = 0;
+                    Press(s, "simpleButton2_Click");
+                    var all = Field<ListBoxControl>(s, "listBox1");
+                    object org = all.Items[0];
+                    all.Items.Remove(org);
+                    Field<ListBoxControl>(s, "listBox2").Items.Add(org);
+                    Press(s, "saveUserOrg_Click");
+                    orgs = Field<ListBoxControl>(s, "listBox2").Items.Count;
+                    s.Close();
+                });
+                h.Click("Настройка пользователей");
+                Assert.Contains("Введите имя пользователя!", h.Messages);
+                Assert.Equal(cls_App.GetHashString("secret"), h.Scalar("SELECT Password FROM set_User WHERE Name='Иванов'"));
+                using (Session s = SOLRILIAGlobal.oXpo.Get_Session("", true))
+                    Assert.Equal(orgs, s.FindObject<set_User>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Name=='Иванов'")).Orgs.Count);
+                Assert.Equal(1, orgs);
+            }
+        });
+    }
+}
