@@ -115,7 +115,7 @@ namespace DalvoTia
             for (int i = 0; i < edits.Length; i++)
             {
                 this.edits[i] = new DevExpress.XtraEditors.TextEdit();
-                this.edits[i].SetBounds(160, 12 + i * 26, 300, 20);
+                this.edits[i].SetBounds(175, 12 + i * 26, 285, 20);
                 this.Controls.Add(new DevExpress.XtraEditors.LabelControl { Text = Captions[i], Location = new System.Drawing.Point(12, 15 + i * 26), AutoSize = true });
                 this.Controls.Add(this.edits[i]);
             }

@@ -175,7 +175,9 @@ namespace DalvoTia
                     // The restart prompt and the closing of the main form happen even when the
                     // chosen file did not exist.
                     XtraMessageBox.Show("Для восстановления базы выполните перезапуск программы.", "Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Information); ;
-                    Program._mainForm.Close();
+                    // The main form is closed once this dialog is gone: a form under a modal dialog ignores Close under Mono.
+                    Disposed += delegate { Program._mainForm.Close(); };
+                    Close();
                 }
             }
         }

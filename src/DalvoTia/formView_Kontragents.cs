@@ -1009,10 +1009,11 @@ namespace DalvoTia
                                 if (DevExpress.XtraEditors.XtraMessageBox.Show("Контракт создан на закупку. Удалить?", " Сообщение", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                                 {
                                     // зполнеяем уточнения закупку
+                                    if (oDogovor.Zakupka != null) {
                                     var oZakupka = Session.GetObjectByKey<set_Zakupka>(oDogovor.Zakupka.Oid);
                                     oZakupka.Dogovor = null;
                                     oZakupka.fl_dog=false;
-                                    oZakupka.Save();
+                                    oZakupka.Save(); }
                                     var oKontragent = Session.GetObjectByKey<set_Kontragent>(oDogovor.Kontragent.Oid);
                                     oKontragent.Dogovors.Remove(oDogovor);
                                     oKontragent.Save();

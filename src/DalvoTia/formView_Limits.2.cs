@@ -98,7 +98,7 @@ namespace DalvoTia
                             // The folder is the selected file's path with its file name removed.
                             // When it differs from the saved import folder, it is stored in the
                             // local settings so the dialog opens there next time.
-                            folder_tmp = _importXmlDialog.FileName.Replace("\\" + _importXmlDialog.SafeFileName, "");
+                            folder_tmp = System.IO.Path.GetDirectoryName(_importXmlDialog.FileName);
                             if (folder_tmp != BVVGlobal.oApp.AppParam.Import99Dir)
                             {
                                 BVVGlobal.oApp.AppParam.Import99Dir = folder_tmp;

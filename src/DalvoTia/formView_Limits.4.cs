@@ -839,5 +839,7 @@ namespace DalvoTia
                 XtraMessageBox.Show(ex.Message);
             }
         }
+        static void ls() { oApp.Progress_Start(); }
+        static void lt() { oApp.Progress_Step(); }
     }
 }

@@ -242,7 +242,7 @@ namespace DalvoTia
 									{
 										kbk=_childNode["commonInfo",_childNode.NamespaceURI]["amountKBKs2016",_childNode.NamespaceURI]["KBK2016",_childNode.NamespaceURI]["code",_childNode.NamespaceURI].InnerText;
 										
-										if(_childNode["commonInfo",_childNode.NamespaceURI]["amountKBKs2016",_childNode.NamespaceURI]["KBK2016",_childNode.NamespaceURI].InnerText.IndexOf("amount")>0)
+										if(_childNode["commonInfo",_childNode.NamespaceURI]["amountKBKs2016",_childNode.NamespaceURI]["KBK2016",_childNode.NamespaceURI].InnerXml.IndexOf("amount")>0)
 											amount_kbk=Convert.ToDouble(_childNode["commonInfo",_childNode.NamespaceURI]["amountKBKs2016",_childNode.NamespaceURI]["KBK2016",_childNode.NamespaceURI]["amount",_childNode.NamespaceURI].InnerText.Replace('.', ','));
 										else
 											amount_kbk=0;
@@ -276,7 +276,7 @@ namespace DalvoTia
 											
 											kvr=_childNode["commonInfo",_childNode.NamespaceURI]["amountKBKs",_childNode.NamespaceURI]["KBK",_childNode.NamespaceURI]["code",_childNode.NamespaceURI].InnerText;
 											
-											if(_childNode["commonInfo",_childNode.NamespaceURI]["amountKBKs",_childNode.NamespaceURI]["KBK",_childNode.NamespaceURI].InnerText.IndexOf("amount")>0)
+											if(_childNode["commonInfo",_childNode.NamespaceURI]["amountKBKs",_childNode.NamespaceURI]["KBK",_childNode.NamespaceURI].InnerXml.IndexOf("amount")>0)
 												amount_kvr=Convert.ToDouble(_childNode["commonInfo",_childNode.NamespaceURI]["amountKBKs",_childNode.NamespaceURI]["KBK",_childNode.NamespaceURI]["amount",_childNode.NamespaceURI].InnerText.Replace('.', ','));
 											else
 												amount_kvr=0;
@@ -307,7 +307,7 @@ namespace DalvoTia
 										{
 											kvr=String.Concat("00000000000000000", _childNode["commonInfo",_childNode.NamespaceURI]["amountKVRs",_childNode.NamespaceURI]["KVR",_childNode.NamespaceURI]["code",_childNode.NamespaceURI].InnerText);
 											
-											if(_childNode["commonInfo",_childNode.NamespaceURI]["amountKVRs",_childNode.NamespaceURI]["KVR",_childNode.NamespaceURI].InnerText.IndexOf("amount")>0)
+											if(_childNode["commonInfo",_childNode.NamespaceURI]["amountKVRs",_childNode.NamespaceURI]["KVR",_childNode.NamespaceURI].InnerXml.IndexOf("amount")>0)
 												amount_kvr=Convert.ToDouble(_childNode["commonInfo",_childNode.NamespaceURI]["amountKVRs",_childNode.NamespaceURI]["KVR",_childNode.NamespaceURI]["amount",_childNode.NamespaceURI].InnerText.Replace('.', ','));
 											else
 												amount_kvr=0;
@@ -333,7 +333,7 @@ namespace DalvoTia
 										{
 											kvr=String.Concat("00000000000000000", _childNode["commonInfo",_childNode.NamespaceURI]["amountKOSGUs",_childNode.NamespaceURI]["KOSGU",_childNode.NamespaceURI]["code",_childNode.NamespaceURI].InnerText);
 											
-											if(_childNode["commonInfo",_childNode.NamespaceURI]["amountKOSGUs",_childNode.NamespaceURI]["KOSGU",_childNode.NamespaceURI].InnerText.IndexOf("amount")>0)
+											if(_childNode["commonInfo",_childNode.NamespaceURI]["amountKOSGUs",_childNode.NamespaceURI]["KOSGU",_childNode.NamespaceURI].InnerXml.IndexOf("amount")>0)
 												amount_kvr=Convert.ToDouble(_childNode["commonInfo",_childNode.NamespaceURI]["amountKOSGUs",_childNode.NamespaceURI]["KOSGU",_childNode.NamespaceURI]["amount",_childNode.NamespaceURI].InnerText.Replace('.', ','));
 											else
 												amount_kvr=0;

@@ -138,7 +138,7 @@ namespace DalvoTia
             // gridControl1
             // 
             this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gridControl1.Location = new System.Drawing.Point(0, 24);
+            this.gridControl1.Location = new System.Drawing.Point(0, 26);
             this.gridControl1.MainView = this.gridView1;
             this.gridControl1.Name = "gridControl1";
             this.gridControl1.Size = new System.Drawing.Size(873, 279);
@@ -161,6 +161,7 @@ namespace DalvoTia
             // 
             // panelControl2
             // 
+            this.panelControl2.Controls.Add(this.progBar_Main);
             this.panelControl2.Controls.Add(this.chFind);
             this.panelControl2.Controls.Add(this.chFilter);
             this.panelControl2.Controls.Add(this.simpleDelete);
@@ -170,14 +171,14 @@ namespace DalvoTia
             this.panelControl2.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelControl2.Location = new System.Drawing.Point(0, 0);
             this.panelControl2.Name = "panelControl2";
-            this.panelControl2.Size = new System.Drawing.Size(873, 24);
+            this.panelControl2.Size = new System.Drawing.Size(873, 26);
             this.panelControl2.TabIndex = 3;
             // 
             // cbSelect
             // 
             this.cbSelect.Location = new System.Drawing.Point(2, 2);
             this.cbSelect.Name = "cbSelect";
-            this.cbSelect.Size = new System.Drawing.Size(90, 20);
+            this.cbSelect.Size = new System.Drawing.Size(90, 22);
             this.cbSelect.TabIndex = 0;
             this.cbSelect.Text = "Выделить всё";
             this.cbSelect.ToolTip = "Выделить всё/снять выделения";
@@ -187,7 +188,7 @@ namespace DalvoTia
             // 
             this.simpleAdd.Location = new System.Drawing.Point(92, 2);
             this.simpleAdd.Name = "simpleAdd";
-            this.simpleAdd.Size = new System.Drawing.Size(70, 20);
+            this.simpleAdd.Size = new System.Drawing.Size(70, 22);
             this.simpleAdd.TabIndex = 1;
             this.simpleAdd.Text = "Создать";
             this.simpleAdd.Click += new System.EventHandler(this.simpleAdd_Click);
@@ -196,7 +197,7 @@ namespace DalvoTia
             // 
             this.simpleEdit.Location = new System.Drawing.Point(162, 2);
             this.simpleEdit.Name = "simpleEdit";
-            this.simpleEdit.Size = new System.Drawing.Size(100, 20);
+            this.simpleEdit.Size = new System.Drawing.Size(100, 22);
             this.simpleEdit.TabIndex = 2;
             this.simpleEdit.Text = "Редактировать";
             this.simpleEdit.Click += new System.EventHandler(this.simpleEdit_Click);
@@ -205,7 +206,7 @@ namespace DalvoTia
             // 
             this.simpleDelete.Location = new System.Drawing.Point(262, 2);
             this.simpleDelete.Name = "simpleDelete";
-            this.simpleDelete.Size = new System.Drawing.Size(70, 20);
+            this.simpleDelete.Size = new System.Drawing.Size(70, 22);
             this.simpleDelete.TabIndex = 3;
             this.simpleDelete.Text = "Удалить";
             this.simpleDelete.Click += new System.EventHandler(this.simpleDelete_Click);
@@ -214,7 +215,7 @@ namespace DalvoTia
             // 
             this.chFilter.Location = new System.Drawing.Point(332, 2);
             this.chFilter.Name = "chFilter";
-            this.chFilter.Size = new System.Drawing.Size(70, 20);
+            this.chFilter.Size = new System.Drawing.Size(70, 22);
             this.chFilter.TabIndex = 4;
             this.chFilter.Text = "Фильтр";
             this.chFilter.CheckedChanged += new System.EventHandler(this.chFilter_CheckedChanged);
@@ -223,7 +224,7 @@ namespace DalvoTia
             // 
             this.chFind.Location = new System.Drawing.Point(402, 2);
             this.chFind.Name = "chFind";
-            this.chFind.Size = new System.Drawing.Size(70, 20);
+            this.chFind.Size = new System.Drawing.Size(70, 22);
             this.chFind.TabIndex = 5;
             this.chFind.Text = "Поиск";
             this.chFind.CheckedChanged += new System.EventHandler(this.chFind_CheckedChanged);
@@ -272,7 +273,6 @@ namespace DalvoTia
             // 
             // panelControl1
             // 
-            this.panelControl1.Controls.Add(this.progBar_Main);
             this.panelControl1.Controls.Add(this.bImpExp);
             this.panelControl1.Controls.Add(this.cbImpExp);
             this.panelControl1.Controls.Add(this.bExportIzm);
@@ -361,9 +361,9 @@ namespace DalvoTia
             // 
             // progBar_Main
             // 
-            this.progBar_Main.Location = new System.Drawing.Point(993, 12);
+            this.progBar_Main.Location = new System.Drawing.Point(480, 5);
             this.progBar_Main.Name = "progBar_Main";
-            this.progBar_Main.Size = new System.Drawing.Size(100, 16);
+            this.progBar_Main.Size = new System.Drawing.Size(150, 16);
             this.progBar_Main.TabIndex = 8;
             // 
             // barManager1

@@ -1590,7 +1590,7 @@ namespace DalvoTia
         
         /// <summary>
         /// Opens the schedule justification for the focused purchase. Its Oid is passed only when
-        /// the Column16 flag is set, and -1 otherwise, which the dialog receives as a new record.
+        /// the Column18 flag is set, and -1 otherwise, which the dialog receives as a new record.
         /// </summary>
         private void bObosPG_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -1598,7 +1598,7 @@ namespace DalvoTia
             {
                 int idZ = Convert.ToInt32(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "Oid"));
                 int idObosPG = -1;
-                if (Convert.ToBoolean(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "Column16")))
+                if (Convert.ToBoolean(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "Column18")))
                     idObosPG = Convert.ToInt32(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "obosPG.Oid"));
 
                 formEdit_ObosnovaniePG dialog = new formEdit_ObosnovaniePG(idZ, idObosPG, false);
@@ -1615,7 +1615,7 @@ namespace DalvoTia
         }
 
         /// <summary>
-        /// Same as above, for the plan justification, driven by the Column15 flag.
+        /// Same as above, for the plan justification, driven by the Column17 flag.
         /// </summary>
         private void bObosP_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -1623,7 +1623,7 @@ namespace DalvoTia
             {
                 int idZ = Convert.ToInt32(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "Oid"));
                 int idObosP = -1;
-                if (Convert.ToBoolean(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "Column15")))
+                if (Convert.ToBoolean(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "Column17")))
                     idObosP = Convert.ToInt32(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "obosP.Oid"));
                 
                 formEdit_ObosnovanieP dialog = new formEdit_ObosnovanieP(idZ, idObosP, false);

@@ -125,7 +125,13 @@ namespace DalvoTia
             gridControl1.DataSource = new XPCollection(_sess, _Type, _Criteria, _Sorting);
             foreach (string f in new[] { "Oid", "g_id", "ImageIndex" })
                 if (gridView1.Columns[f] != null) gridView1.Columns[f].Visible = false;
-            foreach (GridColumn c in gridView1.Columns) c.Caption = Caption(c.FieldName);
+            // широкие таблицы (организации, контрагенты) - только первые 8 полей
+            int n = 0;
+            foreach (GridColumn c in gridView1.Columns)
+            {
+                c.Caption = Caption(c.FieldName);
+                if (c.Visible && ++n > 8) c.Visible = false;
+            }
             if (_ImageCollection != null)
             {
                 GridColumn col = gridView1.Columns[_ImageField] ?? gridView1.Columns.AddField(_ImageField);
@@ -146,9 +152,13 @@ namespace DalvoTia
             {
                 case "kod": case "code": return "Код";
                 case "name": return "Наименование";
+                case "inn": return "ИНН";
+                case "kpp": return "КПП";
                 case "fullname": case "full_name": return "Полное наименование";
                 case "actual": return "Действует";
                 case "fl_def": return "По умолчанию";
+                case "begin_date": case "date_begin": return "Дата начала";
+                case "end_date": case "date_end": return "Дата окончания";
                 default: return field;
             }
         }
@@ -243,8 +253,7 @@ namespace DalvoTia
                         ok = EditEnumeration(id, ref saved);
                         break;
                     default:
-                        if (SOLRILIAGlobal.oFuncXpo.IsSprEnumeration((int)_SprVariant)) ok = EditEnumeration(id, ref saved);
-                        else ok = EditInForm(id, ref saved);
+                        ok = EditInForm(id, ref saved);
                         break;
                 }
                 if (!ok) return;
@@ -264,12 +273,6 @@ namespace DalvoTia
             {
                 f.Set_SprVariant((int)_SprVariant);
                 f.Set_ImageIndexCollection(_ImageCollection);
-                // новая запись группы перечислений берет группу, организацию, пользователя и год отсюда
-                f.ParametersObject = new set_SprEnumeration(_sess)
-                {
-                    Group = (int)_SprVariant, Org = SOLRILIAGlobal.oXpo.Org.g_id, User = SOLRILIAGlobal.oXpo.User.g_id,
-                    Year = SOLRILIAGlobal.oApp.WorkDate.Year
-                };
                 f.ShowDialog();
                 saved = f.Id;
                 return f.FlagOK;
@@ -284,6 +287,14 @@ namespace DalvoTia
             {
                 XPObject o = (XPObject)(id == -1 ? s.GetClassInfo(_Type).CreateNewObject(s) : s.GetObjectByKey(_Type, id, true));
                 if (o == null) return false;
+                if (id == -1)
+                    foreach (System.Reflection.FieldInfo fi in _Type.GetFields())
+                    {
+                        // новая запись: свой g_id, группа перечисления и текущая организация
+                        if (fi.Name == "g_id") fi.SetValue(o, Guid.NewGuid().ToString());
+                        if (fi.Name == "Group") fi.SetValue(o, (int)_SprVariant);
+                        if (fi.FieldType == typeof(set_Org)) fi.SetValue(o, s.GetObjectByKey<set_Org>(SOLRILIAGlobal.oXpo.Org.Oid));
+                    }
                 PropertyGridControl grid = new PropertyGridControl { Dock = DockStyle.Fill, RowHeaderWidth = 40, RecordWidth = 60 };
                 foreach (XPMemberInfo m in s.GetClassInfo(_Type).PersistentProperties)
                 {
@@ -298,8 +309,6 @@ namespace DalvoTia
                 f.Controls.Add(grid);
                 f.Controls.Add(new SimpleButton { Text = "Сохранить", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom });
                 if (f.ShowDialog(this) != DialogResult.OK) return false;
-                System.Reflection.FieldInfo gid = _Type.GetField("g_id");
-                if (id == -1 && gid != null) gid.SetValue(o, Guid.NewGuid().ToString());
                 o.Save();
                 saved = o.Oid;
                 return true;
@@ -341,7 +350,7 @@ namespace DalvoTia
             // panelButtons
             // 
             this.panelButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panelButtons.Height = 36;
+            this.panelButtons.Size = new System.Drawing.Size(530, 36);
             this.panelButtons.Controls.AddRange(new System.Windows.Forms.Control[] { this.bAdd, this.bEdit, this.bDelete, this.bSelect, this.bClose });
             this.bAdd.Text = "Добавить";
             this.bAdd.SetBounds(6, 6, 90, 24);

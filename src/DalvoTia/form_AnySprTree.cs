@@ -144,7 +144,7 @@ namespace DalvoTia
             // panelFind
             // 
             this.panelFind.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panelFind.Height = 34;
+            this.panelFind.Size = new System.Drawing.Size(530, 34);
             this.panelFind.Controls.AddRange(new System.Windows.Forms.Control[] { this.tFind, this.bFind });
             this.tFind.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.tFind.SetBounds(6, 6, 418, 22);
@@ -156,7 +156,7 @@ namespace DalvoTia
             // panelButtons
             // 
             this.panelButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panelButtons.Height = 36;
+            this.panelButtons.Size = new System.Drawing.Size(530, 36);
             this.panelButtons.Controls.AddRange(new System.Windows.Forms.Control[] { this.bSelect, this.bClose });
             this.bSelect.Text = "Выбрать";
             this.bSelect.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;

@@ -48,7 +48,7 @@ namespace DalvoTia
                         foreach (string p in (pg.preferenses ?? "").Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
                         {
                             set_Preferenses pp = ses.GetObjectByKey<set_Preferenses>(Convert.ToInt32(p));
-                            if (pp != null && pp.code == "MPSP44") { smp += pg.pl_fin_god; nSmp++; break; }
+                            if (pp != null && pp.code == "MP44") { smp += pg.pl_fin_god; nSmp++; break; }
                         }
                     }
                     dt.Rows.Add("в т.ч. у СМП и СОНО (ст.30 44-ФЗ)", nSmp, smp, 0.0);

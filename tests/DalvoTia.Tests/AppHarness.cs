@@ -54,14 +54,14 @@ public sealed class AppHarness : IDisposable
     /// <summary>Texts of the message boxes shown so far.</summary>
     public readonly List<string> Messages = new List<string>();
 
-    readonly List<Func<Form, bool>> handlers = new List<Func<Form, bool>>();
+    readonly List<KeyValuePair<Func<Form, bool>, Action<Form>>> handlers = new List<KeyValuePair<Func<Form, bool>, Action<Form>>>();
     readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 30 };
     DialogResult defaultAnswer = DialogResult.OK;
 
     /// <summary>A fresh base folder made from the program's output folder; the program's current folder.</summary>
     public AppHarness()
     {
-        string bin = Path.GetDirectoryName(typeof(Form1).Assembly.Location);
+        string bin = AppDomain.CurrentDomain.BaseDirectory;
         BaseDir = Path.Combine(Path.GetTempPath(), "dalvotia-" + Guid.NewGuid().ToString("N"));
         CopyDir(Path.Combine(bin, "settings"), Path.Combine(BaseDir, "settings"));
         CopyDir(Path.Combine(bin, "templates"), Path.Combine(BaseDir, "templates"));
@@ -131,24 +131,14 @@ public sealed class AppHarness : IDisposable
     /// <summary>Once a form of type T is open (a modal dialog included), runs act on it, once.</summary>
     public void OnDialog<T>(Action<T> act) where T : Form
     {
-        handlers.Add(f =>
-        {
-            if (!(f is T) || !f.Visible) return false;
-            act((T)f);
-            return true;
-        });
+        handlers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f is T, f => act((T)f)));
     }
 
     /// <summary>Answers the next message box whose text holds part with the given button.</summary>
     public void OnMessage(string part, DialogResult answer)
     {
-        handlers.Add(f =>
-        {
-            string text = MessageText(f);
-            if (text == null || text.IndexOf(part, StringComparison.OrdinalIgnoreCase) < 0) return false;
-            Press(f, answer);
-            return true;
-        });
+        handlers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(
+            f => (MessageText(f) ?? "").IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0, f => Press(f, answer)));
     }
 
     /// <summary>How a message box with no handler of its own is answered (OK, Yes...).</summary>
@@ -167,16 +157,21 @@ public sealed class AppHarness : IDisposable
         b.PerformClick();
     }
 
+    // A handler runs from the message loop, not inside the timer's tick, so a dialog it opens is answered too.
     void Answer()
     {
         foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
         {
-            if (!f.Visible) continue;
+            if (!f.Visible || f.Tag as string == "answered") continue;
             string text = MessageText(f);
-            if (text != null && f.Tag as string != "seen") { Messages.Add(text); f.Tag = "seen"; }
-            Func<Form, bool> h = handlers.FirstOrDefault(x => x(f));
-            if (h != null) { handlers.Remove(h); return; }
-            if (text != null) { Press(f, defaultAnswer); return; }
+            if (text != null) Messages.Add(text);
+            int i = handlers.FindIndex(x => x.Key(f));
+            if (i < 0 && text == null) continue;
+            Action<Form> act = i < 0 ? (x => Press(x, defaultAnswer)) : handlers[i].Value;
+            if (i >= 0) handlers.RemoveAt(i);
+            f.Tag = "answered";
+            f.BeginInvoke((Action)(() => act(f)));
+            return;
         }
     }
 

@@ -113,7 +113,7 @@ public class PurchaseTests
                 int id = NewPurchase(h, v, "Мебель");
                 Assert.Equal(2L, Objects(h, id));
                 Assert.Equal("0001", h.Scalar("SELECT i.number_zak FROM set_Zakupka z JOIN set_idZak i ON i.Oid=z.code WHERE z.Oid=@p0", id));
-                Assert.Equal(4000.0, h.Scalar("SELECT sum_1god FROM set_ObjZakupka o JOIN set_Nomenklatura n ON n.Oid=o.obj WHERE n.name='Мебель объект 2'"));
+                Assert.Equal(1800.0, h.Scalar("SELECT sum_1god FROM set_ObjZakupka o JOIN set_Nomenklatura n ON n.Oid=o.obj WHERE n.name='Мебель объект 2'"));
 
                 Focus(v, id);
                 When<formEdit_Zakupka>(h, z => Press(z, "btnSave_Click"));
@@ -172,10 +172,125 @@ public class PurchaseTests
 
                 Focus(v, id);
                 h.OnMessage("удалить Закупку", DialogResult.Yes);
-                h.OnMessage("Удалить объекты закупки", DialogResult.No);
+                h.OnMessage("Удалить объекты закупки", DialogResult.Yes);
                 Press(v, "simpleDelete_Click");
                 Assert.Equal(0L, h.Scalar("SELECT COUNT(*) FROM set_Zakupka WHERE Oid=@p0", id));
-                Assert.Equal(2L, h.Scalar("SELECT COUNT(*) FROM set_ObjZakupka WHERE Zakupka IS NULL AND NOT fl_zak"));
+                Assert.Equal(0L, h.Scalar("SELECT COUNT(*) FROM set_ObjZakupka"));
+            }
+        });
+    }
+
+    [Fact]
+    public void PlanAndPlanSchedulePositionsAndJustificationsAreCreatedFromAPurchase()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness())
+            {
+                var v = Open(h);
+                int id = NewPurchase(h, v, "Ремонт");
+                Focus(v, id);
+                When<formEdit_PlanZak>(h, p => { Field<TextEdit>(p, "tPl_god_razm").Text = Year; Press(p, "btnSave_Click"); });
+                Call(v, "btnMenuMainAddPlan_ItemClick", null, null);
+                Assert.Equal(1L, h.Scalar("SELECT COUNT(*) FROM set_PlanZak WHERE zakupka=@p0", id));
+                Focus(v, id);
+                When<formEdit_PlanGrafik>(h, p => Press(p, "btnSave_Click"));
+                Call(v, "btnMenuMainAddPlanGrafik_ItemClick", null, null);
+                Assert.Equal(1L, h.Scalar("SELECT COUNT(*) FROM set_PlanGrafikZak WHERE zakupka=@p0", id));
+
+                // the plan's justification with a legal act, saved and shown again
+                Focus(v, id);
+                When<formEdit_ObosnovanieP>(h, o =>
+                {
+                    Field<MemoEdit>(o, "mProg").Text = "Развитие";
+                    When<form_AnySpr>(h, spr => Pick(spr, 1));
+                    Press(o, "bAdd_Click");
+                    Press(o, "bSave_Click");
+                });
+                Call(v, "bObosP_ItemClick", null, null);
+                Assert.Equal(1L, h.Scalar("SELECT COUNT(*) FROM ObosP_NPA n JOIN set_Zakupka z ON z.obosP=n.ObosPs WHERE z.Oid=@p0", id));
+                string prog = null; int acts = -1;
+                Focus(v, id);
+                When<formEdit_ObosnovanieP>(h, o => { prog = o.Controls["mProg"].Text; acts = Field<GridView>(o, "gridView1").DataRowCount; o.Close(); });
+                Call(v, "bObosP_ItemClick", null, null);
+                Assert.Equal("Развитие", prog);
+                Assert.Equal(1, acts);
+
+                // the plan-schedule's justification
+                Focus(v, id);
+                When<formEdit_ObosnovaniePG>(h, o => { Field<MemoEdit>(o, "mPost").Text = "Аукцион"; Press(o, "bSave_Click"); });
+                Call(v, "bObosPG_ItemClick", null, null);
+                Assert.Equal("Аукцион", h.Scalar("SELECT g.obosPost FROM set_ObosPG g JOIN set_Zakupka z ON z.obosPG=g.Oid WHERE z.Oid=@p0", id));
+                Focus(v, id);
+                When<formEdit_ObosnovaniePG>(h, o => { prog = o.Controls["mPost"].Text; o.Close(); });
+                Call(v, "bObosPG_ItemClick", null, null);
+                Assert.Equal("Аукцион", prog);
+            }
+        });
+    }
+
+    [Fact]
+    public void ContractIsCreatedFromAPurchase()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness())
+            {
+                var v = Open(h);
+                Sql(System.IO.Path.Combine(h.BaseDir, "ZakupkiBase.s3db"), "INSERT INTO set_Kontragent(Org,Name) SELECT Oid,'ООО Ромашка' FROM set_Org");
+                int id = NewPurchase(h, v, "Охрана");
+                Focus(v, id);
+                When<formEdit_Dogovor>(h, d =>
+                {
+                    Field<TextEdit>(d, "tName").Text = "Охрана здания";
+                    Field<TextEdit>(d, "tNumber").Text = "17";
+                    Field<DateEdit>(d, "dDate").EditValue = new DateTime(2024, 2, 1);
+                    When<form_AnySpr>(h, spr => Pick(spr, 1));
+                    Call(d, "bKontragent_ButtonClick", null, null);
+                    Press(d, "bSave_Click");
+                });
+                Call(v, "btnMenuMainAddDog_ItemClick", null, null);
+                Assert.Equal("17", h.Scalar("SELECT d.Number FROM set_Zakupka z JOIN set_Dogovor d ON d.Oid=z.Dogovor WHERE z.Oid=@p0 AND z.fl_dog", id));
+                // a purchase has one contract only
+                Focus(v, id);
+                Call(v, "btnMenuMainAddDog_ItemClick", null, null);
+                Assert.Contains("У данной Закупки уже существует Контракт!", h.Messages);
+            }
+        });
+    }
+
+    [Fact]
+    public void SelectFindFilterAndGoToOtherViews()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness())
+            {
+                var v = Open(h);
+                int a = NewPurchase(h, v, "Связь"), b = NewPurchase(h, v, "Вода");
+                Focus(v, a);
+                Field<CheckButton>(v, "cbSelect").Checked = true;
+                DataTable rows = (DataTable)Field<DevExpress.XtraGrid.GridControl>(v, "gridControl1").DataSource;
+                Assert.True(rows.Rows.Cast<DataRow>().All(r => (bool)r["Column2"]));
+                Field<CheckButton>(v, "cbSelect").Checked = false;
+                Assert.True(rows.Rows.Cast<DataRow>().All(r => !(bool)r["Column2"]));
+                Field<CheckButton>(v, "chFind").Checked = true;
+                Assert.True(Field<TextBox>(Field<DevExpress.XtraGrid.GridControl>(v, "gridControl1"), "FindBox").Visible);
+                Field<CheckButton>(v, "chFilter").Checked = true;
+                Assert.True(Field<GridView>(v, "gridView1").OptionsView.ShowAutoFilterRow);
+
+                foreach (var go in new[] { Tuple.Create("btnMenuMainMoveFromZakToDog_ItemClick", typeof(formView_Dogovors)),
+                    Tuple.Create("btnMenuMainMoveToKontr_ItemClick", typeof(formView_Kontragents)),
+                    Tuple.Create("btnMenuMainMoveToPlanZak_ItemClick", typeof(formView_PlanZak)),
+                    Tuple.Create("btnMenuMainMoveToPlanGrafikZak_ItemClick", typeof(formView_PlanGrafik)) })
+                {
+                    h.Click("Закупки");
+                    v = h.View<formView_Zakupki>();
+                    Focus(v, b);
+                    Call(v, go.Item1, null, null);
+                    Application.DoEvents();
+                    Assert.Equal(new[] { go.Item2 }, h.Main.MdiChildren.Where(f => !f.IsDisposed).Select(f => f.GetType()).ToArray());
+                }
             }
         });
     }

@@ -14,10 +14,11 @@ using static AppHarness;
 // Reference books (form_AnySpr, form_AnySprTree), the organisation card and the user settings as Form1 opens them.
 public class ReferenceBookTests
 {
-    // Runs act on the dialog T once it shows, outside the harness's check, so act may open further dialogs.
+    // Runs act on the dialog T once it shows, outside the harness's check, so act may open further dialogs;
+    // if act fails the dialog is closed, so the test goes on to its checks instead of hanging.
     static void When<T>(AppHarness h, Action<T> act) where T : Form
     {
-        h.OnDialog<T>(f => f.BeginInvoke(new Action(() => act(f))));
+        h.OnDialog<T>(f => f.BeginInvoke(new Action(() => { try { act(f); } catch (Exception) { f.Close(); } })));
     }
 
     static void Press(Form f, string handler) { Call(f, handler, null, EventArgs.Empty); }
@@ -178,6 +179,51 @@ public class ReferenceBookTests
                 Assert.Equal("Петров", h.Scalar("SELECT IspolF FROM set_Org WHERE Oid=@p0", oid));
                 Assert.Equal("Администрация", h.Scalar("SELECT NameUpoln FROM set_Org WHERE Oid=@p0", oid));
             }
+        });
+    }
+
+    [Fact]
+    public void OrganisationCardIsFilledFromTheInformationServer()
+    {
+        Ui(() =>
+        {
+            var h = new AppHarness();
+            string info = System.IO.Path.Combine(h.BaseDir, "info.s3db");
+            var srv = new InfoServerStub.InfoServer(info, 0).Start();
+            try
+            {
+                Sql(System.IO.Path.Combine(h.BaseDir, "ZakupkiBase.s3db"), "INSERT INTO set_LocalSettings(Name,User,Org,Task,Year,Value1) VALUES('Server_to_Info','','','','',@p0)",
+                    "127.0.0.1," + srv.Port);
+                Sql(info, "INSERT INTO Org(inn,kpp,regNum,xml) VALUES('6501000001','650101001','03613000001',@p0)", System.Text.Encoding.UTF8.GetBytes(
+                    @"<nsiOrganization xmlns=""http://zakupki.gov.ru/oos/types/1""><regNumber>03613000001</regNumber><shortName>МБОУ СОШ №1</shortName>
+                    <KPP>650101001</KPP><OKTMO><code>64701000</code></OKTMO><IKUInfo><IKU>36501000001650101001</IKU></IKUInfo>
+                    <accounts><account><bik>046401001</bik><paymentAccount>40204810000000000001</paymentAccount><personalAccount>20616</personalAccount></account></accounts></nsiOrganization>"));
+                h.Start();
+                Sql(System.IO.Path.Combine(h.BaseDir, "ZakupkiBase.s3db"), "INSERT INTO set_SprBank(BIK,Name) VALUES('046401001','Отделение Южно-Сахалинск')");
+                int oid = SOLRILIAGlobal.oXpo.Org.Oid;
+                When<form_AnySpr>(h, spr =>
+                {
+                    When<formEdit_Org>(h, o =>
+                    {
+                        Field<TextEdit>(o, "txtINN").Text = "6501000009";
+                        Press(o, "bUpdate_Click");   // no such INN on the server
+                        Field<TextEdit>(o, "txtINN").Text = "6501000001";
+                        Press(o, "bUpdate_Click");
+                        Press(o, "btnSave_Click");
+                    });
+                    Focus(spr, o => o.Oid == oid);
+                    Press(spr, "bEdit_Click");
+                    spr.Close();
+                });
+                var repo = Field<RepositoryItemComboBox>(h.Main, "repositoryItemComboBoxOrg");
+                Call(h.Main, "repositoryItemComboBoxOrg_ButtonClick", null, new ButtonPressedEventArgs(repo.Buttons[1]));
+                Assert.Contains("По данному ИНН информация не найдена.", h.Messages);
+                Assert.Contains("Готово!", h.Messages);
+                Assert.Equal("МБОУ СОШ №1|650101001|03613000001|36501000001650101001|64701000|40204810000000000001",
+                    h.Scalar("SELECT Name||'|'||KPP||'|'||SPZ||'|'||IKO||'|'||OKTMO||'|'||RSch FROM set_Org WHERE Oid=@p0", oid));
+                Assert.Equal(1L, h.Scalar("SELECT COUNT(*) FROM set_Org o JOIN set_SprBank b ON b.Oid=o.Bank WHERE b.BIK='046401001'"));
+            }
+            finally { srv.Stop(); h.Dispose(); }
         });
     }
 

@@ -1,0 +1,282 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DalvoTia;
+using DevExpress.Xpo;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using static AppHarness;
+
+// Limits (formView_Limits, formEdit_Limit, form_LimitsCalc), final positions (formView_ItogPZ/PG) and notices as Form1 opens them.
+public class LimitsTests
+{
+    static T Save<T>(Func<Session, T> make) where T : XPObject
+    {
+        using (Session s = SOLRILIAGlobal.oXpo.Get_Session()) { T o = make(s); o.Save(); return o; }
+    }
+
+    // A budget code whose parts are valid from the beginning of time to its end.
+    static set_KodRas Kod(string ved, string rasd, string csr, string vid)
+    {
+        DateTime b = DateTime.MinValue, e = DateTime.MaxValue;
+        return Save(s => new set_KodRas(s)
+        {
+            ved = new set_GRBS(s) { Kod = ved, begin_date = b, end_date = e }, rasd = new set_FKR(s) { Kod = rasd, begin_date = b, end_date = e },
+            csr = new set_KCSR(s) { Kod = csr, begin_date = b, end_date = e }, vid = new set_KVR(s) { Kod = vid, begin_date = b, end_date = e },
+            begin_date = b, end_date = e
+        });
+    }
+
+    // Runs act on the dialog T once it shows, outside the harness's check, so act may open further dialogs.
+    static void When<T>(AppHarness h, Action<T> act) where T : Form { h.OnDialog<T>(f => f.BeginInvoke(new Action(() => act(f)))); }
+
+    static void Press(Form f, string handler) { Call(f, handler, null, EventArgs.Empty); }
+
+    static void Pick(form_AnySpr f, int oid)
+    {
+        GridView v = Field<GridView>(f, "gridView1");
+        for (int i = 0; i < v.DataRowCount; i++)
+            if (((XPObject)v.GetRow(i)).Oid == oid) v.FocusedRowHandle = i;
+        Press(f, "bSelect_Click");
+    }
+
+
+    static readonly int Y = DateTime.Today.Year;
+    const string Inn = "7701234567", Iku = "37701234567770101001";
+
+    // An IKZ of the organisation: plan number, plan-schedule number, OKPD2 and expense type.
+    static string Ikz(string pz, string pg, string vr = "244") { return (Y % 100).ToString("00") + Iku + pz + pg + "0000" + vr; }
+
+    // The organisation's INN and account, and the right to import control objects.
+    static void Customer(AppHarness h)
+    {
+        Sql(System.IO.Path.Combine(h.BaseDir, "ZakupkiBase.s3db"), "UPDATE set_Org SET INN=@p0, LSch='03123456789', Name='Школа'; UPDATE set_User SET FlControl=1", Inn);
+    }
+
+    static string Position(string tag, string ikz, string sums, string extra = "")
+    {
+        string[] v = sums.Split(';');
+        return "<" + tag + "><IKZ>" + ikz + "</IKZ><positionNumber>" + ikz.Substring(22, 7) + "</positionNumber><financeInfo><currentYear>" + v[0] + "</currentYear><firstYear>" + v[1]
+            + "</firstYear><secondYear>" + v[2] + "</secondYear><subsecYears>" + v[3] + "</subsecYears></financeInfo>" + extra + "</" + tag + ">";
+    }
+
+    // A control99 extract of the plan (PurchasePlan, planYear) or the plan-schedule (TenderPlan2017, year).
+    static string Extract(string root, string yearTag, string positions, string special)
+    {
+        return "<?xml version=\"1.0\" encoding=\"UTF-8\"?><export><" + root + "><planNumber>2" + Y + "0001</planNumber><versionNumber>1</versionNumber><editionNumber>1</editionNumber><id>5</id>"
+            + "<customerInfo><INN>" + Inn + "</INN></customerInfo><commonInfo><" + yearTag + ">" + Y + "</" + yearTag + "><confirmDate>" + Y + "-02-01</confirmDate><controlDirectionDate>" + Y
+            + "-02-03</controlDirectionDate></commonInfo><positions>" + positions + "</positions><specialPurchases>" + special + "</specialPurchases></" + root + "></export>";
+    }
+
+    static string Zip(AppHarness h, params string[] xmls)
+    {
+        string file = System.IO.Path.Combine(h.BaseDir, "control99.zip");
+        using (var zip = new Ionic.Zip.ZipFile())
+        {
+            for (int i = 0; i < xmls.Length; i++) zip.AddEntry("file" + i + ".xml", xmls[i]);
+            zip.Save(file);
+        }
+        return file;
+    }
+
+    // Answers the next file dialog as a user does: types the file's name and presses "Open".
+    static void OnFileDialog(string file)
+    {
+        var t = new Timer { Interval = 50 };
+        t.Tick += (s, e) =>
+        {
+            Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+            if (d == null) return;
+            t.Stop();
+            object fd = d.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(d);
+            Field<ComboBox>(fd, "fileNameComboBox").Text = file;
+            Field<Button>(fd, "openSaveButton").PerformClick();
+        };
+        t.Start();
+    }
+
+    // Chooses the import source as a user does and presses "Импорт" with the zip picked in the file dialog.
+    static void ImportZip(AppHarness h, formView_Limits v, string zip)
+    {
+        ComboBoxEdit cb = Field<ComboBoxEdit>(v, "cbImport");
+        cb.SelectedIndex = cb.Properties.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "Импорт объектов контроля из файла");
+        OnFileDialog(zip);
+        Press(v, "bImport_Click");
+        h.WaitWorker();
+    }
+
+    // The plan and plan-schedule of the year, imported from a zip as the limits view does.
+    static void ImportPlans(AppHarness h, formView_Limits v)
+    {
+        string pz = Extract("control99PurchasePlanExtract", "planYear", Position("position", Ikz("0001", "000"), "1000.50;200;0;0"), "");
+        string pg = Extract("control99TenderPlan2017Extract", "year", Position("position", Ikz("0001", "001"), "900.25;200;0;0", "<maxPrice>1100</maxPrice>"),
+            "<specialPurchase><IKZ>" + Ikz("0002", "002", "244") + "</IKZ><positionNumber>2</positionNumber><yearFinances>300</yearFinances></specialPurchase>");
+        ImportZip(h, v, Zip(h, pz, pg));
+    }
+
+    // The row of the calculation grid whose column col holds value.
+    static int GridRow(form_LimitsCalc f, string col, string value)
+    {
+        GridView g = Field<GridView>(f, "gridView1");
+        return Enumerable.Range(0, g.DataRowCount).Single(i => (string)g.GetRowCellValue(i, col) == value);
+    }
+
+    static double Cell(form_LimitsCalc f, int row, string col) { return (double)Field<GridView>(f, "gridView1").GetRowCellValue(row, col); }
+
+    // Runs check on the calculation the button opens, prints it and returns the report's text.
+    static string Calc(AppHarness h, Form view, string button, Action<form_LimitsCalc> check)
+    {
+        string[] before = System.IO.Directory.GetFiles(System.IO.Path.Combine(h.BaseDir, "out"));
+        Exception error = null;
+        When<form_LimitsCalc>(h, f => { System.IO.File.AppendAllText("/tmp/lt/log.txt", "dialog\n"); try { check(f); System.IO.File.AppendAllText("/tmp/lt/log.txt", "checked\n"); Press(f, "bPrint_Click"); System.IO.File.AppendAllText("/tmp/lt/log.txt", "printed\n"); } catch (Exception e) { error = e; System.IO.File.AppendAllText("/tmp/lt/log.txt", e.ToString()); } finally { f.Close(); } });
+        Press(view, button);
+        if (error != null) throw error;
+        string file = System.IO.Directory.GetFiles(System.IO.Path.Combine(h.BaseDir, "out")).Except(before).Single();
+        return System.IO.File.ReadAllText(file);
+    }
+
+    static string N2(double v) { return v.ToString("N2", new System.Globalization.CultureInfo("ru-RU")); }
+
+    static void NoMessages(AppHarness h) { Assert.True(h.Messages.Count == 0, string.Join("\n", h.Messages)); }
+
+    [Fact]
+    public void EachViewOpensFromItsRibbonItem()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness().Start())
+            {
+                h.Click("План по расходам"); h.View<formView_Limits>();
+                h.Click("Итоговые позиции к планам закупок"); h.View<formView_ItogPZ>();
+                h.Click("Итоговые позиции к планам-графикам"); h.View<formView_ItogPG>();
+                h.Click("Извещения"); h.View<formView_Notification>();
+                NoMessages(h);
+            }
+        });
+    }
+
+    [Fact]
+    public void LimitIsAddedWithTheCodePickerEditedAndDeleted()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness().Start())
+            {
+                int kod = Kod("901", "0113", "0100000000", "244").Oid;
+                h.Click("План по расходам");
+                var v = h.View<formView_Limits>();
+                When<formEdit_Limit>(h, f =>
+                {
+                    When<form_AnySpr>(h, spr => Pick(spr, kod));
+                    Press(f, "bKodRas_Click");
+                    Field<TextEdit>(f, "tYear").Text = "2024";
+                    Field<TextEdit>(f, "tSumma").EditValue = 1500.0;
+                    Press(f, "btnSave_Click");
+                });
+                Press(v, "simpleAdd_Click");
+                NoMessages(h);
+                Assert.Equal(1500.0, h.Scalar("SELECT Summ FROM set_Limit WHERE Year=2024 AND Kod=@p0", kod));
+                GridView g = Field<GridView>(v, "gridView1");
+                int id = Convert.ToInt32(g.GetRowCellValue(g.FocusedRowHandle, "Oid"));
+                Assert.Equal("0100000000", g.GetRowCellValue(g.FocusedRowHandle, "Kod.csr.Kod"));
+
+                When<formEdit_Limit>(h, f => { Field<TextEdit>(f, "tSumma").EditValue = 2500.0; Press(f, "btnSave_Click"); });
+                Press(v, "simpleEdit_Click");
+                Assert.Equal(2500.0, h.Scalar("SELECT Summ FROM set_Limit WHERE Oid=@p0", id));
+
+                h.OnMessage("Действительно удалить", DialogResult.Yes);
+                g.FocusedRowHandle = g.LocateByValue("Oid", id);
+                Press(v, "simpleDelete_Click");
+                Assert.Equal(0L, h.Scalar("SELECT COUNT(*) FROM set_Limit"));
+            }
+        });
+        }
+
+    [Fact]
+    public void ZipOfControlExtractsIsImportedAndTheUrmReportWritten()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness().Start())
+            {
+                Customer(h);
+                string pz = Extract("control99PurchasePlanExtract", "planYear", Position("position", Ikz("0001", "000"), "1000.50;200;0;0"), "");
+                string pg = Extract("control99TenderPlan2017Extract", "year", Position("position", Ikz("0001", "001"), "900.25;200;0;0", "<maxPrice>1100</maxPrice>"),
+                    "<specialPurchase><IKZ>" + Ikz("0002", "002", "244") + "</IKZ><positionNumber>2</positionNumber><yearFinances>300</yearFinances></specialPurchase>");
+                h.Click("План по расходам");
+                ImportZip(h, h.View<formView_Limits>(), Zip(h, pz, pg));
+                Assert.Contains("Импорт завершен.", h.Messages);
+                Assert.Equal(1000.5, h.Scalar("SELECT fin_obes_tek FROM set_PlanZak WHERE fin_god=@p0", Y.ToString()));
+                Assert.Equal("001", h.Scalar("SELECT num_in_ikz FROM set_PlanGrafikZak WHERE pl_fin_god=900.25"));
+                Assert.Equal(300.0, h.Scalar("SELECT amount FROM set_FinancesPG WHERE ikz=@p0", Ikz("0002", "002")));
+                string report = System.IO.Directory.GetFiles(System.IO.Path.Combine(h.BaseDir, "out"), "ExportURM*").Single();
+                string text = System.IO.File.ReadAllText(report);
+                Assert.Contains("03123456789", text);
+                Assert.Contains(Inn, text);
+                Assert.Contains("244", text);
+            }
+        });
+    }
+
+    [Fact]
+    public void CalculationsComputeTheirGridsFromTheRecordsAndPrint()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness().Start())
+            {
+                Customer(h);
+                System.IO.File.AppendAllText("/tmp/lt/log.txt", "228 " + string.Join("|", h.Messages) + "\n");
+                h.Click("План по расходам");
+                System.IO.File.AppendAllText("/tmp/lt/log.txt", "229 " + string.Join("|", h.Messages) + "\n");
+                var v = h.View<formView_Limits>();
+                System.IO.File.AppendAllText("/tmp/lt/log.txt", "230 " + string.Join("|", h.Messages) + "\n");
+                ImportPlans(h, v);
+                System.IO.File.AppendAllText("/tmp/lt/log.txt", "231 " + string.Join("|", h.Messages) + "\n");
+                set_KodRas kod = Kod("901", "0113", "0100000000", "244");
+                System.IO.File.AppendAllText("/tmp/lt/log.txt", "232 " + string.Join("|", h.Messages) + "\n");
+                Save(s => new set_Limit(s) { Org = SOLRILIAGlobal.oXpo.GetOrgBySession(s), Kod = s.GetObjectByKey<set_KodRas>(kod.Oid), Year = Y, Summ = 5000 });
+                System.IO.File.AppendAllText("/tmp/lt/log.txt", "233 " + string.Join("|", h.Messages) + "\n");
+                Save(s => new set_Dogovor(s) { Org = SOLRILIAGlobal.oXpo.GetOrgBySession(s), year = Y, ikz = Ikz("0001", "001"), SumDog = 1150, Number = "1" });
+                System.IO.File.AppendAllText("/tmp/lt/log.txt", "234 " + string.Join("|", h.Messages) + "\n");
+                Save(s => new set_Lot(s) { org = SOLRILIAGlobal.oXpo.GetOrgBySession(s), notification = new set_Notification(s) { year = Y, num_reestr_zak = "0301300000125000001" }, ikz = Ikz("0001", "001"), maxPrice = 1100 });
+                System.IO.File.AppendAllText("/tmp/lt/log.txt", "235 " + string.Join("|", h.Messages) + "\n");
+
+                string report = Calc(h, v, "bAllLimits_Click", f =>
+                {
+                    int r = GridRow(f, "kbk", "00000000000000000244");
+                    Assert.Equal(new[] { 5000, 1000.5, 1200.25 }, new[] { Cell(f, r, "limit"), Cell(f, r, "sum_pz"), Cell(f, r, "sum_pg") });
+                    Assert.Equal(5000 - 1200.25, Cell(f, r, "otkl1"));
+                    Assert.Equal(5000.0, Cell(f, GridRow(f, "kbk", "90101130100000000244"), "limit"));
+                });
+                System.IO.File.AppendAllText("/tmp/lt/log.txt", "243 " + string.Join("|", h.Messages) + "\n");
+                Assert.Contains("Школа", report);
+                System.IO.File.AppendAllText("/tmp/lt/log.txt", "244 " + string.Join("|", h.Messages) + "\n");
+                Assert.Contains(N2(3799.75), report);
+                System.IO.File.AppendAllText("/tmp/lt/log.txt", "245 " + string.Join("|", h.Messages) + "\n");
+
+                report = Calc(h, v, "bIkz_Click", f =>
+                {
+                    int r = GridRow(f, "ikz", Ikz("0001", "001"));
+                    Assert.Equal(new[] { 1100, 1100, 1150, -50.0 }, new[] { Cell(f, r, "sum_pg"), Cell(f, r, "sum_izv"), Cell(f, r, "sum_dog"), Cell(f, r, "otkl1") });
+                });
+                System.IO.File.AppendAllText("/tmp/lt/log.txt", "251 " + string.Join("|", h.Messages) + "\n");
+                Assert.Contains(Ikz("0001", "001"), report);
+                System.IO.File.AppendAllText("/tmp/lt/log.txt", "252 " + string.Join("|", h.Messages) + "\n");
+                Assert.Contains(N2(-50), report);
+                System.IO.File.AppendAllText("/tmp/lt/log.txt", "253 " + string.Join("|", h.Messages) + "\n");
+
+                report = Calc(h, v, "bIkzPgPz_Click", f =>
+                {
+                    int r = GridRow(f, "ikz", Ikz("0001", "000"));
+                    Assert.Equal(new[] { 1000.5, 900.25, 100.25 }, new[] { Cell(f, r, "pz"), Cell(f, r, "pg"), Cell(f, r, "otkl") });
+                    Assert.True((bool)Field<GridView>(f, "gridView1").GetRowCellValue(GridRow(f, "ikz", Ikz("0002", "000")), "itog_pg"));
+                });
+                System.IO.File.AppendAllText("/tmp/lt/log.txt", "260 " + string.Join("|", h.Messages) + "\n");
+                Assert.Contains(N2(100.25), report);
+                System.IO.File.AppendAllText("/tmp/lt/log.txt", "261 " + string.Join("|", h.Messages) + "\n");
+            }
+        });
+    }
+}
