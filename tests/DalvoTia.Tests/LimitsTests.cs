@@ -129,7 +129,7 @@ public class LimitsTests
     {
         string[] before = System.IO.Directory.GetFiles(System.IO.Path.Combine(h.BaseDir, "out"));
         Exception error = null;
-        When<form_LimitsCalc>(h, f => { System.IO.File.AppendAllText("/tmp/lt/log.txt", "dialog\n"); try { check(f); System.IO.File.AppendAllText("/tmp/lt/log.txt", "checked\n"); Press(f, "bPrint_Click"); System.IO.File.AppendAllText("/tmp/lt/log.txt", "printed\n"); } catch (Exception e) { error = e; System.IO.File.AppendAllText("/tmp/lt/log.txt", e.ToString()); } finally { f.Close(); } });
+        When<form_LimitsCalc>(h, f => { System.IO.File.AppendAllText("/tmp/lt/log.txt", "dialog " + string.Join("|", h.Messages) + "\n"); { GridView g = Field<GridView>(f, "gridView1"); var dt0 = (System.Data.DataTable)Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource; System.IO.File.AppendAllText("/tmp/lt/log.txt", g.DataRowCount + " rows; " + (dt0 == null ? "null" : string.Join("\n", dt0.Rows.Cast<System.Data.DataRow>().Select(r => string.Join(";", r.ItemArray)))) + "\n"); } try { check(f); System.IO.File.AppendAllText("/tmp/lt/log.txt", "checked\n"); Press(f, "bPrint_Click"); System.IO.File.AppendAllText("/tmp/lt/log.txt", "printed\n"); } catch (Exception e) { error = e; System.IO.File.AppendAllText("/tmp/lt/log.txt", e.ToString()); } finally { f.Close(); } });
         Press(view, button);
         if (error != null) throw error;
         string file = System.IO.Directory.GetFiles(System.IO.Path.Combine(h.BaseDir, "out")).Except(before).Single();
