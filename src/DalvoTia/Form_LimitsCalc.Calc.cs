@@ -159,7 +159,7 @@ namespace DalvoTia
             DataRow r;
             if (rows.TryGetValue(key, out r)) return r;
             r = dt.NewRow();
-            foreach (DataColumn c in dt.Columns) r[c] = c.DataType == typeof(double) ? (object)0d : c.DataType == typeof(bool) ? (object)false : "";
+            foreach (DataColumn c in dt.Columns) r[c] = c.DataType == typeof(string) ? "" : Activator.CreateInstance(c.DataType);
             for (int i = 0; i < vals.Length; i++) r[i] = vals[i] ?? "";
             rows.Add(key, r);
             if (key != "") dt.Rows.Add(r);

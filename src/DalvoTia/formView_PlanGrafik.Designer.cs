@@ -239,6 +239,7 @@ namespace DalvoTia
             this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
             this.xtraTabPageInfo,
             this.xtraTabPageObjects});
+            this.xtraTabControl1.SelectedTabPage = this.xtraTabPageObjects;
             // 
             // xtraTabPageInfo
             // 

@@ -129,7 +129,7 @@ public class LimitsTests
     {
         string[] before = System.IO.Directory.GetFiles(System.IO.Path.Combine(h.BaseDir, "out"));
         Exception error = null;
-        When<form_LimitsCalc>(h, f => { System.IO.File.AppendAllText("/tmp/lt/log.txt", "dialog " + string.Join("|", h.Messages) + "\n"); { GridView g = Field<GridView>(f, "gridView1"); var dt0 = (System.Data.DataTable)Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource; System.IO.File.AppendAllText("/tmp/lt/log.txt", g.DataRowCount + " rows; " + (dt0 == null ? "null" : string.Join("\n", dt0.Rows.Cast<System.Data.DataRow>().Select(r => string.Join(";", r.ItemArray)))) + "\n"); } try { check(f); System.IO.File.AppendAllText("/tmp/lt/log.txt", "checked\n"); Press(f, "bPrint_Click"); System.IO.File.AppendAllText("/tmp/lt/log.txt", "printed\n"); } catch (Exception e) { error = e; System.IO.File.AppendAllText("/tmp/lt/log.txt", e.ToString()); } finally { f.Close(); } });
+        When<form_LimitsCalc>(h, f => { try { Pump(() => Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource != null, 10); check(f); Press(f, "bPrint_Click"); } catch (Exception e) { error = e; } finally { f.Close(); } });
         Press(view, button);
         if (error != null) throw error;
         string file = System.IO.Directory.GetFiles(System.IO.Path.Combine(h.BaseDir, "out")).Except(before).Single();
@@ -227,21 +227,13 @@ public class LimitsTests
             using (var h = new AppHarness().Start())
             {
                 Customer(h);
-                System.IO.File.AppendAllText("/tmp/lt/log.txt", "228 " + string.Join("|", h.Messages) + "\n");
                 h.Click("План по расходам");
-                System.IO.File.AppendAllText("/tmp/lt/log.txt", "229 " + string.Join("|", h.Messages) + "\n");
                 var v = h.View<formView_Limits>();
-                System.IO.File.AppendAllText("/tmp/lt/log.txt", "230 " + string.Join("|", h.Messages) + "\n");
                 ImportPlans(h, v);
-                System.IO.File.AppendAllText("/tmp/lt/log.txt", "231 " + string.Join("|", h.Messages) + "\n");
                 set_KodRas kod = Kod("901", "0113", "0100000000", "244");
-                System.IO.File.AppendAllText("/tmp/lt/log.txt", "232 " + string.Join("|", h.Messages) + "\n");
                 Save(s => new set_Limit(s) { Org = SOLRILIAGlobal.oXpo.GetOrgBySession(s), Kod = s.GetObjectByKey<set_KodRas>(kod.Oid), Year = Y, Summ = 5000 });
-                System.IO.File.AppendAllText("/tmp/lt/log.txt", "233 " + string.Join("|", h.Messages) + "\n");
                 Save(s => new set_Dogovor(s) { Org = SOLRILIAGlobal.oXpo.GetOrgBySession(s), year = Y, ikz = Ikz("0001", "001"), SumDog = 1150, Number = "1" });
-                System.IO.File.AppendAllText("/tmp/lt/log.txt", "234 " + string.Join("|", h.Messages) + "\n");
                 Save(s => new set_Lot(s) { org = SOLRILIAGlobal.oXpo.GetOrgBySession(s), notification = new set_Notification(s) { year = Y, num_reestr_zak = "0301300000125000001" }, ikz = Ikz("0001", "001"), maxPrice = 1100 });
-                System.IO.File.AppendAllText("/tmp/lt/log.txt", "235 " + string.Join("|", h.Messages) + "\n");
 
                 string report = Calc(h, v, "bAllLimits_Click", f =>
                 {
@@ -250,22 +242,16 @@ public class LimitsTests
                     Assert.Equal(5000 - 1200.25, Cell(f, r, "otkl1"));
                     Assert.Equal(5000.0, Cell(f, GridRow(f, "kbk", "90101130100000000244"), "limit"));
                 });
-                System.IO.File.AppendAllText("/tmp/lt/log.txt", "243 " + string.Join("|", h.Messages) + "\n");
                 Assert.Contains("Школа", report);
-                System.IO.File.AppendAllText("/tmp/lt/log.txt", "244 " + string.Join("|", h.Messages) + "\n");
                 Assert.Contains(N2(3799.75), report);
-                System.IO.File.AppendAllText("/tmp/lt/log.txt", "245 " + string.Join("|", h.Messages) + "\n");
 
                 report = Calc(h, v, "bIkz_Click", f =>
                 {
                     int r = GridRow(f, "ikz", Ikz("0001", "001"));
                     Assert.Equal(new[] { 1100, 1100, 1150, -50.0 }, new[] { Cell(f, r, "sum_pg"), Cell(f, r, "sum_izv"), Cell(f, r, "sum_dog"), Cell(f, r, "otkl1") });
                 });
-                System.IO.File.AppendAllText("/tmp/lt/log.txt", "251 " + string.Join("|", h.Messages) + "\n");
                 Assert.Contains(Ikz("0001", "001"), report);
-                System.IO.File.AppendAllText("/tmp/lt/log.txt", "252 " + string.Join("|", h.Messages) + "\n");
                 Assert.Contains(N2(-50), report);
-                System.IO.File.AppendAllText("/tmp/lt/log.txt", "253 " + string.Join("|", h.Messages) + "\n");
 
                 report = Calc(h, v, "bIkzPgPz_Click", f =>
                 {
@@ -273,9 +259,7 @@ public class LimitsTests
                     Assert.Equal(new[] { 1000.5, 900.25, 100.25 }, new[] { Cell(f, r, "pz"), Cell(f, r, "pg"), Cell(f, r, "otkl") });
                     Assert.True((bool)Field<GridView>(f, "gridView1").GetRowCellValue(GridRow(f, "ikz", Ikz("0002", "000")), "itog_pg"));
                 });
-                System.IO.File.AppendAllText("/tmp/lt/log.txt", "260 " + string.Join("|", h.Messages) + "\n");
                 Assert.Contains(N2(100.25), report);
-                System.IO.File.AppendAllText("/tmp/lt/log.txt", "261 " + string.Join("|", h.Messages) + "\n");
             }
         });
     }

@@ -247,6 +247,7 @@ public class PlanGrafikTests
 
                 // the purchase of an object, then to the purchases
                 Focus(v, 1);
+                Assert.Equal(100.0, Field<GridView>(v, "gridView2").GetRowCellValue(0, "Column7"));
                 Field<GridView>(v, "gridView2").FocusedRowHandle = 0;
                 When<formEdit_Zakupka>(h, f => f.Close());
                 Item(v, "barBtnZakView");
@@ -595,6 +596,25 @@ public class PlanGrafikTests
                 }
             }
             finally { srv?.Stop(); }
+        });
+    }
+
+    [Fact]
+    public void ExcelImportWithoutItsOleDbProviderReportsTheErrorAndWritesNothing()
+    {
+        Ui(() =>
+        {
+            using (var h = Start(false))
+            {
+                var v = Open(h);
+                string file = Path.Combine(h.BaseDir, "tmp", "pg.xlsx");
+                File.WriteAllText(file, "");
+                typeof(formView_PlanGrafik).GetField("xlsName").SetValue(v, file);
+                Call(v, "ImportExcel");
+                Assert.Single(h.Messages);
+                Assert.DoesNotContain("Импорт завершен.", h.Messages);
+                Assert.Equal(0L, Q("SELECT COUNT(*) FROM set_PlanGrafikZak"));
+            }
         });
     }
 }

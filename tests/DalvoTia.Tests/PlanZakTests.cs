@@ -384,7 +384,8 @@ public class PlanZakTests
             var srv = new InfoServerStub.InfoServer(info, 0).Start();
             try
             {
-                Sql(Path.Combine(h.BaseDir, "LocalSettingsDB.s3db"), "INSERT INTO set_LocalSettings(Name,User,Org,Task,Year,Value1) VALUES('Server_to_Info','','','','',@p0)",
+                // a central setting (ZakupkiBase.s3db), read at the start
+                Sql(Path.Combine(h.BaseDir, "ZakupkiBase.s3db"), "INSERT INTO set_LocalSettings(Name,User,Org,Task,Year,Value1) VALUES('Server_to_Info','','','','',@p0)",
                     "127.0.0.1," + srv.Port);
                 Sql(info, "INSERT INTO PlanZak(inn,year,vNum,xml) VALUES('7712345678',@p0,3,@p1)", God, InfoPlan());
                 h.Start();
