@@ -188,8 +188,8 @@ namespace DalvoTia
                     XPCollection<set_FinancesPZ> shp2 = new XPCollection<set_FinancesPZ>(ses, CriteriaOperator.Parse("org==? and year==?", org, Convert.ToInt32(god)), new SortProperty("num_izm", DevExpress.Xpo.DB.SortingDirection.Ascending));
                     // The change number is the num_izm of the first plan row and of the first
                     // funding record in ascending order. The larger of the two goes into cell 19.
-                    // If there are no funding records, the plan value is used.
-                    numIzm = shps[0].num_izm;
+                    // If there are no funding records, the plan value is used (0 with no plan rows).
+                    if (shps.Count > 0) numIzm = shps[0].num_izm;
                     if (shp2.Count > 0)
                         if (shp2[0].num_izm > numIzm)
                             numIzm = shp2[0].num_izm;

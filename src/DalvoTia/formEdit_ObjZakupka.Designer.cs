@@ -106,7 +106,7 @@ namespace DalvoTia
             this.labelControl12.Size = new System.Drawing.Size(115, 13);
             this.labelControl12.Name = "labelControl12";
             this.labelControl12.TabIndex = 11;
-            this.labelControl12.Text = "Требования к объекту:";
+            this.labelControl12.Text = "Требования:";
             this.tName.Location = new System.Drawing.Point(130, 12);
             this.tName.Name = "tName";
             this.tName.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -234,6 +234,7 @@ namespace DalvoTia
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
+            this.Location = new System.Drawing.Point(200, 150);
             this.Name = "formEdit_ObjZakupka";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Объект закупки";

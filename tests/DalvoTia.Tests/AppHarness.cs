@@ -153,7 +153,8 @@ public sealed class AppHarness : IDisposable
     static void Press(Form box, DialogResult answer)
     {
         var buttons = (Button[])box.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-        Button b = buttons.FirstOrDefault(x => x != null && x.DialogResult == answer) ?? buttons.First(x => x != null);
+        // Mono's message box buttons are told apart by their text ("Yes", "No", "OK", "Cancel"...)
+        Button b = buttons.FirstOrDefault(x => x != null && x.Text.Replace("&", "") == answer.ToString()) ?? buttons.First(x => x != null);
         b.PerformClick();
     }
 

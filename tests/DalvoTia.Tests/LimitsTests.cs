@@ -125,18 +125,36 @@ public class LimitsTests
     static double Cell(form_LimitsCalc f, int row, string col) { return (double)Field<GridView>(f, "gridView1").GetRowCellValue(row, col); }
 
     // Runs check on the calculation the button opens, prints it and returns the report's text.
-    static string Calc(AppHarness h, Form view, string button, Action<form_LimitsCalc> check)
+    static string Calc(AppHarness h, Form view, string button, Action<form_LimitsCalc> check, bool print = true)
     {
         string[] before = System.IO.Directory.GetFiles(System.IO.Path.Combine(h.BaseDir, "out"));
         Exception error = null;
-        When<form_LimitsCalc>(h, f => { try { Pump(() => Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource != null, 10); check(f); Press(f, "bPrint_Click"); } catch (Exception e) { error = e; } finally { f.Close(); } });
+        When<form_LimitsCalc>(h, f => { try { Pump(() => Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource != null, 10); check(f); if (print) Press(f, "bPrint_Click"); } catch (Exception e) { error = e; } finally { f.Close(); } });
         Press(view, button);
         if (error != null) throw error;
+        if (!print) return null;
         string file = System.IO.Directory.GetFiles(System.IO.Path.Combine(h.BaseDir, "out")).Except(before).Single();
         return System.IO.File.ReadAllText(file);
     }
 
     static string N2(double v) { return v.ToString("N2", new System.Globalization.CultureInfo("ru-RU")); }
+
+    // Fills the final position's editor as a user does: year, code picked in the reference book, sums.
+    static void FillItog(AppHarness h, formEdit_ItogPG f, int kod, double sum)
+    {
+        Field<TextEdit>(f, "tYear").Text = Y.ToString();
+        When<form_AnySpr>(h, spr => Pick(spr, kod));
+        Press(f, "bKodRas_Click");
+        Field<TextEdit>(f, "tSumma").EditValue = sum;
+        Press(f, "btnSave_Click");
+    }
+
+    static void Focus(Form view, string table, string sql)
+    {
+        GridView g = Field<GridView>(view, "gridView1");
+        g.FocusedRowHandle = g.LocateByValue("Oid", Convert.ToInt32(sql));
+        Application.DoEvents();
+    }
 
     static void NoMessages(AppHarness h) { Assert.True(h.Messages.Count == 0, string.Join("\n", h.Messages)); }
 
@@ -260,6 +278,61 @@ public class LimitsTests
                     Assert.True((bool)Field<GridView>(f, "gridView1").GetRowCellValue(GridRow(f, "ikz", Ikz("0002", "000")), "itog_pg"));
                 });
                 Assert.Contains(N2(100.25), report);
+            }
+        });
+    }
+
+    [Fact]
+    public void FinalPositionsAreAddedEditedCheckedAgainstContractsAndDeleted()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness().Start())
+            {
+                Customer(h);
+                const string name = "Закупки до 600 т.р. (п.4 ч.1 ст.93)";
+                Save(s => new set_SpecialZak(s) { code = "4", name = name, actual = true, pg = false });
+                Save(s => new set_SpecialZak(s) { code = "4", name = name, actual = true, pg = true });
+                int kod = Kod("901", "0113", "0100000000", "244").Oid;
+
+                h.Click("Итоговые позиции к планам закупок");
+                var pz = h.View<formView_ItogPZ>();
+                When<formEdit_ItogPG>(h, f => FillItog(h, f, kod, 300));
+                Press(pz, "simpleAdd_Click");
+                NoMessages(h);
+                object idPz = h.Scalar("SELECT Oid FROM set_FinancesPZ WHERE amount=300 AND year=@p0", Y);
+                Focus(pz, "", idPz.ToString());
+                When<formEdit_ItogPG>(h, f => { Field<TextEdit>(f, "tSumma").EditValue = 350.0; Press(f, "btnSave_Click"); });
+                Press(pz, "simpleEdit_Click");
+                Assert.Equal(350.0, h.Scalar("SELECT amount FROM set_FinancesPZ WHERE Oid=@p0", idPz));
+
+                h.Click("Итоговые позиции к планам-графикам");
+                var pg = h.View<formView_ItogPG>();
+                When<formEdit_ItogPG>(h, f => FillItog(h, f, kod, 300));
+                Press(pg, "simpleAdd_Click");
+                Assert.Contains("Сумма в плане-графике не совпадает с суммой на текущий год в плане закупок!", h.Messages);
+                When<formEdit_ItogPG>(h, f => FillItog(h, f, kod, 350));
+                Press(pg, "simpleAdd_Click");
+                object idPg = h.Scalar("SELECT Oid FROM set_FinancesPG WHERE finPZ=@p0", idPz);
+                Assert.Equal(350.0, h.Scalar("SELECT amount FROM set_FinancesPG WHERE Oid=@p0", idPg));
+
+                Save(s => new set_Dogovor(s) { Org = SOLRILIAGlobal.oXpo.GetOrgBySession(s), year = Y, itogpg = name, SumDog = 400, Number = "2" });
+                Focus(pg, "", idPg.ToString());
+                Calc(h, pg, "bCalcLimits_Click", f =>
+                {
+                    int r = GridRow(f, "name", name);
+                    Assert.Equal(new[] { 350, 400, -50.0 }, new[] { Cell(f, r, "sum_pg"), Cell(f, r, "sum_dog"), Cell(f, r, "otkl") });
+                }, false);
+
+                h.OnMessage("Действительно удалить", DialogResult.Yes);
+                Press(pg, "simpleDelete_Click");
+                Assert.Equal(0L, h.Scalar("SELECT COUNT(*) FROM set_FinancesPG"));
+                h.Click("Итоговые позиции к планам закупок");
+                pz = h.View<formView_ItogPZ>();
+                Focus(pz, "", idPz.ToString());
+                h.OnMessage("Действительно удалить", DialogResult.Yes);
+                Press(pz, "simpleDelete_Click");
+                Assert.Equal(0L, h.Scalar("SELECT COUNT(*) FROM set_FinancesPZ"));
             }
         });
     }

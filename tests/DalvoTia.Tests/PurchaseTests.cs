@@ -23,7 +23,7 @@ public class PurchaseTests
             INSERT INTO set_Okpd2(Kod,Name,parent,ref1,actual) VALUES('25.11','Конструкции','','25.11',1),('25.11.23','Конструкции прочие','25.11','25.11.23',1);
             INSERT INTO set_GRBS(Kod,Name) VALUES('901','Администрация'); INSERT INTO set_FKR(Kod,Name) VALUES('0113','Другие вопросы');
             INSERT INTO set_KCSR(Kod,Name) VALUES('0100000000','Программа'); INSERT INTO set_KVR(Kod,Name) VALUES('244','Прочая закупка');
-            INSERT INTO set_KodRas(ved,rasd,csr,vid) SELECT (SELECT Oid FROM set_GRBS),(SELECT Oid FROM set_FKR),(SELECT Oid FROM set_KCSR),(SELECT Oid FROM set_KVR);
+            INSERT INTO set_KodRas(ved,rasd,csr,vid) SELECT (SELECT Oid FROM set_GRBS WHERE Kod='901'),(SELECT Oid FROM set_FKR WHERE Kod='0113'),(SELECT Oid FROM set_KCSR WHERE Kod='0100000000'),(SELECT Oid FROM set_KVR WHERE Kod='244');
             INSERT INTO set_NPA(full_name,number,date,actual) VALUES('Положение о закупках','15','2020-01-10',1);");
         h.Click("Закупки");
         return h.View<formView_Zakupki>();
@@ -36,6 +36,8 @@ public class PurchaseTests
     }
 
     static void Press(Form f, string handler) { Call(f, handler, null, EventArgs.Empty); }
+
+    static int Key(AppHarness h, string sql) { return Convert.ToInt32(h.Scalar(sql)); }
 
     // Picks the record with this Oid in the flat reference book.
     static void Pick(form_AnySpr f, int oid)
@@ -86,7 +88,7 @@ public class PurchaseTests
             Field<TextEdit>(z, "txtName").Text = name;
             AddObject(h, z, name + " объект 1", 2, 1000);
             AddObject(h, z, name + " объект 2", 5, 300);
-            When<form_AnySpr>(h, spr => Pick(spr, 1));
+            When<form_AnySpr>(h, spr => Pick(spr, Key(h, "SELECT MAX(Oid) FROM set_KodRas")));
             Press(z, "bAddKbk_Click");
             Press(z, "btnSave_Click");
         });
@@ -196,14 +198,20 @@ public class PurchaseTests
                 Focus(v, id);
                 When<formEdit_PlanGrafik>(h, p => Press(p, "btnSave_Click"));
                 Call(v, "btnMenuMainAddPlanGrafik_ItemClick", null, null);
-                Assert.Equal(1L, h.Scalar("SELECT COUNT(*) FROM set_PlanGrafikZak WHERE zakupka=@p0", id));
+                int pg = Key(h, "SELECT Oid FROM set_PlanGrafikZak");
+                Assert.Equal(id, Key(h, "SELECT zakupka FROM set_PlanGrafikZak"));
+                // an object's quantities edited from the plan-schedule land in its row of that plan-schedule
+                int obj = Key(h, "SELECT MIN(Oid) FROM set_ObjZakupka");
+                When<formEdit_ObjZakupka>(h, o => { Field<TextEdit>(o, "tColTek").EditValue = 9.0; Press(o, "bSave_Click"); });
+                new formEdit_ObjZakupka(obj, pg).ShowDialog();
+                Assert.Equal(9.0, h.Scalar("SELECT kol_fin FROM set_ObjectsInfoPG WHERE pg=@p0 AND id_obj=@p1", pg, obj));
 
                 // the plan's justification with a legal act, saved and shown again
                 Focus(v, id);
                 When<formEdit_ObosnovanieP>(h, o =>
                 {
                     Field<MemoEdit>(o, "mProg").Text = "Развитие";
-                    When<form_AnySpr>(h, spr => Pick(spr, 1));
+                    When<form_AnySpr>(h, spr => Pick(spr, Key(h, "SELECT Oid FROM set_NPA WHERE number='15'")));
                     Press(o, "bAdd_Click");
                     Press(o, "bSave_Click");
                 });
@@ -245,7 +253,7 @@ public class PurchaseTests
                     Field<TextEdit>(d, "tName").Text = "Охрана здания";
                     Field<TextEdit>(d, "tNumber").Text = "17";
                     Field<DateEdit>(d, "dDate").EditValue = new DateTime(2024, 2, 1);
-                    When<form_AnySpr>(h, spr => Pick(spr, 1));
+                    When<form_AnySpr>(h, spr => Pick(spr, Key(h, "SELECT Oid FROM set_Kontragent WHERE Name='ООО Ромашка'")));
                     Call(d, "bKontragent_ButtonClick", null, null);
                     Press(d, "bSave_Click");
                 });
