@@ -118,7 +118,7 @@ namespace DalvoTia
                     }
                     formSelect_Year oForm = new formSelect_Year(5);
                     oForm.ShowDialog();
-                    if (oForm._god != "") nom_in = oForm._god;
+                    if (oForm._god != "") nom_in = oForm._god; else return;
                     session.Disconnect();
                 }
                 string nmv = "Obosnovanie_plan.xlt";
@@ -306,7 +306,7 @@ namespace DalvoTia
                     }
                     formSelect_Year oForm = new formSelect_Year(6);
                     oForm.ShowDialog();
-                    if (oForm._god != "") nom_in = oForm._god;
+                    if (oForm._god != "") nom_in = oForm._god; else return;
                     session.Disconnect();
                 }
                 string nmv = "Obosnovanie_plan-grafik.xlt";

@@ -445,10 +445,10 @@ namespace DalvoTia
                 // Values are trimmed before being kept in AppParam and passed on for storage, so
                 // spaces around the entry are not saved.
                 BVVGlobal.oApp.AppParam.vidKU = (tKU).Text.Trim();
-                BVVGlobal.oFuncXpo.Get_LocalSettings_Param(null, "vidKU", BVVGlobal.oApp.AppParam.vidKU);
+                BVVGlobal.oFuncXpo.Get_LocalSettings_Param(null, "vidKU", BVVGlobal.oApp.AppParam.vidKU, true, true);
 
                 BVVGlobal.oApp.AppParam.vidBAU = (tBAU).Text.Trim();
-                BVVGlobal.oFuncXpo.Get_LocalSettings_Param(null, "vidBAU", BVVGlobal.oApp.AppParam.vidBAU);
+                BVVGlobal.oFuncXpo.Get_LocalSettings_Param(null, "vidBAU", BVVGlobal.oApp.AppParam.vidBAU, true, true);
 
             }
             catch (System.Exception exept)

@@ -51,7 +51,7 @@ public class LimitsTests
     // The organisation's INN and account, and the right to import control objects.
     static void Customer(AppHarness h)
     {
-        Sql(System.IO.Path.Combine(h.BaseDir, "ZakupkiBase.s3db"), "UPDATE set_Org SET INN=@p0, LSch='03123456789', Name='Школа'; UPDATE set_User SET FlControl=1", Inn);
+        Sql(System.IO.Path.Combine(h.BaseDir, "ZakupkiBase.s3db"), "UPDATE set_Org SET INN=@p0, IKO=@p1, LSch='03123456789', Name='Школа'; UPDATE set_User SET FlControl=1", Inn, Iku);
     }
 
     static string Position(string tag, string ikz, string sums, string extra = "")
@@ -69,6 +69,22 @@ public class LimitsTests
             + "-02-03</controlDirectionDate></commonInfo><positions>" + positions + "</positions><specialPurchases>" + special + "</specialPurchases></" + root + "></export>";
     }
 
+    static string Notice(string number, string ikz, string price)
+    {
+        return "<?xml version=\"1.0\" encoding=\"UTF-8\"?><export><control99NotificationExtract><purchaseNumber>" + number + "</purchaseNumber><versionNumber>1</versionNumber>"
+            + "<editionNumber>1</editionNumber><id>7</id><commonInfo><docPublishDate>" + Y + "-03-01</docPublishDate><controlDirectionDate>" + Y + "-03-01</controlDirectionDate>"
+            + "<placingWay><code>EA44</code></placingWay></commonInfo><notificationLots><lot><lotNumber>1</lotNumber><customerRequirements><customerRequirement><customer><INN>" + Inn
+            + "</INN></customer><maxPrice>" + price + "</maxPrice><IKZ>" + ikz + "</IKZ></customerRequirement></customerRequirements></lot></notificationLots></control99NotificationExtract></export>";
+    }
+
+    static string Contract(string number, string ikz, string price)
+    {
+        return "<?xml version=\"1.0\" encoding=\"UTF-8\"?><export><control99ContractExtract><documentType>contract</documentType><customerInfo><INN>" + Inn + "</INN></customerInfo>"
+            + "<number>" + number + "</number><regNum>R" + number + "</regNum><versionNumber>1</versionNumber><editionNumber>1</editionNumber><id>9</id><commonInfo><IKZ>" + ikz
+            + "</IKZ><controlObjectType><contractInfo>true</contractInfo></controlObjectType><controlDirectionDate>" + Y + "-04-01</controlDirectionDate><signDate>" + Y
+            + "-04-01</signDate><priceInfo><price>" + price + "</price></priceInfo></commonInfo></control99ContractExtract></export>";
+    }
+
     static string Zip(AppHarness h, params string[] xmls)
     {
         string file = System.IO.Path.Combine(h.BaseDir, "control99.zip");
@@ -80,7 +96,7 @@ public class LimitsTests
         return file;
     }
 
-    // Answers the next file dialog as a user does: types the file's name and presses "Open".
+    // Answers the next file dialog as a user does: types the file's name and presses "Open" (no file: "Cancel").
     static void OnFileDialog(string file)
     {
         var t = new Timer { Interval = 50 };
@@ -90,6 +106,7 @@ public class LimitsTests
             if (d == null) return;
             t.Stop();
             object fd = d.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(d);
+            if (file == null) { Field<Button>(fd, "cancelButton").PerformClick(); return; }
             Field<ComboBox>(fd, "fileNameComboBox").Text = file;
             Field<Button>(fd, "openSaveButton").PerformClick();
         };
@@ -147,12 +164,13 @@ public class LimitsTests
         Press(f, "bKodRas_Click");
         Field<TextEdit>(f, "tSumma").EditValue = sum;
         Press(f, "btnSave_Click");
+        if (f.Visible) f.Close();
     }
 
-    static void Focus(Form view, string table, string sql)
+    static void Focus(Form view, object oid)
     {
         GridView g = Field<GridView>(view, "gridView1");
-        g.FocusedRowHandle = g.LocateByValue("Oid", Convert.ToInt32(sql));
+        g.FocusedRowHandle = g.LocateByValue("Oid", Convert.ToInt32(oid));
         Application.DoEvents();
     }
 
@@ -223,11 +241,12 @@ public class LimitsTests
                 string pg = Extract("control99TenderPlan2017Extract", "year", Position("position", Ikz("0001", "001"), "900.25;200;0;0", "<maxPrice>1100</maxPrice>"),
                     "<specialPurchase><IKZ>" + Ikz("0002", "002", "244") + "</IKZ><positionNumber>2</positionNumber><yearFinances>300</yearFinances></specialPurchase>");
                 h.Click("План по расходам");
-                ImportZip(h, h.View<formView_Limits>(), Zip(h, pz, pg));
+                ImportZip(h, h.View<formView_Limits>(), Zip(h, pz, pg, Contract("15", Ikz("0001", "001"), "1050.75")));
                 Assert.Contains("Импорт завершен.", h.Messages);
                 Assert.Equal(1000.5, h.Scalar("SELECT fin_obes_tek FROM set_PlanZak WHERE fin_god=@p0", Y.ToString()));
                 Assert.Equal("001", h.Scalar("SELECT num_in_ikz FROM set_PlanGrafikZak WHERE pl_fin_god=900.25"));
                 Assert.Equal(300.0, h.Scalar("SELECT amount FROM set_FinancesPG WHERE ikz=@p0", Ikz("0002", "002")));
+                Assert.Equal(1050.75, h.Scalar("SELECT SumDog FROM set_Dogovor WHERE Number='15' AND Zakupka=(SELECT zakupka FROM set_PlanZak)"));
                 string report = System.IO.Directory.GetFiles(System.IO.Path.Combine(h.BaseDir, "out"), "ExportURM*").Single();
                 string text = System.IO.File.ReadAllText(report);
                 Assert.Contains("03123456789", text);
@@ -259,7 +278,10 @@ public class LimitsTests
                     Assert.Equal(new[] { 5000, 1000.5, 1200.25 }, new[] { Cell(f, r, "limit"), Cell(f, r, "sum_pz"), Cell(f, r, "sum_pg") });
                     Assert.Equal(5000 - 1200.25, Cell(f, r, "otkl1"));
                     Assert.Equal(5000.0, Cell(f, GridRow(f, "kbk", "90101130100000000244"), "limit"));
+                    Field<TextEdit>(f, "tKU").Text = "244, 246 ";
+                    Press(f, "bSave_Click");
                 });
+                Assert.Equal("244, 246", SOLRILIAGlobal.oFuncXpo.Get_LocalSettings_Param(null, "vidKU"));
                 Assert.Contains("Школа", report);
                 Assert.Contains(N2(3799.75), report);
 
@@ -301,7 +323,7 @@ public class LimitsTests
                 Press(pz, "simpleAdd_Click");
                 NoMessages(h);
                 object idPz = h.Scalar("SELECT Oid FROM set_FinancesPZ WHERE amount=300 AND year=@p0", Y);
-                Focus(pz, "", idPz.ToString());
+                Focus(pz, idPz);
                 When<formEdit_ItogPG>(h, f => { Field<TextEdit>(f, "tSumma").EditValue = 350.0; Press(f, "btnSave_Click"); });
                 Press(pz, "simpleEdit_Click");
                 Assert.Equal(350.0, h.Scalar("SELECT amount FROM set_FinancesPZ WHERE Oid=@p0", idPz));
@@ -316,8 +338,18 @@ public class LimitsTests
                 object idPg = h.Scalar("SELECT Oid FROM set_FinancesPG WHERE finPZ=@p0", idPz);
                 Assert.Equal(350.0, h.Scalar("SELECT amount FROM set_FinancesPG WHERE Oid=@p0", idPg));
 
+                Focus(pg, idPg);
+                GridView g = Field<GridView>(pg, "gridView1");
+                Assert.Equal("В разработке", g.GetRowCellValue(g.FocusedRowHandle, "Column9"));
+                string opened = "";
+                When<formEdit_StatusDoc>(h, f => { opened += "status "; f.Close(); });
+                Field<DevExpress.XtraBars.BarButtonItem>(pg, "barStatusDoc").PerformClick();
+                When<formEdit_ObosnovaniePG>(h, f => { opened += "justification"; f.Close(); });
+                Field<DevExpress.XtraBars.BarButtonItem>(pg, "bObosPG").PerformClick();
+                Assert.Equal("status justification", opened);
+
                 Save(s => new set_Dogovor(s) { Org = SOLRILIAGlobal.oXpo.GetOrgBySession(s), year = Y, itogpg = name, SumDog = 400, Number = "2" });
-                Focus(pg, "", idPg.ToString());
+                Focus(pg, idPg);
                 Calc(h, pg, "bCalcLimits_Click", f =>
                 {
                     int r = GridRow(f, "name", name);
@@ -329,10 +361,99 @@ public class LimitsTests
                 Assert.Equal(0L, h.Scalar("SELECT COUNT(*) FROM set_FinancesPG"));
                 h.Click("Итоговые позиции к планам закупок");
                 pz = h.View<formView_ItogPZ>();
-                Focus(pz, "", idPz.ToString());
+                Focus(pz, idPz);
                 h.OnMessage("Действительно удалить", DialogResult.Yes);
                 Press(pz, "simpleDelete_Click");
                 Assert.Equal(0L, h.Scalar("SELECT COUNT(*) FROM set_FinancesPZ"));
+            }
+        });
+    }
+
+    [Fact]
+    public void ZipWithoutControlExtractsImportsNothingAndACancelledChoiceIsReported()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness().Start())
+            {
+                Customer(h);
+                h.Click("План по расходам");
+                var v = h.View<formView_Limits>();
+                ImportZip(h, v, Zip(h, "<?xml version=\"1.0\"?><export><purchasePlan><planNumber>1</planNumber></purchasePlan></export>"));
+                Assert.Contains("Импорт завершен.", h.Messages);
+                Assert.Equal(0L, h.Scalar("SELECT (SELECT COUNT(*) FROM set_PlanZak) + (SELECT COUNT(*) FROM set_PlanGrafikZak) + (SELECT COUNT(*) FROM set_Notification) + (SELECT COUNT(*) FROM set_Dogovor)"));
+                ImportZip(h, v, null);
+                Assert.Contains("Не выбран файл для загрузки!", h.Messages);
+            }
+        });
+    }
+
+    [Fact]
+    public void NoticesAreListedDeletedAndAllSelectedDeleted()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness().Start())
+            {
+                Customer(h);
+                h.Click("План по расходам");
+                ImportZip(h, h.View<formView_Limits>(), Zip(h, Notice("0301300000126000001", Ikz("0001", "001"), "1100.50"),
+                    Notice("0301300000126000002", Ikz("0003", "001"), "70"), Notice("0301300000126000003", Ikz("0004", "001"), "80")));
+                h.Click("Извещения");
+                var v = h.View<formView_Notification>();
+                GridView g = Field<GridView>(v, "gridView1");
+                Assert.Equal(3, g.DataRowCount);
+                int r = g.LocateByValue("num_reestr_zak", "0301300000126000001");
+                Assert.Equal(1100.5, g.GetRowCellValue(r, "Column8"));
+                Assert.Equal(Ikz("0001", "001"), g.GetRowCellValue(r, "Column6"));
+
+                g.FocusedRowHandle = r;
+                h.OnMessage("Действительно удалить?", DialogResult.Yes);
+                Press(v, "simpleDelete_Click");
+                Assert.Equal(2L, h.Scalar("SELECT COUNT(*) FROM set_Notification"));
+
+                g.FocusedRowHandle = g.LocateByValue("num_reestr_zak", "0301300000126000002");
+                Field<CheckButton>(v, "cbSelect").Checked = true;
+                h.OnMessage("Действительно удалить?", DialogResult.Yes);
+                h.OnMessage("выбранные позиции", DialogResult.Yes);
+                Press(v, "simpleDelete_Click");
+                Assert.Equal(0L, h.Scalar("SELECT (SELECT COUNT(*) FROM set_Notification) + (SELECT COUNT(*) FROM set_Lot)"));
+                Assert.Equal(0, g.DataRowCount);
+            }
+        });
+    }
+
+    [Fact]
+    public void ContractsOfTheIkzStatementAreAddedEditedAndDeleted()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness().Start())
+            {
+                Customer(h);
+                Save(s => new set_Dogovor(s) { Org = SOLRILIAGlobal.oXpo.GetOrgBySession(s), year = Y, ikz = Ikz("0001", "001"), SumDog = 100, Number = "1" });
+                string ikz = Ikz("0005", "001");
+                h.Click("План по расходам");
+                Calc(h, h.View<formView_Limits>(), "bIkz_Click", f =>
+                {
+                    GridView g = Field<GridView>(f, "gridView1");
+                    g.FocusedRowHandle = GridRow(f, "ikz", Ikz("0001", "001"));
+                    When<formEdit_Dogovor_2>(h, d => { Field<TextEdit>(d, "tIKZ").Text = ikz; Field<TextEdit>(d, "tSumDog").EditValue = 500.0; Press(d, "bSave_Click"); });
+                    Press(f, "bAddDog_Click");
+                    g.FocusedRowHandle = GridRow(f, "ikz", ikz);
+                    Assert.Equal(500.0, Cell(f, g.FocusedRowHandle, "sum_dog"));
+
+                    When<formEdit_Dogovor_2>(h, d => { Field<TextEdit>(d, "tSumDog").EditValue = 600.0; Press(d, "bSave_Click"); });
+                    Press(f, "bEditDog_Click");
+                    g.FocusedRowHandle = GridRow(f, "ikz", ikz);
+                    Assert.Equal(600.0, Cell(f, g.FocusedRowHandle, "sum_dog"));
+
+                    h.OnMessage("Действительно удалить контракт?", DialogResult.Yes);
+                    Press(f, "bDelDog_Click");
+                    Assert.Contains("Контракт удалён!", h.Messages);
+                    Assert.Equal(1, g.DataRowCount);
+                }, false);
+                Assert.Equal(0L, h.Scalar("SELECT COUNT(*) FROM set_Dogovor WHERE ikz=@p0", ikz));
             }
         });
     }

@@ -13,6 +13,8 @@ namespace DevExpress.XtraEditors
 
     public partial class LabelControl : Label
     {
+        // Like the original's default AutoSizeMode: the label takes the size of its text.
+        public LabelControl() { AutoSize = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
