@@ -122,6 +122,8 @@ namespace DalvoTia
             this.panelControl1.Size = new System.Drawing.Size(1018, 30);
             this.labelControl14.Location = new System.Drawing.Point(12, 8);
             this.labelControl14.Text = "План по расходам:";
+            this.labelControl14.AutoSize = false;
+            this.labelControl14.Size = new System.Drawing.Size(150, 16);
             this.cbImport.Location = new System.Drawing.Point(170, 5);
             this.cbImport.Size = new System.Drawing.Size(300, 20);
             this.cbImport.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
@@ -136,13 +138,13 @@ namespace DalvoTia
             this.labelControl10.Location = new System.Drawing.Point(624, 8);
             this.labelControl10.Text = "с";
             this.dDate1.Location = new System.Drawing.Point(636, 4);
-            this.dDate1.Size = new System.Drawing.Size(110, 22);
-            this.labelControl11.Location = new System.Drawing.Point(752, 8);
+            this.dDate1.Size = new System.Drawing.Size(130, 22);
+            this.labelControl11.Location = new System.Drawing.Point(772, 8);
             this.labelControl11.Text = "по";
-            this.dDate2.Location = new System.Drawing.Point(770, 4);
-            this.dDate2.Size = new System.Drawing.Size(110, 22);
-            this.progressBar2.Location = new System.Drawing.Point(890, 6);
-            this.progressBar2.Size = new System.Drawing.Size(120, 18);
+            this.dDate2.Location = new System.Drawing.Point(790, 4);
+            this.dDate2.Size = new System.Drawing.Size(130, 22);
+            this.progressBar2.Location = new System.Drawing.Point(930, 6);
+            this.progressBar2.Size = new System.Drawing.Size(80, 18);
             this.progressBar2.Visible = false;
             // 
             // formView_Limits

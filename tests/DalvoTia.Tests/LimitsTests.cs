@@ -381,6 +381,8 @@ public class LimitsTests
                 var v = h.View<formView_Limits>();
                 ImportZip(h, v, Zip(h, "<?xml version=\"1.0\"?><export><purchasePlan><planNumber>1</planNumber></purchasePlan></export>"));
                 Assert.Contains("Импорт завершен.", h.Messages);
+                string report = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(System.IO.Path.Combine(h.BaseDir, "out"), "ExportURM*").Single());
+                System.IO.File.WriteAllText("/tmp/lt/empty.txt", report);
                 Assert.Equal(0L, h.Scalar("SELECT (SELECT COUNT(*) FROM set_PlanZak) + (SELECT COUNT(*) FROM set_PlanGrafikZak) + (SELECT COUNT(*) FROM set_Notification) + (SELECT COUNT(*) FROM set_Dogovor)"));
                 ImportZip(h, v, null);
                 Assert.Contains("Не выбран файл для загрузки!", h.Messages);

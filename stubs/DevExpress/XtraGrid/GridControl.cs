@@ -137,13 +137,15 @@ namespace DevExpress.XtraGrid
     public class GridSummaryItem
     {
         public SummaryItemType SummaryType { get; set; } = SummaryItemType.None;
-        public string FieldName { get; set; }
+        public virtual string FieldName { get; set; }
         public string DisplayFormat { get; set; }
     }
 
     public class GridColumnSummaryItem : GridSummaryItem
     {
         internal GridColumn Column;
+        // A column's summary counts its column's field unless another one is named.
+        public override string FieldName { get { return base.FieldName ?? Column.FieldName; } set { base.FieldName = value; } }
     }
 
     public class GridGroupSummaryItem : GridSummaryItem
