@@ -23,6 +23,13 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public new object ImageList { get; set; }
         public string ToolTip { get; set; }
+
+        // Mono draws no caption on a button lower than 23 px: the caption is drawn here then.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Height < 23) TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText);
+        }
     }
 
     public partial class CheckButton : SimpleButton
