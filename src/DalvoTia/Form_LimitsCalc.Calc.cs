@@ -68,14 +68,14 @@ namespace DalvoTia
                     {
                         foreach (set_PlanZak p in new XPCollection<set_PlanZak>(ses, cGod))
                             if (p.zakupka != null && p.zakupka.code != null)
-                                Pz(OrgRow(p.org, Ikz(p.zakupka.code.ikz, "000")), p.zakupka.code.numberPZ, false, p.fin_obes_tek, p.fin_obes_1god, p.fin_obes_2god, p.fin_obes_posled);
+                                Side(OrgRow(p.org, Ikz(p.zakupka.code.ikz, "000")), "pz", p.zakupka.code.numberPZ, false, p.fin_obes_tek, p.fin_obes_1god, p.fin_obes_2god, p.fin_obes_posled);
                         foreach (set_FinancesPZ f in new XPCollection<set_FinancesPZ>(ses, cYear))
-                            Pz(OrgRow(f.org, Ikz(f.ikz, "000")), f.numInPz, true, f.amount, f.amount1, f.amount2, f.amount_posl);
+                            Side(OrgRow(f.org, Ikz(f.ikz, "000")), "pz", f.numInPz, true, f.amount, f.amount1, f.amount2, f.amount_posl);
                         foreach (set_PlanGrafikZak p in new XPCollection<set_PlanGrafikZak>(ses, cGod))
                             if (p.zakupka != null && p.zakupka.code != null)
-                                Pg(OrgRow(p.org, Ikz(p.zakupka.code.ikz, "000")), p.num_in_ikz, false, p.pl_fin_god, p.pl_1god, p.pl_2god, p.pl_posled);
+                                Side(OrgRow(p.org, Ikz(p.zakupka.code.ikz, "000")), "pg", p.num_in_ikz, false, p.pl_fin_god, p.pl_1god, p.pl_2god, p.pl_posled);
                         foreach (set_FinancesPG f in new XPCollection<set_FinancesPG>(ses, cYear))
-                            Pg(OrgRow(f.org, Ikz(f.ikz, "000")), f.numInPg, true, f.amount, f.amount1, f.amount2, f.amount3);
+                            Side(OrgRow(f.org, Ikz(f.ikz, "000")), "pg", f.numInPg, true, f.amount, f.amount1, f.amount2, f.amount3);
                     }
                     else
                     {
@@ -127,8 +127,9 @@ namespace DalvoTia
                 foreach (DataColumn c in dt.Columns)
                 {
                     gridView1.Columns[c.ColumnName].Caption = c.Caption;
-                    if (c.DataType == typeof(double)) gridView1.Columns[c.ColumnName].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-                    if (c.DataType == typeof(double)) gridView1.Columns[c.ColumnName].DisplayFormat.FormatString = "{0:N2}";
+                    if (c.DataType != typeof(double)) continue;
+                    gridView1.Columns[c.ColumnName].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+                    gridView1.Columns[c.ColumnName].DisplayFormat.FormatString = "{0:N2}";
                 }
                 if (dt.Columns.Contains("org")) gridView1.Columns["org"].Visible = false;
             }
@@ -198,16 +199,11 @@ namespace DalvoTia
 
         static void Add(DataRow r, string col, double v) { r[col] = D(r, col) + v; }
 
-        static void Pz(DataRow r, string num, bool itog, params double[] v)
+        /// <summary>Adds the four years' sums of the plan (side "pz") or the plan-schedule ("pg") to the row.</summary>
+        static void Side(DataRow r, string side, string num, bool itog, params double[] v)
         {
-            Add(r, "pz", v[0]); Add(r, "pz1", v[1]); Add(r, "pz2", v[2]); Add(r, "pzp", v[3]);
-            r["npz"] = num ?? ""; r["itog_pz"] = itog;
-        }
-
-        static void Pg(DataRow r, string num, bool itog, params double[] v)
-        {
-            Add(r, "pg", v[0]); Add(r, "pg1", v[1]); Add(r, "pg2", v[2]); Add(r, "pgp", v[3]);
-            r["npg"] = num ?? ""; r["itog_pg"] = itog;
+            Add(r, side, v[0]); Add(r, side + "1", v[1]); Add(r, side + "2", v[2]); Add(r, side + "p", v[3]);
+            r["n" + side] = num ?? ""; r["itog_" + side] = itog;
         }
     }
 }

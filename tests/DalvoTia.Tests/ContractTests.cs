@@ -50,6 +50,14 @@ public class ContractTests
         return h.View<formView_Dogovors>();
     }
 
+    // Two ribbon items say "Контрагенты" (the hidden book in НСИ and the list view): the list view's one.
+    static formView_Kontragents OpenKontragents(AppHarness h)
+    {
+        Field<BarItem>(h.Main, "barBtnKontragents").PerformClick();
+        Application.DoEvents();
+        return h.View<formView_Kontragents>();
+    }
+
     static GridView Grid(Form f, string name = "gridView1") { return Field<GridView>(f, name); }
 
     static void Focus(Form f, int oid, string grid = "gridView1")
@@ -90,8 +98,7 @@ public class ContractTests
                 Assert.Equal("15-К", Grid(v).GetRowCellValue(0, "Number"));
                 Assert.Equal("Поставки", Grid(v).GetRowCellValue(0, "CategoryDogovor.Name"));
 
-                h.Click("Контрагенты");
-                var kv = h.View<formView_Kontragents>();
+                var kv = OpenKontragents(h);
                 Focus(kv, k.Oid);
                 Assert.Equal("15-К", Grid(kv, "gridView2").GetRowCellValue(0, "Number"));
             }
@@ -141,7 +148,7 @@ public class ContractTests
                 Field<BarButtonItem>(v, "barBtnEdit").PerformClick();
                 Assert.Equal("7-А", Cell(h, "SELECT Number FROM set_Dogovor WHERE Oid=@p0", dog.Oid));
                 Assert.Equal(1500.0, Cell(h, "SELECT SumDog FROM set_Dogovor WHERE Oid=@p0", dog.Oid));
-                Assert.Equal(1L, Cell(h, "SELECT fl_dog FROM set_Zakupka WHERE Dogovor=@p0", dog.Oid));
+                Assert.Equal(true, Cell(h, "SELECT fl_dog FROM set_Zakupka WHERE Dogovor=@p0", dog.Oid));
             }
         });
     }
@@ -166,7 +173,7 @@ public class ContractTests
                 Field<SimpleButton>(v, "simpleDelete").PerformClick();
                 Assert.Equal(0L, Cell(h, "SELECT count(*) FROM set_Dogovor"));
                 Assert.Equal(0L, Cell(h, "SELECT count(*) FROM set_DogovorIsp"));
-                Assert.Equal(0L, Cell(h, "SELECT count(*) FROM set_Zakupka WHERE fl_dog=1"));
+                Assert.Equal(0L, Cell(h, "SELECT count(*) FROM set_Zakupka WHERE Dogovor IS NOT NULL"));
                 Assert.Equal(0, Grid(v).DataRowCount);
             }
         });
@@ -252,6 +259,14 @@ public class ContractTests
         {
             using (var h = new AppHarness().Start())
             {
+                // The organisation card as its editor saves it (every text field set).
+                Save(s =>
+                {
+                    set_Org o = SOLRILIAGlobal.oXpo.GetOrgBySession(s);
+                    o.INN = "3900000001"; o.KPP = "390001001"; o.PPO = "Городской округ"; o.AdresU = "г. Калининград"; o.Phone = "";
+                    o.AdresE = ""; o.OKPO = ""; o.OKTMO = ""; o.IKO = "";
+                    return o;
+                });
                 set_Dogovor dog = Contract("41/2", 2024, Kontragent("ООО Полюс"));
                 formView_Dogovors v = OpenContracts(h);
                 Focus(v, dog.Oid);
@@ -288,8 +303,7 @@ public class ContractTests
         {
             using (var h = new AppHarness().Start())
             {
-                h.Click("Контрагенты");
-                var kv = h.View<formView_Kontragents>();
+                var kv = OpenKontragents(h);
                 h.OnDialog<formEdit_Kontragent>(f =>
                 {
                     Field<TextEdit>(f, "txtName").Text = "ООО Новый";
@@ -323,8 +337,7 @@ public class ContractTests
             {
                 set_Kontragent k = Kontragent("ООО Звезда");
                 Kontragent("ООО Луна");
-                h.Click("Контрагенты");
-                var kv = h.View<formView_Kontragents>();
+                var kv = OpenKontragents(h);
                 Focus(kv, k.Oid);
                 h.OnDialog<formEdit_Dogovor>(f =>
                 {

@@ -41,7 +41,6 @@ public class LimitsTests
         Press(f, "bSelect_Click");
     }
 
-
     static readonly int Y = DateTime.Today.Year;
     const string Inn = "7701234567", Iku = "37701234567770101001";
 
@@ -54,11 +53,11 @@ public class LimitsTests
         Sql(System.IO.Path.Combine(h.BaseDir, "ZakupkiBase.s3db"), "UPDATE set_Org SET INN=@p0, IKO=@p1, LSch='03123456789', Name='Школа'; UPDATE set_User SET FlControl=1", Inn, Iku);
     }
 
-    static string Position(string tag, string ikz, string sums, string extra = "")
+    static string Position(string ikz, string sums, string extra = "")
     {
         string[] v = sums.Split(';');
-        return "<" + tag + "><IKZ>" + ikz + "</IKZ><positionNumber>" + ikz.Substring(22, 7) + "</positionNumber><financeInfo><currentYear>" + v[0] + "</currentYear><firstYear>" + v[1]
-            + "</firstYear><secondYear>" + v[2] + "</secondYear><subsecYears>" + v[3] + "</subsecYears></financeInfo>" + extra + "</" + tag + ">";
+        return "<position><IKZ>" + ikz + "</IKZ><positionNumber>" + ikz.Substring(22, 7) + "</positionNumber><financeInfo><currentYear>" + v[0] + "</currentYear><firstYear>" + v[1]
+            + "</firstYear><secondYear>" + v[2] + "</secondYear><subsecYears>" + v[3] + "</subsecYears></financeInfo>" + extra + "</position>";
     }
 
     // A control99 extract of the plan (PurchasePlan, planYear) or the plan-schedule (TenderPlan2017, year).
@@ -123,13 +122,13 @@ public class LimitsTests
         h.WaitWorker();
     }
 
-    // The plan and plan-schedule of the year, imported from a zip as the limits view does.
-    static void ImportPlans(AppHarness h, formView_Limits v)
+    // The plan and plan-schedule of the year (and more extracts), imported from a zip as the limits view does.
+    static void ImportPlans(AppHarness h, formView_Limits v, params string[] more)
     {
-        string pz = Extract("control99PurchasePlanExtract", "planYear", Position("position", Ikz("0001", "000"), "1000.50;200;0;0"), "");
-        string pg = Extract("control99TenderPlan2017Extract", "year", Position("position", Ikz("0001", "001"), "900.25;200;0;0", "<maxPrice>1100</maxPrice>"),
+        string pz = Extract("control99PurchasePlanExtract", "planYear", Position(Ikz("0001", "000"), "1000.50;200;0;0"), "");
+        string pg = Extract("control99TenderPlan2017Extract", "year", Position(Ikz("0001", "001"), "900.25;200;0;0", "<maxPrice>1100</maxPrice>"),
             "<specialPurchase><IKZ>" + Ikz("0002", "002", "244") + "</IKZ><positionNumber>2</positionNumber><yearFinances>300</yearFinances></specialPurchase>");
-        ImportZip(h, v, Zip(h, pz, pg));
+        ImportZip(h, v, Zip(h, new[] { pz, pg }.Concat(more).ToArray()));
     }
 
     // The row of the calculation grid whose column col holds value.
@@ -227,7 +226,7 @@ public class LimitsTests
                 Assert.Equal(0L, h.Scalar("SELECT COUNT(*) FROM set_Limit"));
             }
         });
-        }
+    }
 
     [Fact]
     public void ZipOfControlExtractsIsImportedAndTheUrmReportWritten()
@@ -237,11 +236,8 @@ public class LimitsTests
             using (var h = new AppHarness().Start())
             {
                 Customer(h);
-                string pz = Extract("control99PurchasePlanExtract", "planYear", Position("position", Ikz("0001", "000"), "1000.50;200;0;0"), "");
-                string pg = Extract("control99TenderPlan2017Extract", "year", Position("position", Ikz("0001", "001"), "900.25;200;0;0", "<maxPrice>1100</maxPrice>"),
-                    "<specialPurchase><IKZ>" + Ikz("0002", "002", "244") + "</IKZ><positionNumber>2</positionNumber><yearFinances>300</yearFinances></specialPurchase>");
                 h.Click("План по расходам");
-                ImportZip(h, h.View<formView_Limits>(), Zip(h, pz, pg, Contract("15", Ikz("0001", "001"), "1050.75")));
+                ImportPlans(h, h.View<formView_Limits>(), Contract("15", Ikz("0001", "001"), "1050.75"));
                 Assert.Contains("Импорт завершен.", h.Messages);
                 Assert.Equal(1000.5, h.Scalar("SELECT fin_obes_tek FROM set_PlanZak WHERE fin_god=@p0", Y.ToString()));
                 Assert.Equal("001", h.Scalar("SELECT num_in_ikz FROM set_PlanGrafikZak WHERE pl_fin_god=900.25"));
@@ -300,6 +296,12 @@ public class LimitsTests
                     Assert.True((bool)Field<GridView>(f, "gridView1").GetRowCellValue(GridRow(f, "ikz", Ikz("0002", "000")), "itog_pg"));
                 });
                 Assert.Contains(N2(100.25), report);
+
+                Calc(h, v, "bCalcLimits_Click", f =>
+                {
+                    int r = GridRow(f, "kbk", "00000000000000000244");
+                    Assert.Equal(new[] { 5000, 1000.5, 1200.25, 5000 - 1200.25 }, new[] { Cell(f, r, "limit"), Cell(f, r, "sum_pz"), Cell(f, r, "sum_pg"), Cell(f, r, "otkl") });
+                }, false);
             }
         });
     }
@@ -370,7 +372,7 @@ public class LimitsTests
     }
 
     [Fact]
-    public void ZipWithoutControlExtractsImportsNothingAndACancelledChoiceIsReported()
+    public void ZipWithoutControlExtractsImportsNothingWritesAnEmptyReportAndACancelledChoiceIsReported()
     {
         Ui(() =>
         {
@@ -382,7 +384,8 @@ public class LimitsTests
                 ImportZip(h, v, Zip(h, "<?xml version=\"1.0\"?><export><purchasePlan><planNumber>1</planNumber></purchasePlan></export>"));
                 Assert.Contains("Импорт завершен.", h.Messages);
                 string report = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(System.IO.Path.Combine(h.BaseDir, "out"), "ExportURM*").Single());
-                System.IO.File.WriteAllText("/tmp/lt/empty.txt", report);
+                Assert.Contains("Лицевой счет", report);
+                Assert.DoesNotContain("\n6\t", report);
                 Assert.Equal(0L, h.Scalar("SELECT (SELECT COUNT(*) FROM set_PlanZak) + (SELECT COUNT(*) FROM set_PlanGrafikZak) + (SELECT COUNT(*) FROM set_Notification) + (SELECT COUNT(*) FROM set_Dogovor)"));
                 ImportZip(h, v, null);
                 Assert.Contains("Не выбран файл для загрузки!", h.Messages);

@@ -91,7 +91,7 @@ namespace DevExpress.Xpo
             {
                 if (records != null) return records;
                 foreach (ViewProperty p in Properties) p.Property.Validate(ci);
-                var rows = session.GetObjects(ci, criteria, null).Select(o => new ViewRecord(this, o, Properties.Select(p => p.Property.Eval(o)).ToArray()));
+                var rows = session.GetObjects(ci, criteria, null).Select(o => new ViewRecord(this, o, Properties.Select(p => KeyOf(p.Property.Eval(o))).ToArray()));
                 var keys = sorting.Count > 0
                     ? sorting.Select(s => new KeyValuePair<Func<ViewRecord, object>, bool>(SortKey(s), s.Direction == SortingDirection.Descending))
                     : Properties.Select((p, i) => new { p, i }).Where(x => x.p.Sorting != SortDirection.None)
@@ -100,6 +100,9 @@ namespace DevExpress.Xpo
                 return records;
             }
         }
+
+        // A view holds data, not objects: a reference gives the referenced object's key.
+        static object KeyOf(object v) { return v is XPBaseObject b ? (object)b.Key : v; }
 
         // A sort names a view property, or else is an expression over the class.
         Func<ViewRecord, object> SortKey(SortProperty s)
@@ -133,8 +136,8 @@ namespace DevExpress.Xpo
                 if (seg == "This") continue;
                 if (seg == "Count" && cur == null) { t = typeof(int); continue; }
                 XPMemberInfo m = cur.FindMember(seg);
-                t = m.MemberType;
                 cur = m.IsCollection ? null : m.ReferenceType;
+                t = cur != null ? typeof(int) : m.MemberType;
             }
             return t;
         }
