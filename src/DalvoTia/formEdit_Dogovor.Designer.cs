@@ -57,7 +57,7 @@ namespace DalvoTia
             Field("Контрагент:", this.bKontragent, 10, 220, 500);
             Field("Закупка:", this.bZakupka, 10, 246, 500);
             Field("КБК:", this.tKbk, 10, 272, 180);
-            Field("ИКЗ:", this.tIKZ, 320, 272, 215);
+            Field("ИКЗ:", this.tIKZ, 320, 272, 180);
             Field("Итоговая строка ПГ:", this.tItogPG, 10, 298, 180);
             Field("Источник обесп.:", this.cIstObesp, 320, 298, 190);
             Field("Комментарий:", this.memoComment, 10, 324, 500);

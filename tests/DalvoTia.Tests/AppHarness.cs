@@ -198,7 +198,8 @@ public sealed class AppHarness : IDisposable
     /// <summary>Clicks the ribbon item (or application-menu item) with this caption as a user does.</summary>
     public void Click(string caption)
     {
-        Main.Ribbon.Items.OfType<BarItem>().First(i => i.Caption == caption).PerformClick();
+        Main.Ribbon.Items.OfType<BarItem>().Where(i => i.Caption == caption)
+            .OrderBy(i => i.Visibility == BarItemVisibility.Never).First().PerformClick();
         Application.DoEvents();
     }
 

@@ -88,8 +88,15 @@ namespace DevExpress.XtraBars
         {
             foreach (ToolStripItem v in Views)
             {
-                UpdateView(v);
-                v.Owner?.PerformLayout();
+                // the program sets captions from its worker threads too: the view changes on its own thread
+                ToolStrip owner = v.Owner;
+                if (owner != null && owner.IsHandleCreated && owner.InvokeRequired)
+                    owner.BeginInvoke((MethodInvoker)delegate { UpdateView(v); owner.PerformLayout(); });
+                else
+                {
+                    UpdateView(v);
+                    owner?.PerformLayout();
+                }
             }
         }
     }
