@@ -44,7 +44,14 @@ public sealed class AppHarness : IDisposable
                 try { body(); } catch (Exception e) { error = e; }
                 finally { done.Set(); }
             });
-            if (!done.Wait(TimeSpan.FromMinutes(3))) throw new TimeoutException("UI test body did not finish");
+            if (!done.Wait(TimeSpan.FromMinutes(3)))
+            {
+                // unwind the dialogs the body is stuck in, so that the next tests get the UI thread back
+                for (int i = 0; i < 20 && !done.Wait(500); i++)
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        try { f.BeginInvoke((Action)f.Close); } catch (InvalidOperationException) { }
+                throw new TimeoutException("UI test body did not finish");
+            }
         }
         if (error != null) throw new Exception(error.Message, error);
     }
