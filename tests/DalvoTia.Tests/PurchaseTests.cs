@@ -174,10 +174,10 @@ public class PurchaseTests
 
                 Focus(v, id);
                 h.OnMessage("удалить Закупку", DialogResult.Yes);
-                h.OnMessage("Удалить объекты закупки", DialogResult.Yes);
+                h.OnMessage("Удалить объекты закупки", DialogResult.No);
                 Press(v, "simpleDelete_Click");
                 Assert.Equal(0L, h.Scalar("SELECT COUNT(*) FROM set_Zakupka WHERE Oid=@p0", id));
-                Assert.Equal(0L, h.Scalar("SELECT COUNT(*) FROM set_ObjZakupka"));
+                Assert.Equal(2L, h.Scalar("SELECT COUNT(*) FROM set_ObjZakupka WHERE Zakupka IS NULL AND NOT fl_zak"));
             }
         });
     }
