@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DalvoTia;
 using DevExpress.XtraBars;
+using Ionic.Zip;
 using Mono.Data.Sqlite;
 using Xunit;
 
@@ -222,6 +223,32 @@ public sealed class AppHarness : IDisposable
             if (f != null) return (T)f.GetValue(owner);
         }
         throw new MissingFieldException(owner.GetType().Name, name);
+    }
+
+    /// <summary>Runs a form's handler as its own control raises it (no sender, empty arguments).</summary>
+    public static void Press(Form f, string handler) { Call(f, handler, null, EventArgs.Empty); }
+
+    /// <summary>Selects the combo item with this text.</summary>
+    public static void Choose(DevExpress.XtraEditors.ComboBoxEdit c, string text)
+    {
+        for (int i = 0; i < c.Properties.Items.Count; i++)
+            if (c.Properties.Items[i].ToString() == text) c.SelectedIndex = i;
+    }
+
+    /// <summary>Stores a persistent object made in a session of the main database.</summary>
+    public static T Save<T>(Func<DevExpress.Xpo.Session, T> make) where T : DevExpress.Xpo.XPObject
+    {
+        using (var s = SOLRILIAGlobal.oXpo.Get_Session()) { T o = make(s); o.Save(); return o; }
+    }
+
+    /// <summary>A zip of XML files f0.xml, f1.xml...</summary>
+    public static void Zip(string path, params string[] entries)
+    {
+        using (var zip = new ZipFile())
+        {
+            for (int i = 0; i < entries.Length; i++) zip.AddEntry("f" + i + ".xml", entries[i], System.Text.Encoding.UTF8);
+            zip.Save(path);
+        }
     }
 
     /// <summary>Calls a private method of a form, e.g. a handler that a control of its own raises.</summary>

@@ -13,15 +13,6 @@ using static AppHarness;
 // Contracts (formView_Dogovors, formEdit_Dogovor) and counterparties (formView_Kontragents) as Form1 opens them.
 public class ContractTests
 {
-    static T Save<T>(Func<Session, T> make) where T : XPObject
-    {
-        using (Session s = SOLRILIAGlobal.oXpo.Get_Session())
-        {
-            T o = make(s);
-            o.Save();
-            return o;
-        }
-    }
 
     static set_Kontragent Kontragent(string name)
     {

@@ -11,10 +11,6 @@ using static AppHarness;
 // Limits (formView_Limits, formEdit_Limit, form_LimitsCalc), final positions (formView_ItogPZ/PG) and notices as Form1 opens them.
 public class LimitsTests
 {
-    static T Save<T>(Func<Session, T> make) where T : XPObject
-    {
-        using (Session s = SOLRILIAGlobal.oXpo.Get_Session()) { T o = make(s); o.Save(); return o; }
-    }
 
     // A budget code whose parts are valid from the beginning of time to its end.
     static set_KodRas Kod(string ved, string rasd, string csr, string vid)
@@ -29,9 +25,6 @@ public class LimitsTests
     }
 
     // Runs act on the dialog T once it shows, outside the harness's check, so act may open further dialogs.
-    static void When<T>(AppHarness h, Action<T> act) where T : Form { h.OnDialog<T>(f => f.BeginInvoke(new Action(() => act(f)))); }
-
-    static void Press(Form f, string handler) { Call(f, handler, null, EventArgs.Empty); }
 
     static void Pick(form_AnySpr f, int oid)
     {
@@ -145,7 +138,7 @@ public class LimitsTests
     {
         string[] before = System.IO.Directory.GetFiles(System.IO.Path.Combine(h.BaseDir, "out"));
         Exception error = null;
-        When<form_LimitsCalc>(h, f => { try { Pump(() => Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource != null, 10); check(f); if (print) Press(f, "bPrint_Click"); } catch (Exception e) { error = e; } finally { f.Close(); } });
+        h.OnDialog<form_LimitsCalc>(f => { try { Pump(() => Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource != null, 10); check(f); if (print) Press(f, "bPrint_Click"); } catch (Exception e) { error = e; } finally { f.Close(); } });
         Press(view, button);
         if (error != null) throw error;
         if (!print) return null;
@@ -159,7 +152,7 @@ public class LimitsTests
     static void FillItog(AppHarness h, formEdit_ItogPG f, int kod, double sum)
     {
         Field<TextEdit>(f, "tYear").Text = Y.ToString();
-        When<form_AnySpr>(h, spr => Pick(spr, kod));
+        h.OnDialog<form_AnySpr>(spr => Pick(spr, kod));
         Press(f, "bKodRas_Click");
         Field<TextEdit>(f, "tSumma").EditValue = sum;
         Press(f, "btnSave_Click");
@@ -201,9 +194,9 @@ public class LimitsTests
                 int kod = Kod("901", "0113", "0100000000", "244").Oid;
                 h.Click("План по расходам");
                 var v = h.View<formView_Limits>();
-                When<formEdit_Limit>(h, f =>
+                h.OnDialog<formEdit_Limit>(f =>
                 {
-                    When<form_AnySpr>(h, spr => Pick(spr, kod));
+                    h.OnDialog<form_AnySpr>(spr => Pick(spr, kod));
                     Press(f, "bKodRas_Click");
                     Field<TextEdit>(f, "tYear").Text = "2024";
                     Field<TextEdit>(f, "tSumma").EditValue = 1500.0;
@@ -216,7 +209,7 @@ public class LimitsTests
                 int id = Convert.ToInt32(g.GetRowCellValue(g.FocusedRowHandle, "Oid"));
                 Assert.Equal("0100000000", g.GetRowCellValue(g.FocusedRowHandle, "Kod.csr.Kod"));
 
-                When<formEdit_Limit>(h, f => { Field<TextEdit>(f, "tSumma").EditValue = 2500.0; Press(f, "btnSave_Click"); });
+                h.OnDialog<formEdit_Limit>(f => { Field<TextEdit>(f, "tSumma").EditValue = 2500.0; Press(f, "btnSave_Click"); });
                 Press(v, "simpleEdit_Click");
                 Assert.Equal(2500.0, h.Scalar("SELECT Summ FROM set_Limit WHERE Oid=@p0", id));
 
@@ -321,21 +314,21 @@ public class LimitsTests
 
                 h.Click("Итоговые позиции к планам закупок");
                 var pz = h.View<formView_ItogPZ>();
-                When<formEdit_ItogPG>(h, f => FillItog(h, f, kod, 300));
+                h.OnDialog<formEdit_ItogPG>(f => FillItog(h, f, kod, 300));
                 Press(pz, "simpleAdd_Click");
                 NoMessages(h);
                 object idPz = h.Scalar("SELECT Oid FROM set_FinancesPZ WHERE amount=300 AND year=@p0", Y);
                 Focus(pz, idPz);
-                When<formEdit_ItogPG>(h, f => { Field<TextEdit>(f, "tSumma").EditValue = 350.0; Press(f, "btnSave_Click"); });
+                h.OnDialog<formEdit_ItogPG>(f => { Field<TextEdit>(f, "tSumma").EditValue = 350.0; Press(f, "btnSave_Click"); });
                 Press(pz, "simpleEdit_Click");
                 Assert.Equal(350.0, h.Scalar("SELECT amount FROM set_FinancesPZ WHERE Oid=@p0", idPz));
 
                 h.Click("Итоговые позиции к планам-графикам");
                 var pg = h.View<formView_ItogPG>();
-                When<formEdit_ItogPG>(h, f => FillItog(h, f, kod, 300));
+                h.OnDialog<formEdit_ItogPG>(f => FillItog(h, f, kod, 300));
                 Press(pg, "simpleAdd_Click");
                 Assert.Contains("Сумма в плане-графике не совпадает с суммой на текущий год в плане закупок!", h.Messages);
-                When<formEdit_ItogPG>(h, f => FillItog(h, f, kod, 350));
+                h.OnDialog<formEdit_ItogPG>(f => FillItog(h, f, kod, 350));
                 Press(pg, "simpleAdd_Click");
                 object idPg = h.Scalar("SELECT Oid FROM set_FinancesPG WHERE finPZ=@p0", idPz);
                 Assert.Equal(350.0, h.Scalar("SELECT amount FROM set_FinancesPG WHERE Oid=@p0", idPg));
@@ -344,9 +337,9 @@ public class LimitsTests
                 GridView g = Field<GridView>(pg, "gridView1");
                 Assert.Equal("В разработке", g.GetRowCellValue(g.FocusedRowHandle, "Column9"));
                 string opened = "";
-                When<formEdit_StatusDoc>(h, f => { opened += "status "; f.Close(); });
+                h.OnDialog<formEdit_StatusDoc>(f => { opened += "status "; f.Close(); });
                 Field<DevExpress.XtraBars.BarButtonItem>(pg, "barStatusDoc").PerformClick();
-                When<formEdit_ObosnovaniePG>(h, f => { opened += "justification"; f.Close(); });
+                h.OnDialog<formEdit_ObosnovaniePG>(f => { opened += "justification"; f.Close(); });
                 Field<DevExpress.XtraBars.BarButtonItem>(pg, "bObosPG").PerformClick();
                 Assert.Equal("status justification", opened);
 
@@ -443,12 +436,12 @@ public class LimitsTests
                 {
                     GridView g = Field<GridView>(f, "gridView1");
                     g.FocusedRowHandle = GridRow(f, "ikz", Ikz("0001", "001"));
-                    When<formEdit_Dogovor_2>(h, d => { Field<TextEdit>(d, "tIKZ").Text = ikz; Field<TextEdit>(d, "tSumDog").EditValue = 500.0; Press(d, "bSave_Click"); });
+                    h.OnDialog<formEdit_Dogovor_2>(d => { Field<TextEdit>(d, "tIKZ").Text = ikz; Field<TextEdit>(d, "tSumDog").EditValue = 500.0; Press(d, "bSave_Click"); });
                     Press(f, "bAddDog_Click");
                     g.FocusedRowHandle = GridRow(f, "ikz", ikz);
                     Assert.Equal(500.0, Cell(f, g.FocusedRowHandle, "sum_dog"));
 
-                    When<formEdit_Dogovor_2>(h, d => { Field<TextEdit>(d, "tSumDog").EditValue = 600.0; Press(d, "bSave_Click"); });
+                    h.OnDialog<formEdit_Dogovor_2>(d => { Field<TextEdit>(d, "tSumDog").EditValue = 600.0; Press(d, "bSave_Click"); });
                     Press(f, "bEditDog_Click");
                     g.FocusedRowHandle = GridRow(f, "ikz", ikz);
                     Assert.Equal(600.0, Cell(f, g.FocusedRowHandle, "sum_dog"));

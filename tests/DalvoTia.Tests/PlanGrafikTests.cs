@@ -72,26 +72,12 @@ public class PlanGrafikTests
         return h.View<formView_PlanGrafik>();
     }
 
-    // Runs act on the dialog T once it shows, outside the harness's check, so act may open further dialogs.
-    static void When<T>(AppHarness h, Action<T> act) where T : Form
-    {
-        h.OnDialog<T>(f => f.BeginInvoke(new Action(() => act(f))));
-    }
-
-    static void Press(Form f, string handler) { Call(f, handler, null, EventArgs.Empty); }
-
     static void Item(Form f, string name) { Field<BarButtonItem>(f, name).PerformClick(); }
 
     static void Focus(formView_PlanGrafik v, int oid)
     {
         GridView g = Field<GridView>(v, "gridView1");
         g.FocusedRowHandle = g.LocateByValue("Oid", oid);
-    }
-
-    static void Choose(ComboBoxEdit c, string text)
-    {
-        for (int i = 0; i < c.Properties.Items.Count; i++)
-            if (c.Properties.Items[i].ToString() == text) c.SelectedIndex = i;
     }
 
     object Q(string sql, params object[] args) { return app.Scalar(sql, args); }
@@ -106,8 +92,8 @@ public class PlanGrafikTests
             using (var h = Start(false))
             {
                 var v = Open(h);
-                When<form_AnySpr>(h, spr => Press(spr, "bSelect_Click"));
-                When<formEdit_PlanGrafik>(h, f =>
+                h.OnDialog<form_AnySpr>(spr => Press(spr, "bSelect_Click"));
+                h.OnDialog<formEdit_PlanGrafik>(f =>
                 {
                     Field<TextEdit>(f, "tMaxPrice").EditValue = 150000.0;
                     Field<TextEdit>(f, "tPlTekGod").EditValue = 100000.0;
@@ -118,7 +104,7 @@ public class PlanGrafikTests
                     Field<ImageComboBoxEdit>(f, "godZak").Text = God;
                     Choose(Field<ComboBoxEdit>(f, "mesKon"), "Декабрь");
                     Field<ImageComboBoxEdit>(f, "godKon").Text = God;
-                    When<formEdit_Preferenses>(h, p => { Field<CheckEdit>(p, "cSmp").Checked = true; Press(p, "bSave_Click"); });
+                    h.OnDialog<formEdit_Preferenses>(p => { Field<CheckEdit>(p, "cSmp").Checked = true; Press(p, "bSave_Click"); });
                     Press(f, "bPrefReq_Click");
                     Pump(() => !Application.OpenForms.OfType<formEdit_Preferenses>().Any());
                     Press(f, "btnSave_Click");
@@ -137,10 +123,10 @@ public class PlanGrafikTests
 
                 // edit: the amount, the change reason and the ИКЗ by hand
                 Focus(v, id);
-                When<formEdit_PlanGrafik>(h, f =>
+                h.OnDialog<formEdit_PlanGrafik>(f =>
                 {
                     Field<TextEdit>(f, "tPlTekGod").EditValue = 90000.0;
-                    When<form_AnySpr>(h, spr => Press(spr, "bSelect_Click"));
+                    h.OnDialog<form_AnySpr>(spr => Press(spr, "bSelect_Click"));
                     Call(f, "bObosnIzm_ButtonClick", null, null);
                     Field<MemoEdit>(f, "mObosnovanie").Text = "перенос сроков";
                     Press(f, "bEditIkz_Click");
@@ -188,7 +174,7 @@ public class PlanGrafikTests
                     INSERT INTO set_Zakupka(org,fin_god,name,date,code,type,fl_planZak,fl_planGrafikZak,fl_dog,old_zak) VALUES(1,@p1,'Бумага',@p1||'-01-10',2,1,0,0,0,1);", God, (Y + 1).ToString());
                 Call(v, "RefreshForm");
                 Focus(v, 1);
-                When<formEdit_PlanGrafik>(h, f => Press(f, "btnSave_Click"));
+                h.OnDialog<formEdit_PlanGrafik>(f => Press(f, "btnSave_Click"));
                 Item(v, "bNewGodPlan");
                 string next = (Y + 1).ToString();
                 Assert.Equal(80000.0, Q("SELECT pl_fin_god FROM set_PlanGrafikZak WHERE fin_god=@p0", next));
@@ -213,24 +199,24 @@ public class PlanGrafikTests
                     Y, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                 var v = Open(h);
                 Focus(v, 1);
-                When<formEdit_ObosnovaniePG>(h, f => { Field<MemoEdit>(f, "mPost").Text = "ст. 59 44-ФЗ"; Press(f, "bSave_Click"); });
+                h.OnDialog<formEdit_ObosnovaniePG>(f => { Field<MemoEdit>(f, "mPost").Text = "ст. 59 44-ФЗ"; Press(f, "bSave_Click"); });
                 Item(v, "bObosPG");
                 Assert.Equal("ст. 59 44-ФЗ", Q("SELECT o.obosPost FROM set_Zakupka z JOIN set_ObosPG o ON o.Oid=z.obosPG"));
 
                 // the year's shares: all by auction, all of it with the СМП preference
                 DataTable shares = null;
                 Focus(v, 1);
-                When<form_ProcentZakupok>(h, f => { shares = (DataTable)Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource; f.Close(); });
+                h.OnDialog<form_ProcentZakupok>(f => { shares = (DataTable)Field<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource; f.Close(); });
                 Press(v, "bCalcProc_Click");
                 Assert.Equal(new object[] { "Электронный аукцион", 1, 120000.0, 100.0 }, shares.Rows[0].ItemArray);
                 Assert.Equal(120000.0, shares.Rows.Cast<DataRow>().Single(r => r["name"].ToString().Contains("СМП"))["sum"]);
 
                 Focus(v, 1);
-                When<form_LimitsCalc>(h, f => f.Close());
+                h.OnDialog<form_LimitsCalc>(f => f.Close());
                 Press(v, "bCalcLimits_Click");
 
                 Focus(v, 1);
-                When<formEdit_StatusDoc>(h, f =>
+                h.OnDialog<formEdit_StatusDoc>(f =>
                 {
                     Choose(Field<ComboBoxEdit>(f, "cStatus"), "Завершена");
                     Field<TextEdit>(f, "tSum").EditValue = 110000.0;
@@ -241,7 +227,7 @@ public class PlanGrafikTests
                 Assert.Equal(110000.0, Q("SELECT sum_zak FROM set_PlanGrafikZak"));
 
                 Focus(v, 1);
-                When<formEdit_StatusDoc>(h, f => { Choose(Field<ComboBoxEdit>(f, "cStatus"), "Утверждён"); Press(f, "bSave_Click"); });
+                h.OnDialog<formEdit_StatusDoc>(f => { Choose(Field<ComboBoxEdit>(f, "cStatus"), "Утверждён"); Press(f, "bSave_Click"); });
                 Item(v, "barStatusDoc");
                 Assert.Equal("Утверждён", Q("SELECT status FROM set_StatusDoc WHERE fl_last AND type_doc='План-график'"));
 
@@ -249,7 +235,7 @@ public class PlanGrafikTests
                 Focus(v, 1);
                 Assert.Equal(100.0, Field<GridView>(v, "gridView2").GetRowCellValue(0, "Column7"));
                 Field<GridView>(v, "gridView2").FocusedRowHandle = 0;
-                When<formEdit_Zakupka>(h, f => f.Close());
+                h.OnDialog<formEdit_Zakupka>(f => f.Close());
                 Item(v, "barBtnZakView");
                 Focus(v, 1);
                 Item(v, "barBtnZak");
@@ -445,15 +431,6 @@ public class PlanGrafikTests
 <t:specialPurchases><t:specialPurchase><t:positionNumber>S-1</t:positionNumber><t:IKZ>" + Ikz("0002", "001") + @"</t:IKZ>
  <t:financeInfo><t:currentYear>300</t:currentYear><t:firstYear>0</t:firstYear><t:secondYear>0</t:secondYear><t:subsecYears>0</t:subsecYears></t:financeInfo></t:specialPurchase></t:specialPurchases>
 </control99TenderPlan2020Extract></export>";
-    }
-
-    static void Zip(string path, params string[] entries)
-    {
-        using (var zip = new Ionic.Zip.ZipFile())
-        {
-            for (int i = 0; i < entries.Length; i++) zip.AddEntry("f" + i + ".xml", entries[i], Encoding.UTF8);
-            zip.Save(path);
-        }
     }
 
     [Fact]

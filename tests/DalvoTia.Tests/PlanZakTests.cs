@@ -59,14 +59,6 @@ public class PlanZakTests
         return h.View<formView_PlanZak>();
     }
 
-    // Runs act on the dialog T once it shows, outside the harness's check, so act may open further dialogs.
-    static void When<T>(AppHarness h, Action<T> act) where T : Form
-    {
-        h.OnDialog<T>(f => f.BeginInvoke(new Action(() => act(f))));
-    }
-
-    static void Press(Form f, string handler) { Call(f, handler, null, EventArgs.Empty); }
-
     static void FocusPlan(formView_PlanZak v, int oid)
     {
         GridView g = Field<GridView>(v, "gridView1");
@@ -74,12 +66,6 @@ public class PlanZakTests
     }
 
     object Q(string sql, params object[] args) { return app.Scalar(sql, args); }
-
-    static void Choose(ComboBoxEdit c, string text)
-    {
-        for (int i = 0; i < c.Properties.Items.Count; i++)
-            if (c.Properties.Items[i].ToString() == text) c.SelectedIndex = i;
-    }
 
     [Fact]
     public void PositionIsAddedEditedAndDeleted()
@@ -89,8 +75,8 @@ public class PlanZakTests
             using (var h = Start(false))
             {
                 var v = Open(h);
-                When<form_AnySpr>(h, spr => Press(spr, "bSelect_Click"));
-                When<formEdit_PlanZak>(h, f =>
+                h.OnDialog<form_AnySpr>(spr => Press(spr, "bSelect_Click"));
+                h.OnDialog<formEdit_PlanZak>(f =>
                 {
                     Field<TextEdit>(f, "tFinTekGod").EditValue = 1500.5;
                     Field<TextEdit>(f, "tFin1god").EditValue = 700.0;
@@ -110,9 +96,9 @@ public class PlanZakTests
 
                 // edit: the change reason and a new ИКЗ number
                 FocusPlan(v, id);
-                When<formEdit_PlanZak>(h, f =>
+                h.OnDialog<formEdit_PlanZak>(f =>
                 {
-                    When<form_AnySpr>(h, spr => Press(spr, "bSelect_Click"));
+                    h.OnDialog<form_AnySpr>(spr => Press(spr, "bSelect_Click"));
                     Call(f, "bObosnIzm_ButtonClick", null, null);
                     Field<MemoEdit>(f, "mObosnovanie").Text = "объем уточнен";
                     Press(f, "bEditIkz_Click");
@@ -146,7 +132,7 @@ public class PlanZakTests
                     INSERT INTO set_KbkPayments(org,Zakupka,kbk,fin,fin1,fin2,fin_posl) VALUES(1,2,1,0,0,0,0);", (Y + 1).ToString());
                 var v = Open(h);
                 FocusPlan(v, 1);
-                When<formEdit_PlanZak>(h, f => Press(f, "btnSave_Click"));
+                h.OnDialog<formEdit_PlanZak>(f => Press(f, "btnSave_Click"));
                 Field<DevExpress.XtraBars.BarButtonItem>(v, "barBtnZakupka").PerformClick();
                 // the first planned year's amount becomes the new year's current one
                 Assert.Equal(80000.0, Q("SELECT fin_obes_tek FROM set_PlanZak WHERE fin_god=@p0", (Y + 1).ToString()));
@@ -181,16 +167,16 @@ public class PlanZakTests
                     Y, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                 var v = Open(h);
                 FocusPlan(v, 1);
-                When<formEdit_ObosnovanieP>(h, f => { Field<MemoEdit>(f, "mSoot").Text = "ст. 13 44-ФЗ"; Press(f, "bSave_Click"); });
+                h.OnDialog<formEdit_ObosnovanieP>(f => { Field<MemoEdit>(f, "mSoot").Text = "ст. 13 44-ФЗ"; Press(f, "bSave_Click"); });
                 Field<DevExpress.XtraBars.BarButtonItem>(v, "bObosP").PerformClick();
                 Assert.Equal("ст. 13 44-ФЗ", Q("SELECT o.obosSoot FROM set_Zakupka z JOIN set_ObosP o ON o.Oid=z.obosP"));
 
-                When<form_LimitsCalc>(h, f => f.Close());
+                h.OnDialog<form_LimitsCalc>(f => f.Close());
                 Press(v, "bCalcLimits_Click");
 
                 // the position: done, with its sum
                 FocusPlan(v, 1);
-                When<formEdit_StatusDoc>(h, f =>
+                h.OnDialog<formEdit_StatusDoc>(f =>
                 {
                     Choose(Field<ComboBoxEdit>(f, "cStatus"), "Завершена");
                     Field<TextEdit>(f, "tSum").EditValue = 110000.0;
@@ -202,7 +188,7 @@ public class PlanZakTests
 
                 // the document: approved by the controlling user, which sets the confirmation date
                 FocusPlan(v, 1);
-                When<formEdit_StatusDoc>(h, f => { Choose(Field<ComboBoxEdit>(f, "cStatus"), "Утверждён"); Press(f, "bSave_Click"); });
+                h.OnDialog<formEdit_StatusDoc>(f => { Choose(Field<ComboBoxEdit>(f, "cStatus"), "Утверждён"); Press(f, "bSave_Click"); });
                 Field<DevExpress.XtraBars.BarButtonItem>(v, "bStatusDoc").PerformClick();
                 Assert.Equal("Утверждён", Q("SELECT status FROM set_StatusDoc WHERE fl_last"));
                 Assert.Equal(1L, Q("SELECT COUNT(*) FROM set_confirmDate WHERE type_doc='План закупок' AND year=@p0", God));
@@ -317,15 +303,6 @@ public class PlanZakTests
 <t:specialPurchases><t:specialPurchase><t:positionNumber>S-1</t:positionNumber><t:IKZ>" + Ikz("0008") + @"</t:IKZ>
  <t:financeInfo><t:currentYear>300</t:currentYear><t:firstYear>0</t:firstYear><t:secondYear>0</t:secondYear><t:subsecYears>0</t:subsecYears></t:financeInfo></t:specialPurchase></t:specialPurchases>
 </control99PurchasePlanExtract></export>";
-    }
-
-    static void Zip(string path, params string[] entries)
-    {
-        using (var zip = new Ionic.Zip.ZipFile())
-        {
-            for (int i = 0; i < entries.Length; i++) zip.AddEntry("f" + i + ".xml", entries[i], Encoding.UTF8);
-            zip.Save(path);
-        }
     }
 
     [Fact]

@@ -29,14 +29,6 @@ public class PurchaseTests
         return h.View<formView_Zakupki>();
     }
 
-    // Runs act on the dialog T once it shows, outside the harness's check, so act may open further dialogs.
-    static void When<T>(AppHarness h, Action<T> act) where T : Form
-    {
-        h.OnDialog<T>(f => f.BeginInvoke(new Action(() => act(f))));
-    }
-
-    static void Press(Form f, string handler) { Call(f, handler, null, EventArgs.Empty); }
-
     static int Key(AppHarness h, string sql) { return Convert.ToInt32(h.Scalar(sql)); }
 
     // Picks the record with this Oid in the flat reference book.
@@ -60,7 +52,7 @@ public class PurchaseTests
     static void FillObject(AppHarness h, formEdit_ObjZakupka f, string name, double col, double price)
     {
         Field<ButtonEdit>(f, "tName").Text = name;
-        When<form_AnySprTree>(h, t => PickTree(t, "25.11.23"));
+        h.OnDialog<form_AnySprTree>(t => PickTree(t, "25.11.23"));
         Call(f, "bOkpd2_ButtonClick", null, null);
         Field<TextEdit>(f, "tPrice").EditValue = price;
         Field<TextEdit>(f, "tColTek").EditValue = col;
@@ -71,9 +63,9 @@ public class PurchaseTests
     // In the purchase editor: a new object through "Добавить" of the objects' reference book.
     static void AddObject(AppHarness h, formEdit_Zakupka z, string name, double col, double price)
     {
-        When<form_AnySpr>(h, spr =>
+        h.OnDialog<form_AnySpr>(spr =>
         {
-            When<formEdit_ObjZakupka>(h, o => FillObject(h, o, name, col, price));
+            h.OnDialog<formEdit_ObjZakupka>(o => FillObject(h, o, name, col, price));
             Press(spr, "bAdd_Click");
             Press(spr, "bSelect_Click");
         });
@@ -82,13 +74,13 @@ public class PurchaseTests
 
     static int NewPurchase(AppHarness h, formView_Zakupki v, string name)
     {
-        When<formEdit_Zakupka>(h, z =>
+        h.OnDialog<formEdit_Zakupka>(z =>
         {
             Field<TextEdit>(z, "tGodZak").Text = Year;
             Field<TextEdit>(z, "txtName").Text = name;
             AddObject(h, z, name + " объект 1", 2, 1000);
             AddObject(h, z, name + " объект 2", 5, 300);
-            When<form_AnySpr>(h, spr => Pick(spr, Key(h, "SELECT MAX(Oid) FROM set_KodRas")));
+            h.OnDialog<form_AnySpr>(spr => Pick(spr, Key(h, "SELECT MAX(Oid) FROM set_KodRas")));
             Press(z, "bAddKbk_Click");
             Press(z, "btnSave_Click");
         });
@@ -118,7 +110,7 @@ public class PurchaseTests
                 Assert.Equal(1800.0, h.Scalar("SELECT sum_1god FROM set_ObjZakupka o JOIN set_Nomenklatura n ON n.Oid=o.obj WHERE n.name='Мебель объект 2'"));
 
                 Focus(v, id);
-                When<formEdit_Zakupka>(h, z => Press(z, "btnSave_Click"));
+                h.OnDialog<formEdit_Zakupka>(z => Press(z, "btnSave_Click"));
                 Press(v, "simpleCopy_Click");
                 int copy = Convert.ToInt32(h.Scalar("SELECT MAX(Oid) FROM set_Zakupka WHERE name='Мебель'"));
                 Assert.NotEqual(id, copy);
@@ -127,7 +119,7 @@ public class PurchaseTests
 
                 Focus(v, id);
                 h.OnMessage("перенести данные", DialogResult.Yes);
-                When<formEdit_Zakupka>(h, z => Press(z, "btnSave_Click"));
+                h.OnDialog<formEdit_Zakupka>(z => Press(z, "btnSave_Click"));
                 Call(v, "bNewGodZak_ItemClick", null, null);
                 int next = Convert.ToInt32(h.Scalar("SELECT Oid FROM set_Zakupka WHERE old_zak=@p0", id));
                 Assert.Equal("2025", h.Scalar("SELECT fin_god FROM set_Zakupka WHERE Oid=@p0", next));
@@ -148,7 +140,7 @@ public class PurchaseTests
                 var v = Open(h);
                 int id = NewPurchase(h, v, "Канцтовары");
                 Focus(v, id);
-                When<formEdit_Zakupka>(h, z => { Field<TextEdit>(z, "txtName").Text = "Бумага"; Press(z, "btnSave_Click"); });
+                h.OnDialog<formEdit_Zakupka>(z => { Field<TextEdit>(z, "txtName").Text = "Бумага"; Press(z, "btnSave_Click"); });
                 Press(v, "simpleEdit_Click");
                 Assert.Equal("Бумага", h.Scalar("SELECT name FROM set_Zakupka WHERE Oid=@p0", id));
 
@@ -157,7 +149,7 @@ public class PurchaseTests
                 GridView objs = Field<GridView>(v, "gridView2");
                 objs.FocusedRowHandle = 0;
                 int obj = (int)objs.GetRowCellValue(0, "Oid");
-                When<formEdit_ObjZakupka>(h, o => { Field<TextEdit>(o, "tColTek").EditValue = 7.0; Press(o, "bSave_Click"); });
+                h.OnDialog<formEdit_ObjZakupka>(o => { Field<TextEdit>(o, "tColTek").EditValue = 7.0; Press(o, "bSave_Click"); });
                 Call(v, "btnMenu1ObjView_ItemClick", null, null);
                 Assert.Equal(7.0, h.Scalar("SELECT col_tek FROM set_ObjZakupka WHERE Oid=@p0", obj));
 
@@ -168,7 +160,7 @@ public class PurchaseTests
                 Call(v, "btnMenu1ObjDel_ItemClick", null, null);
                 Assert.Equal(1L, Objects(h, id));
                 Focus(v, id);
-                When<form_AnySpr>(h, spr => Pick(spr, obj));
+                h.OnDialog<form_AnySpr>(spr => Pick(spr, obj));
                 Call(v, "btnMenu1ObjAdd_ItemClick", null, null);
                 Assert.Equal(2L, Objects(h, id));
 
@@ -192,26 +184,26 @@ public class PurchaseTests
                 var v = Open(h);
                 int id = NewPurchase(h, v, "Ремонт");
                 Focus(v, id);
-                When<formEdit_PlanZak>(h, p => { Field<TextEdit>(p, "tPl_god_razm").Text = Year; Press(p, "btnSave_Click"); });
+                h.OnDialog<formEdit_PlanZak>(p => { Field<TextEdit>(p, "tPl_god_razm").Text = Year; Press(p, "btnSave_Click"); });
                 Call(v, "btnMenuMainAddPlan_ItemClick", null, null);
                 Assert.Equal(1L, h.Scalar("SELECT COUNT(*) FROM set_PlanZak WHERE zakupka=@p0", id));
                 Focus(v, id);
-                When<formEdit_PlanGrafik>(h, p => Press(p, "btnSave_Click"));
+                h.OnDialog<formEdit_PlanGrafik>(p => Press(p, "btnSave_Click"));
                 Call(v, "btnMenuMainAddPlanGrafik_ItemClick", null, null);
                 int pg = Key(h, "SELECT Oid FROM set_PlanGrafikZak");
                 Assert.Equal(id, Key(h, "SELECT zakupka FROM set_PlanGrafikZak"));
                 // an object's quantities edited from the plan-schedule land in its row of that plan-schedule
                 int obj = Key(h, "SELECT MIN(Oid) FROM set_ObjZakupka");
-                When<formEdit_ObjZakupka>(h, o => { Field<TextEdit>(o, "tColTek").EditValue = 9.0; Press(o, "bSave_Click"); });
+                h.OnDialog<formEdit_ObjZakupka>(o => { Field<TextEdit>(o, "tColTek").EditValue = 9.0; Press(o, "bSave_Click"); });
                 new formEdit_ObjZakupka(obj, pg).ShowDialog();
                 Assert.Equal(9.0, h.Scalar("SELECT kol_fin FROM set_ObjectsInfoPG WHERE pg=@p0 AND id_obj=@p1", pg, obj));
 
                 // the plan's justification with a legal act, saved and shown again
                 Focus(v, id);
-                When<formEdit_ObosnovanieP>(h, o =>
+                h.OnDialog<formEdit_ObosnovanieP>(o =>
                 {
                     Field<MemoEdit>(o, "mProg").Text = "Развитие";
-                    When<form_AnySpr>(h, spr => Pick(spr, Key(h, "SELECT Oid FROM set_NPA WHERE number='15'")));
+                    h.OnDialog<form_AnySpr>(spr => Pick(spr, Key(h, "SELECT Oid FROM set_NPA WHERE number='15'")));
                     Press(o, "bAdd_Click");
                     Press(o, "bSave_Click");
                 });
@@ -219,18 +211,18 @@ public class PurchaseTests
                 Assert.Equal(1L, h.Scalar("SELECT COUNT(*) FROM ObosP_NPA n JOIN set_Zakupka z ON z.obosP=n.ObosPs WHERE z.Oid=@p0", id));
                 string prog = null; int acts = -1;
                 Focus(v, id);
-                When<formEdit_ObosnovanieP>(h, o => { prog = o.Controls["mProg"].Text; acts = Field<GridView>(o, "gridView1").DataRowCount; o.Close(); });
+                h.OnDialog<formEdit_ObosnovanieP>(o => { prog = o.Controls["mProg"].Text; acts = Field<GridView>(o, "gridView1").DataRowCount; o.Close(); });
                 Call(v, "bObosP_ItemClick", null, null);
                 Assert.Equal("Развитие", prog);
                 Assert.Equal(1, acts);
 
                 // the plan-schedule's justification
                 Focus(v, id);
-                When<formEdit_ObosnovaniePG>(h, o => { Field<MemoEdit>(o, "mPost").Text = "Аукцион"; Press(o, "bSave_Click"); });
+                h.OnDialog<formEdit_ObosnovaniePG>(o => { Field<MemoEdit>(o, "mPost").Text = "Аукцион"; Press(o, "bSave_Click"); });
                 Call(v, "bObosPG_ItemClick", null, null);
                 Assert.Equal("Аукцион", h.Scalar("SELECT g.obosPost FROM set_ObosPG g JOIN set_Zakupka z ON z.obosPG=g.Oid WHERE z.Oid=@p0", id));
                 Focus(v, id);
-                When<formEdit_ObosnovaniePG>(h, o => { prog = o.Controls["mPost"].Text; o.Close(); });
+                h.OnDialog<formEdit_ObosnovaniePG>(o => { prog = o.Controls["mPost"].Text; o.Close(); });
                 Call(v, "bObosPG_ItemClick", null, null);
                 Assert.Equal("Аукцион", prog);
             }
@@ -248,12 +240,12 @@ public class PurchaseTests
                 Sql(System.IO.Path.Combine(h.BaseDir, "ZakupkiBase.s3db"), "INSERT INTO set_Kontragent(Org,Name) SELECT Oid,'ООО Ромашка' FROM set_Org");
                 int id = NewPurchase(h, v, "Охрана");
                 Focus(v, id);
-                When<formEdit_Dogovor>(h, d =>
+                h.OnDialog<formEdit_Dogovor>(d =>
                 {
                     Field<TextEdit>(d, "tName").Text = "Охрана здания";
                     Field<TextEdit>(d, "tNumber").Text = "17";
                     Field<DateEdit>(d, "dDate").EditValue = new DateTime(2024, 2, 1);
-                    When<form_AnySpr>(h, spr => Pick(spr, Key(h, "SELECT Oid FROM set_Kontragent WHERE Name='ООО Ромашка'")));
+                    h.OnDialog<form_AnySpr>(spr => Pick(spr, Key(h, "SELECT Oid FROM set_Kontragent WHERE Name='ООО Ромашка'")));
                     Call(d, "bKontragent_ButtonClick", null, null);
                     Press(d, "bSave_Click");
                 });
@@ -311,15 +303,15 @@ public class PurchaseTests
             using (var h = new AppHarness())
             {
                 var v = Open(h);
-                When<formEdit_Zakupka>(h, z =>
+                h.OnDialog<formEdit_Zakupka>(z =>
                 {
                     Field<TextEdit>(z, "tGodZak").Text = "24";
                     Press(z, "btnSave_Click");
                     Field<TextEdit>(z, "tGodZak").Text = Year;
                     Press(z, "btnSave_Click");
-                    When<form_AnySpr>(h, spr =>
+                    h.OnDialog<form_AnySpr>(spr =>
                     {
-                        When<formEdit_ObjZakupka>(h, o => { Press(o, "bSave_Click"); o.Close(); });
+                        h.OnDialog<formEdit_ObjZakupka>(o => { Press(o, "bSave_Click"); o.Close(); });
                         Press(spr, "bAdd_Click");
                         spr.Close();
                     });

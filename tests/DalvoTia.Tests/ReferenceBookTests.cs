@@ -21,8 +21,6 @@ public class ReferenceBookTests
         h.OnDialog<T>(f => f.BeginInvoke(new Action(() => { try { act(f); } catch (Exception) { f.Close(); } })));
     }
 
-    static void Press(Form f, string handler) { Call(f, handler, null, EventArgs.Empty); }
-
     static void Focus(form_AnySpr f, Func<XPObject, bool> row)
     {
         GridView v = Field<GridView>(f, "gridView1");

@@ -19,15 +19,9 @@ public class ServiceTests
 {
     static readonly Encoding cp1251 = Encoding.GetEncoding(1251);
 
-    // Runs act on the dialog T once it shows, outside the harness's check, so act may open further dialogs.
-    static void When<T>(AppHarness h, Action<T> act) where T : Form
-    {
-        h.OnDialog<T>(f => f.BeginInvoke(new Action(() => act(f))));
-    }
-
     static void Settings(AppHarness h, Action<formProgramSettings> act)
     {
-        When(h, act);
+        h.OnDialog(act);
         h.Click("Настройка");
     }
 
@@ -313,7 +307,7 @@ public class ServiceTests
                     string count = null, reopened = null, cleared = null;
                     bool open = false;
                     string pane = "";
-                    When<form_RunQuery>(h, f =>
+                    h.OnDialog<form_RunQuery>(f =>
                     {
                         var memo = Field<MemoEdit>(f, "memoSource");
                         memo.Text = "select * from set_Org";
