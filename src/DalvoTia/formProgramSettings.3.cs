@@ -1171,9 +1171,7 @@ namespace DalvoTia
                             Code = oItem["code"].InnerText;
                             Name = oItem["name"].InnerText;
 
-                            // The lookup uses the code with its dots, but Kod is stored without
-                            // them. A code containing dots therefore never matches exactly and is
-                            // rewritten on every import.
+                            // The lookup uses the code with its dots, as Kod is stored.
                             newOkpd2 = oSession.FindObject<set_Okpd2>(DevExpress.Data.Filtering.CriteriaOperator.Parse("ref1==? and parent==? and Kod==? and Name==?", Ref, Parent, Code, Name), false);
 
                             if (newOkpd2 == null)
@@ -1188,9 +1186,8 @@ namespace DalvoTia
                                 {
                                    
                                     newOkpd2.Name = Name.Trim();
-                                    // Dots are stripped from the stored code, so "01.11.1" becomes
-                                    // "01111".
-                                    newOkpd2.Kod = Code.Trim().Replace(".","");
+                                    // The code is stored as given, with its dots ("01.11.1").
+                                    newOkpd2.Kod = Code.Trim();
                                     newOkpd2.parent = Parent.Trim();
                                     newOkpd2.ref1 = Ref.Trim();                                   
                                     xpcOkpd2.Add(newOkpd2);

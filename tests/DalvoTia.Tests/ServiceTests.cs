@@ -122,7 +122,7 @@ public class ServiceTests
                 Assert.Equal("Культуры", h.Scalar("select Name from set_Okpd where Kod = '01.11'"));
                 Assert.Equal("Пшеница", h.Scalar("select Name from set_Okdp where Kod = '0111'"));
                 Assert.Equal("Штука", h.Scalar("select fullName from set_Okei where Kod = '796' and Name = 'шт'"));
-                Assert.Equal("1", h.Scalar("select parent from set_Okpd2 where Kod = '0111'"));
+                Assert.Equal("1", h.Scalar("select parent from set_Okpd2 where Kod = '01.11'"));
                 Assert.Equal(2L, h.Scalar("select count(*) from set_Okpd2 where ref1 in ('1', '2')"));
                 Assert.Equal("Эта группировка", h.Scalar("select Comment from set_Okved2 where Kod = '01.1' and parent = '01'"));
             }
