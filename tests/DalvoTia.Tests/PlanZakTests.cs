@@ -157,6 +157,32 @@ public class PlanZakTests
     }
 
     [Fact]
+    public void DocumentStatusPickedFromTheList()
+    {
+        Ui(() =>
+        {
+            using (var h = Start(true, true))
+            {
+                Sql(db, "INSERT INTO set_StatusDoc(org,god,type_doc,date_update,user,comment,status,fl_last) VALUES(1,@p0,'План закупок',@p1,1,'','В разработке',1)",
+                    Y, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                var v = Open(h);
+                FocusPlan(v, 1);
+                h.OnDialog<formEdit_StatusDoc>(f =>
+                {
+                    // the list the user opens and picks from
+                    ComboBox list = Field<ComboBoxEdit>(f, "cStatus").Controls.OfType<ComboBox>().Single(c => c.Visible);
+                    list.DroppedDown = true;
+                    list.SelectedIndex = list.FindStringExact("Подготовлен");
+                    list.DroppedDown = false;
+                    Press(f, "bSave_Click");
+                });
+                Field<DevExpress.XtraBars.BarButtonItem>(v, "bStatusDoc").PerformClick();
+                Assert.Equal("Подготовлен", Q("SELECT status FROM set_StatusDoc WHERE fl_last"));
+            }
+        });
+    }
+
+    [Fact]
     public void JustificationLimitsStatusesAndNavigation()
     {
         Ui(() =>

@@ -115,7 +115,8 @@ namespace DevExpress.XtraEditors
         protected internal override void ApplyProperties()
         {
             base.ApplyProperties();
-            Inner.Visible = Properties.TextEditStyle != TextEditStyles.HideTextEditor;
+            // a combo without its text editor still shows its list (DropDownList) and arrow
+            Inner.Visible = Properties.TextEditStyle != TextEditStyles.HideTextEditor || Inner is ComboBox;
             buttons.Controls.Clear();
             foreach (EditorButton b in Properties.Buttons)
             {
