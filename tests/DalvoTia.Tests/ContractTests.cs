@@ -219,6 +219,30 @@ public class ContractTests
     }
 
     [Fact]
+    public void FilterRowKeepsTheContractsWhoseNumberBeginsWithItsText()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness().Start())
+            {
+                set_Kontragent k = Kontragent("ООО Сигма");
+                foreach (string n in new[] { "101", "102", "201" }) Contract(n, 2024, k);
+                formView_Dogovors v = OpenContracts(h);
+                Field<CheckButton>(v, "chFilter").PerformClick();
+                Application.DoEvents();
+                var gc = Field<DevExpress.XtraGrid.GridControl>(v, "gridControl1");
+                Panel row = Field<Panel>(gc, "FilterRow");
+                Assert.True(row.Visible);
+                row.Controls[Field<DataGridView>(gc, "Grid").Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Номер").Index].Text = "2";
+                Assert.Equal(1, Grid(v).DataRowCount);
+                Assert.Equal("201", Grid(v).GetRowCellValue(0, "Number"));
+                Field<CheckButton>(v, "chFilter").PerformClick();
+                Assert.Equal(3, Grid(v).DataRowCount);
+            }
+        });
+    }
+
+    [Fact]
     public void GoesFromAContractToItsCounterpartyAndToItsPurchase()
     {
         Ui(() =>

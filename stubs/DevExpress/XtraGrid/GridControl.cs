@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraGrid.GridControl: shows its main view in a DataGridView, with find box, footer and detail view.
+// Stand-in for DevExpress.XtraGrid.GridControl: shows its main view in a DataGridView, with find box, filter row, footer and detail view.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -17,6 +17,7 @@ namespace DevExpress.XtraGrid
         public const int InvalidRowHandle = int.MinValue;
         internal readonly DataGridView Grid = new DataGridView();
         internal readonly TextBox FindBox = new TextBox { Dock = DockStyle.Top, Visible = false };
+        internal readonly Panel FilterRow = new Panel { Dock = DockStyle.Top, Visible = false, Height = 22 };
         internal readonly DataGridView DetailGrid = new DataGridView { Dock = DockStyle.Bottom, Visible = false };
         readonly Splitter detailSplitter = new Splitter { Dock = DockStyle.Bottom, Visible = false };
         internal readonly Control Footer = new Control { Dock = DockStyle.Bottom, Visible = false, Height = 20 };
@@ -31,6 +32,7 @@ namespace DevExpress.XtraGrid
             Controls.Add(detailSplitter);
             Controls.Add(DetailGrid);
             Controls.Add(Footer);
+            Controls.Add(FilterRow);
             Controls.Add(FindBox);
             Grid.Dock = DockStyle.Fill;
         }

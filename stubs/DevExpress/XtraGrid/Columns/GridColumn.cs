@@ -21,6 +21,7 @@ namespace DevExpress.XtraGrid.Columns
         int width = 75, visibleIndex = -1, groupIndex = -1;
         ColumnSortOrder sortOrder;
         internal int SortIndex = -1;
+        internal string FilterText = "";
 
         public GridColumn() { SummaryItem = new GridColumnSummaryItem { Column = this }; }
 

@@ -110,6 +110,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (FindText.Length > 0)
                 rows = rows.Where(i => Columns.VisibleColumns.Any(c =>
                     GetDisplayText(c, GetValue(list[i], c.FieldName)).IndexOf(FindText, StringComparison.CurrentCultureIgnoreCase) >= 0));
+            if (Columns.Any(c => c.FilterText.Length > 0))
+                rows = rows.Where(i => Columns.All(c => c.FilterText.Length == 0 || GetDisplayText(c, GetValue(list[i], c.FieldName)).StartsWith(c.FilterText, StringComparison.CurrentCultureIgnoreCase)));
             List<GridColumn> grouped = Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
             IOrderedEnumerable<int> ordered = rows.OrderBy(i => 0);
             foreach (GridColumn c in grouped.Concat(Columns.Where(c => c.GroupIndex < 0 && c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.SortIndex)))

@@ -18,7 +18,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowGroupPanel { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
         public bool ShowFooter { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
+        internal Action AutoFilterRowChanged;
+        bool autoFilterRow;
+        public bool ShowAutoFilterRow { get { return autoFilterRow; } set { autoFilterRow = value; AutoFilterRowChanged?.Invoke(); } }
     }
 
     public class GridViewAppearances
@@ -50,6 +52,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event MasterRowGetRelationNameEventHandler MasterRowGetRelationDisplayCaption;
         public event MasterRowGetChildListEventHandler MasterRowGetChildList;
 
+        public GridView() { OptionsView.AutoFilterRowChanged = OnAutoFilterRowChanged; }
+
+        /// <summary>Shows or hides the filter row; hiding it drops its filter.</summary>
+        void OnAutoFilterRowChanged()
+        {
+            if (GridControl == null) return;
+            if (!OptionsView.ShowAutoFilterRow) foreach (Control box in GridControl.FilterRow.Controls) box.Text = "";
+            LayoutChanged();
+        }
+
         /// <summary>Shows below the main view the detail of its focused row: the child list the handlers give, in
         /// the view of the level whose relation name they give.</summary>
         internal override void FocusChanged()
@@ -71,7 +83,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             gc.ShowDetail(node?.LevelTemplate as GridView, child.ChildList);
         }
 
-        /// <summary>The column filter as a DataView row filter; the stand-in sets no column filter, so it is empty.</summary>
+        /// <summary>The column filter as a DataView row filter; the stand-in keeps the filter row's text out of it, so it is empty.</summary>
         public string RowFilter { get { return ""; } }
 
         public void ShowFindPanel() { if (GridControl != null) GridControl.FindBox.Visible = true; }
@@ -83,8 +95,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridControl.FindBox.Text = "";
         }
 
-        internal override void Attach() { Attach(GridControl.Grid); GridControl.FindBox.TextChanged += OnFind; GridControl.Footer.Paint += OnFooterPaint; }
-        internal override void Detach() { Detach(GridControl.Grid); GridControl.FindBox.TextChanged -= OnFind; GridControl.Footer.Paint -= OnFooterPaint; }
+        internal override void Attach() { Attach(GridControl.Grid); GridControl.FindBox.TextChanged += OnFind; GridControl.Footer.Paint += OnFooterPaint; grid.ColumnWidthChanged += PlaceFilterRow; grid.Scroll += PlaceFilterRow; }
+        internal override void Detach() { grid.ColumnWidthChanged -= PlaceFilterRow; grid.Scroll -= PlaceFilterRow; Detach(GridControl.Grid); GridControl.FindBox.TextChanged -= OnFind; GridControl.Footer.Paint -= OnFooterPaint; }
         void OnFind(object sender, EventArgs e) { FindText = GridControl.FindBox.Text; DataChanged(); }
 
         internal void Attach(DataGridView g)
@@ -138,6 +150,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     layout = now;
                     grid.RowCount = 0;
                     grid.Columns.Clear();
+                    if (grid == GridControl.Grid) GridControl.FilterRow.Controls.Clear();
                     foreach (GridColumn c in cols)
                     {
                         DataGridViewColumn d = GetFieldType(c) == typeof(bool) ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
@@ -148,6 +161,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                         d.ReadOnly = !(editable && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly);
                         if (OptionsView.ColumnAutoWidth && !c.OptionsColumn.FixedWidth) { d.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; d.FillWeight = d.Width; }
                         grid.Columns.Add(d);
+                        if (grid != GridControl.Grid) continue;
+                        TextBox box = new TextBox { Text = c.FilterText };
+                        box.TextChanged += (s, e) => { c.FilterText = box.Text; DataChanged(); };
+                        GridControl.FilterRow.Controls.Add(box);
                     }
                 }
                 if (ColumnPanelRowHeight > 0) grid.ColumnHeadersHeight = ColumnPanelRowHeight;
@@ -157,6 +174,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     grid.CurrentCell = grid[grid.CurrentCell == null ? 0 : grid.CurrentCell.ColumnIndex, row];
                 else if (row < 0) grid.CurrentCell = null;
                 grid.Invalidate();
+                if (grid == GridControl.Grid && (GridControl.FilterRow.Visible = OptionsView.ShowAutoFilterRow)) PlaceFilterRow(grid, EventArgs.Empty);
                 if (grid == GridControl.Grid && (GridControl.Footer.Visible = OptionsView.ShowFooter))
                 {
                     GridControl.Footer.Text = string.Join("   ", Columns.Where(c => c.SummaryItem.SummaryType != Data.SummaryItemType.None)
@@ -174,6 +192,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             CustomDrawFooter?.Invoke(this, a);
             if (!a.Handled) e.Graphics.Clear(SystemColors.Control);
             TextRenderer.DrawText(e.Graphics, f.Text, f.Font, f.ClientRectangle, SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+        }
+
+        /// <summary>Puts each filter row box over its column.</summary>
+        void PlaceFilterRow(object sender, EventArgs e)
+        {
+            Control row = GridControl.FilterRow;
+            for (int i = 0; i < row.Controls.Count && i < grid.ColumnCount; i++)
+            {
+                Rectangle r = grid.GetColumnDisplayRectangle(i, false);
+                row.Controls[i].Visible = r.Width > 0;
+                row.Controls[i].SetBounds(r.X, 0, r.Width, row.Height);
+            }
         }
 
         GridColumn ColumnAt(int index) { return (GridColumn)grid.Columns[index].Tag; }
