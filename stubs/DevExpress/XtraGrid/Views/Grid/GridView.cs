@@ -83,8 +83,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             gc.ShowDetail(node?.LevelTemplate as GridView, child.ChildList);
         }
 
-        /// <summary>The column filter as a DataView row filter; the stand-in keeps the filter row's text out of it, so it is empty.</summary>
-        public string RowFilter { get { return ""; } }
+        /// <summary>The filter row's text as a DataView row filter: each column's text begins its values.</summary>
+        public string RowFilter
+        {
+            get
+            {
+                return string.Join(" AND ", Columns.Where(c => c.FilterText.Length > 0)
+                    .Select(c => "Convert([" + c.FieldName + "], 'System.String') LIKE '" + c.FilterText.Replace("'", "''") + "*'"));
+            }
+        }
 
         public void ShowFindPanel() { if (GridControl != null) GridControl.FindBox.Visible = true; }
 
