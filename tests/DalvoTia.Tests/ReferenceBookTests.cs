@@ -226,6 +226,45 @@ public class ReferenceBookTests
     }
 
     [Fact]
+    public void ActDialogSavesTheDateTickedAndTyped()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness())
+            {
+                h.Start();
+                When<form_AnySpr>(h, spr =>
+                {
+                    When<formEdit_NPA>(h, e =>
+                    {
+                        Field<MemoEdit>(e, "mFullName").Text = "Положение о закупках";
+                        Field<TextEdit>(e, "tNum").Text = "15";
+                        // the user ticks the date's check box, moves on to the day and types the date
+                        DateTimePicker p = Field<DateEdit>(e, "dDate").Controls.OfType<DateTimePicker>().Single();
+                        var box = new MouseEventArgs(MouseButtons.Left, 1, 8, p.Height / 2, 0);
+                        Call(p, "OnMouseDown", box);
+                        Call(p, "OnMouseUp", box);
+                        Call(p, "OnKeyDown", new KeyEventArgs(Keys.Right));
+                        foreach (char c in "01.04.2013") Call(p, "OnKeyPress", new KeyPressEventArgs(c));
+                        // unticks it: refused; ticks it again with the space bar: saved
+                        Call(p, "OnMouseDown", box);
+                        Call(p, "OnMouseUp", box);
+                        Press(e, "bSave_Click");
+                        Call(p, "OnKeyPress", new KeyPressEventArgs(' '));
+                        Call(p, "OnKeyUp", new KeyEventArgs(Keys.Space));
+                        Press(e, "bSave_Click");
+                    });
+                    Press(spr, "bAdd_Click");
+                    spr.Close();
+                });
+                h.Click("Нормативно-правовые акты");
+                Assert.Contains("Введите дату принятия.", h.Messages);
+                Assert.Equal("2013-04-01", h.Scalar("SELECT date(date) FROM set_NPA WHERE number='15'"));
+            }
+        });
+    }
+
+    [Fact]
     public void UserSettingsCreateAUserAndGiveHimOrganisations()
     {
         Ui(() =>

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraEditors.DateEdit, CheckEdit and ProgressBarControl, on a real DateTimePicker
 // (its check box empties the value), CheckBox and ProgressBar.
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 
@@ -12,7 +13,7 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreateInner()
         {
-            var d = new DateTimePicker { Format = DateTimePickerFormat.Short, ShowCheckBox = true, Checked = false };
+            var d = new TypedPicker { CustomFormat = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, Format = DateTimePickerFormat.Custom, ShowCheckBox = true, Checked = false };
             d.ValueChanged += (s, e) => SetValueFromUser(ParseText(null));
             return d;
         }
@@ -47,6 +48,33 @@ namespace DevExpress.XtraEditors
         }
 
         protected internal override void ApplyProperties() { base.ApplyProperties(); Picker.Enabled = !Properties.ReadOnly; }
+
+        // Mono's picker shows the short date of the UI culture, raises no ValueChanged when its check box is ticked or
+        // unticked (by mouse or space bar), and takes typed digits a part at a time without moving on at a separator:
+        // here a separator moves on to the next part, and a date typed whole in the short form (or without its
+        // separators) becomes the value, whichever part the typing began in, ticking the check box.
+        class TypedPicker : DateTimePicker
+        {
+            string typed = "";
+
+            protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); OnValueChanged(e); }
+            protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); OnValueChanged(e); }
+
+            protected override void OnKeyPress(KeyPressEventArgs e)
+            {
+                base.OnKeyPress(e);
+                string separator = CultureInfo.CurrentCulture.DateTimeFormat.DateSeparator;
+                if (e.KeyChar.ToString() == separator) OnKeyDown(new KeyEventArgs(Keys.Right));
+                typed += e.KeyChar;
+                DateTime d;
+                foreach (string f in new[] { CustomFormat, CustomFormat.Replace(separator, "") })
+                    if (typed.Length >= f.Length && DateTime.TryParseExact(typed.Substring(typed.Length - f.Length), f, CultureInfo.CurrentCulture, DateTimeStyles.None, out d))
+                    {
+                        Checked = true;
+                        Value = d;
+                    }
+            }
+        }
     }
 
     public partial class CheckEdit : BaseEdit
