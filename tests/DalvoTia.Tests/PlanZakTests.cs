@@ -157,32 +157,6 @@ public class PlanZakTests
     }
 
     [Fact]
-    public void DocumentStatusPickedFromTheList()
-    {
-        Ui(() =>
-        {
-            using (var h = Start(true, true))
-            {
-                Sql(db, "INSERT INTO set_StatusDoc(org,god,type_doc,date_update,user,comment,status,fl_last) VALUES(1,@p0,'План закупок',@p1,1,'','В разработке',1)",
-                    Y, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                var v = Open(h);
-                FocusPlan(v, 1);
-                h.OnDialog<formEdit_StatusDoc>(f =>
-                {
-                    // the list the user opens and picks from
-                    ComboBox list = Field<ComboBoxEdit>(f, "cStatus").Controls.OfType<ComboBox>().Single(c => c.Visible);
-                    list.DroppedDown = true;
-                    list.SelectedIndex = list.FindStringExact("Подготовлен");
-                    list.DroppedDown = false;
-                    Press(f, "bSave_Click");
-                });
-                Field<DevExpress.XtraBars.BarButtonItem>(v, "bStatusDoc").PerformClick();
-                Assert.Equal("Подготовлен", Q("SELECT status FROM set_StatusDoc WHERE fl_last"));
-            }
-        });
-    }
-
-    [Fact]
     public void JustificationLimitsStatusesAndNavigation()
     {
         Ui(() =>
@@ -214,7 +188,15 @@ public class PlanZakTests
 
                 // the document: approved by the controlling user, which sets the confirmation date
                 FocusPlan(v, 1);
-                h.OnDialog<formEdit_StatusDoc>(f => { Choose(Field<ComboBoxEdit>(f, "cStatus"), "Утверждён"); Press(f, "bSave_Click"); });
+                h.OnDialog<formEdit_StatusDoc>(f =>
+                {
+                    // the list the user opens and picks from
+                    ComboBox list = Field<ComboBoxEdit>(f, "cStatus").Controls.OfType<ComboBox>().Single(c => c.Visible);
+                    list.DroppedDown = true;
+                    list.SelectedIndex = list.FindStringExact("Утверждён");
+                    list.DroppedDown = false;
+                    Press(f, "bSave_Click");
+                });
                 Field<DevExpress.XtraBars.BarButtonItem>(v, "bStatusDoc").PerformClick();
                 Assert.Equal("Утверждён", Q("SELECT status FROM set_StatusDoc WHERE fl_last"));
                 Assert.Equal(1L, Q("SELECT COUNT(*) FROM set_confirmDate WHERE type_doc='План закупок' AND year=@p0", God));
