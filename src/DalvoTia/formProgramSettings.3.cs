@@ -58,11 +58,12 @@ namespace DalvoTia
                         // different root name the list is empty and nothing is added.
                         Items = oXML.SelectNodes(table);
                         Program._mainForm.SetFormInfo("Идет Обновление Справочника ОКВЭД");
-                        // Items is captured by the delegate. It stays the ОКВЭД list even after
-                        // later assignments, because each classifier block declares its own Items.
+                        // The count is read here, before the walk: the list is read lazily, and
+                        // counting it on the form's thread while this one walks it ends the walk early.
+                        int nCount = Items.Count;
                         this.BeginInvoke((MethodInvoker)delegate() 
                         {
-                            BVVGlobal.oApp.Progress_Maximum = Items.Count;
+                            BVVGlobal.oApp.Progress_Maximum = nCount;
                             BVVGlobal.oApp.Progress_Value = 0;
                         });
                         index_sp = 0;
@@ -140,9 +141,10 @@ namespace DalvoTia
                         // Only CatalogObject.ОКП elements under the root Table are selected.
                         Items = oXML.SelectNodes(table);
                         Program._mainForm.SetFormInfo("Идет Обновление Справочника ОКП");
+                        int nCount = Items.Count;
                         this.BeginInvoke((MethodInvoker)delegate()
                         {
-                            BVVGlobal.oApp.Progress_Maximum = Items.Count;
+                            BVVGlobal.oApp.Progress_Maximum = nCount;
                             BVVGlobal.oApp.Progress_Value = 0;
                         });
                         index_sp = 0;
@@ -203,9 +205,10 @@ namespace DalvoTia
                         table = "Table/CatalogObject.ОКПД";
                         Items = oXML.SelectNodes(table);
                         Program._mainForm.SetFormInfo("Идет Обновление Справочника ОКПД");
+                        int nCount = Items.Count;
                         this.BeginInvoke((MethodInvoker)delegate()
                         {
-                            BVVGlobal.oApp.Progress_Maximum = Items.Count;
+                            BVVGlobal.oApp.Progress_Maximum = nCount;
                             BVVGlobal.oApp.Progress_Value = 0;
                         });
                         index_sp = 0;
@@ -268,9 +271,10 @@ namespace DalvoTia
                         table = "Table/CatalogObject.ОКДП";
                         Items = oXML.SelectNodes(table);
                         Program._mainForm.SetFormInfo("Идет Обновление Справочника ОКДП");
+                        int nCount = Items.Count;
                         this.BeginInvoke((MethodInvoker)delegate()
                         {
-                            BVVGlobal.oApp.Progress_Maximum = Items.Count;
+                            BVVGlobal.oApp.Progress_Maximum = nCount;
                             BVVGlobal.oApp.Progress_Value = 0;
                         });
                         index_sp = 0;
@@ -331,9 +335,10 @@ namespace DalvoTia
                         table = "Table/CatalogObject.КлассификаторЕдиницИзмерения";
                         Items = oXML.SelectNodes(table);
                         Program._mainForm.SetFormInfo("Идет Обновление Справочника ОКЕИ");
+                        int nCount = Items.Count;
                         this.BeginInvoke((MethodInvoker)delegate()
                         {
-                            BVVGlobal.oApp.Progress_Maximum = Items.Count;
+                            BVVGlobal.oApp.Progress_Maximum = nCount;
                             BVVGlobal.oApp.Progress_Value = 0;
                         });
                         index_sp = 0;
@@ -1149,9 +1154,10 @@ namespace DalvoTia
                         table = "nsiOKPD2List/nsiOKPD2";
                         Items = oXML.SelectNodes(table);
                         Program._mainForm.SetFormInfo("Идет Обновление Справочника ОКПД2");
+                        int nCount = Items.Count;
                         this.BeginInvoke((MethodInvoker)delegate()
                         {
-                            BVVGlobal.oApp.Progress_Maximum = Items.Count;
+                            BVVGlobal.oApp.Progress_Maximum = nCount;
                             BVVGlobal.oApp.Progress_Value = 0;
                         });
                         index_sp = 0;
@@ -1218,9 +1224,10 @@ namespace DalvoTia
                         table = "nsiOKVED2List/nsiOKVED2";
                         Items = oXML.SelectNodes(table);
                         Program._mainForm.SetFormInfo("Идет Обновление Справочника ОКВЭД2");
+                        int nCount = Items.Count;
                         this.BeginInvoke((MethodInvoker)delegate()
                         {
-                            BVVGlobal.oApp.Progress_Maximum = Items.Count;
+                            BVVGlobal.oApp.Progress_Maximum = nCount;
                             BVVGlobal.oApp.Progress_Value = 0;
                         });
                         index_sp = 0;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -33,6 +34,29 @@ public class StartTests
                 using (var zip = ZipFile.Read(backup))
                     Assert.Equal(new[] { "LocalSettingsDB.s3db", "XpoSettingsDB.xml", "ZakupkiBase.s3db" }, zip.EntryFileNames.OrderBy(n => n).ToArray());
                 Assert.False(File.Exists(old));
+            }
+        });
+    }
+
+    [Fact]
+    public void WorkDateUntickedIsTickedAgainWithTheDateTheProgramKeeps()
+    {
+        AppHarness.Ui(() =>
+        {
+            using (var app = new AppHarness().Start())
+            {
+                Func<Control, IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(all(k)));
+                DateTimePicker p = all(app.Main).OfType<DateTimePicker>().Single();
+                // the user types the work date, then unticks its check box
+                foreach (char c in "10.07.2025") AppHarness.Call(p, "OnKeyPress", new KeyPressEventArgs(c));
+                var box = new MouseEventArgs(MouseButtons.Left, 1, 8, p.Height / 2, 0);
+                AppHarness.Call(p, "OnMouseDown", box);
+                AppHarness.Call(p, "OnMouseUp", box);
+
+                Assert.Equal(new DateTime(2025, 7, 10), SOLRILIAGlobal.oApp.WorkDate);
+                Assert.True(p.Checked);
+                Assert.Equal(new DateTime(2025, 7, 10), p.Value.Date);
             }
         });
     }

@@ -79,6 +79,7 @@ namespace DevExpress.XtraEditors
                 if (Equals(editValue, value)) return;
                 editValue = value;
                 if (!fromInner) ShowValue();
+                fromInner = false; // a value that the program sets while it handles the user's change is shown
                 OnEditValueChanged();
             }
         }
