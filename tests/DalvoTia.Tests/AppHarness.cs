@@ -225,6 +225,28 @@ public sealed class AppHarness : IDisposable
         throw new MissingFieldException(owner.GetType().Name, name);
     }
 
+    /// <summary>Focuses the row of the view's gridView1 that shows this Oid, as a user's click does.</summary>
+    public static void Focus(Form f, object oid)
+    {
+        var g = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView1");
+        g.FocusedRowHandle = g.LocateByValue("Oid", Convert.ToInt32(oid));
+        Application.DoEvents();
+    }
+
+    /// <summary>A plan view's toolbar: «Выбрать» ticks and unticks the first row, «Фильтр» shows the filter row, «Поиск» opens and closes.</summary>
+    public static void SelectFilterAndFind(Form v)
+    {
+        Field<DevExpress.XtraEditors.CheckButton>(v, "cbSelect").Checked = true;
+        var table = (System.Data.DataTable)Field<DevExpress.XtraGrid.GridControl>(v, "gridControl1").DataSource;
+        Assert.True((bool)table.Rows[0]["Column2"]);
+        Field<DevExpress.XtraEditors.CheckButton>(v, "cbSelect").Checked = false;
+        Assert.False((bool)table.Rows[0]["Column2"]);
+        Field<DevExpress.XtraEditors.CheckButton>(v, "chFilter").Checked = true;
+        Assert.True(Field<DevExpress.XtraGrid.Views.Grid.GridView>(v, "gridView1").OptionsView.ShowAutoFilterRow);
+        Field<DevExpress.XtraEditors.CheckButton>(v, "chFind").Checked = true;
+        Field<DevExpress.XtraEditors.CheckButton>(v, "chFind").Checked = false;
+    }
+
     /// <summary>Runs a form's handler as its own control raises it (no sender, empty arguments).</summary>
     public static void Press(Form f, string handler) { Call(f, handler, null, EventArgs.Empty); }
 

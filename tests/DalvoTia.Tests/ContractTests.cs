@@ -51,13 +51,6 @@ public class ContractTests
 
     static GridView Grid(Form f, string name = "gridView1") { return Field<GridView>(f, name); }
 
-    static void Focus(Form f, int oid, string grid = "gridView1")
-    {
-        GridView g = Grid(f, grid);
-        g.FocusedRowHandle = g.LocateByValue("Oid", oid);
-        Application.DoEvents();
-    }
-
     static object Cell(AppHarness h, string sql, params object[] args) { return h.Scalar(sql, args); }
 
     [Fact]

@@ -159,13 +159,6 @@ public class LimitsTests
         if (f.Visible) f.Close();
     }
 
-    static void Focus(Form view, object oid)
-    {
-        GridView g = Field<GridView>(view, "gridView1");
-        g.FocusedRowHandle = g.LocateByValue("Oid", Convert.ToInt32(oid));
-        Application.DoEvents();
-    }
-
     static void NoMessages(AppHarness h) { Assert.True(h.Messages.Count == 0, string.Join("\n", h.Messages)); }
 
     [Fact]

@@ -74,12 +74,6 @@ public class PlanGrafikTests
 
     static void Item(Form f, string name) { Field<BarButtonItem>(f, name).PerformClick(); }
 
-    static void Focus(formView_PlanGrafik v, int oid)
-    {
-        GridView g = Field<GridView>(v, "gridView1");
-        g.FocusedRowHandle = g.LocateByValue("Oid", oid);
-    }
-
     object Q(string sql, params object[] args) { return app.Scalar(sql, args); }
 
     string Out(string name) { return Path.Combine(app.BaseDir, "out", name); }
@@ -254,15 +248,7 @@ public class PlanGrafikTests
             {
                 var v = Open(h);
                 Focus(v, 1);
-                Field<CheckButton>(v, "cbSelect").Checked = true;
-                var table = (DataTable)Field<DevExpress.XtraGrid.GridControl>(v, "gridControl1").DataSource;
-                Assert.True((bool)table.Rows[0]["Column2"]);
-                Field<CheckButton>(v, "cbSelect").Checked = false;
-                Assert.False((bool)table.Rows[0]["Column2"]);
-                Field<CheckButton>(v, "chFilter").Checked = true;
-                Assert.True(Field<GridView>(v, "gridView1").OptionsView.ShowAutoFilterRow);
-                Field<CheckButton>(v, "chFind").Checked = true;
-                Field<CheckButton>(v, "chFind").Checked = false;
+                SelectFilterAndFind(v);
                 Assert.Empty(h.Messages);
             }
         });

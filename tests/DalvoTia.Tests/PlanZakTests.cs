@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using DalvoTia;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using static AppHarness;
 
@@ -59,12 +58,6 @@ public class PlanZakTests
         return h.View<formView_PlanZak>();
     }
 
-    static void FocusPlan(formView_PlanZak v, int oid)
-    {
-        GridView g = Field<GridView>(v, "gridView1");
-        g.FocusedRowHandle = g.LocateByValue("Oid", oid);
-    }
-
     object Q(string sql, params object[] args) { return app.Scalar(sql, args); }
 
     [Fact]
@@ -95,7 +88,7 @@ public class PlanZakTests
                 Assert.Equal(Ikz("0001"), Q("SELECT ikz FROM set_idZak"));
 
                 // edit: the change reason and a new ИКЗ number
-                FocusPlan(v, id);
+                Focus(v, id);
                 h.OnDialog<formEdit_PlanZak>(f =>
                 {
                     h.OnDialog<form_AnySpr>(spr => Press(spr, "bSelect_Click"));
@@ -110,7 +103,7 @@ public class PlanZakTests
                 Assert.Equal("объем уточнен", Q("SELECT obosnovanie_izm FROM set_PlanZak"));
                 Assert.Equal("0005", Q("SELECT numberPZ FROM set_idZak"));
 
-                FocusPlan(v, id);
+                Focus(v, id);
                 h.OnMessage("удалить План Закупки", DialogResult.Yes);
                 Press(v, "simpleDelete_Click");
                 Assert.Equal(0L, Q("SELECT COUNT(*) FROM set_PlanZak"));
@@ -131,7 +124,7 @@ public class PlanZakTests
                     INSERT INTO set_Zakupka(org,fin_god,name,date,code,fl_planZak,fl_planGrafikZak,fl_dog,old_zak) VALUES(1,@p0,'Бумага',@p0||'-01-10',2,0,0,0,1);
                     INSERT INTO set_KbkPayments(org,Zakupka,kbk,fin,fin1,fin2,fin_posl) VALUES(1,2,1,0,0,0,0);", (Y + 1).ToString());
                 var v = Open(h);
-                FocusPlan(v, 1);
+                Focus(v, 1);
                 h.OnDialog<formEdit_PlanZak>(f => Press(f, "btnSave_Click"));
                 Field<DevExpress.XtraBars.BarButtonItem>(v, "barBtnZakupka").PerformClick();
                 // the first planned year's amount becomes the new year's current one
@@ -140,16 +133,16 @@ public class PlanZakTests
                 Assert.Equal(2L, Q("SELECT planZak FROM set_Zakupka WHERE Oid=2"));
 
                 // a second carry of the same position is refused
-                FocusPlan(v, 1);
+                Focus(v, 1);
                 Field<DevExpress.XtraBars.BarButtonItem>(v, "barBtnZakupka").PerformClick();
                 Assert.Contains("Такой план закупки уже создан.", h.Messages);
 
-                FocusPlan(v, 1);
+                Focus(v, 1);
                 h.OnMessage("Создать план-график на " + God, DialogResult.Yes);
                 Field<DevExpress.XtraBars.BarButtonItem>(v, "barNewPlanGrafikAll").PerformClick();
                 Assert.Equal(120000.0, Q("SELECT pl_fin_god FROM set_PlanGrafikZak WHERE fin_god=@p0", God));
                 Assert.Equal(true, Q("SELECT fl_planGrafikZak FROM set_Zakupka WHERE Oid=1"));
-                FocusPlan(v, 1);
+                Focus(v, 1);
                 Field<DevExpress.XtraBars.BarButtonItem>(v, "barNewPlanGrafikAll").PerformClick();
                 Assert.Contains("План-график на " + God + " год уже был сформирован.", h.Messages);
             }
@@ -166,7 +159,7 @@ public class PlanZakTests
                 Sql(db, "INSERT INTO set_StatusDoc(org,god,type_doc,date_update,user,comment,status,fl_last) VALUES(1,@p0,'План закупок',@p1,1,'','В разработке',1)",
                     Y, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                 var v = Open(h);
-                FocusPlan(v, 1);
+                Focus(v, 1);
                 h.OnDialog<formEdit_ObosnovanieP>(f => { Field<MemoEdit>(f, "mSoot").Text = "ст. 13 44-ФЗ"; Press(f, "bSave_Click"); });
                 Field<DevExpress.XtraBars.BarButtonItem>(v, "bObosP").PerformClick();
                 Assert.Equal("ст. 13 44-ФЗ", Q("SELECT o.obosSoot FROM set_Zakupka z JOIN set_ObosP o ON o.Oid=z.obosP"));
@@ -175,7 +168,7 @@ public class PlanZakTests
                 Press(v, "bCalcLimits_Click");
 
                 // the position: done, with its sum
-                FocusPlan(v, 1);
+                Focus(v, 1);
                 h.OnDialog<formEdit_StatusDoc>(f =>
                 {
                     Choose(Field<ComboBoxEdit>(f, "cStatus"), "Завершена");
@@ -187,7 +180,7 @@ public class PlanZakTests
                 Assert.Equal(110000.0, Q("SELECT sum_zak FROM set_PlanZak"));
 
                 // the document: approved by the controlling user, which sets the confirmation date
-                FocusPlan(v, 1);
+                Focus(v, 1);
                 h.OnDialog<formEdit_StatusDoc>(f =>
                 {
                     // the list the user opens and picks from
@@ -202,7 +195,7 @@ public class PlanZakTests
                 Assert.Equal(1L, Q("SELECT COUNT(*) FROM set_confirmDate WHERE type_doc='План закупок' AND year=@p0", God));
 
                 // to its purchase
-                FocusPlan(v, 1);
+                Focus(v, 1);
                 Field<DevExpress.XtraBars.BarButtonItem>(v, "barBtnZak").PerformClick();
                 Pump(() => h.Main.MdiChildren.OfType<formView_Zakupki>().Any());
                 Assert.Equal(1, h.View<formView_Zakupki>()._focusId);
@@ -219,16 +212,8 @@ public class PlanZakTests
             {
                 var v = Open(h);
                 h.Messages.Clear();
-                FocusPlan(v, 1);
-                Field<CheckButton>(v, "cbSelect").Checked = true;
-                var table = (System.Data.DataTable)Field<DevExpress.XtraGrid.GridControl>(v, "gridControl1").DataSource;
-                Assert.True((bool)table.Rows[0]["Column2"]);
-                Field<CheckButton>(v, "cbSelect").Checked = false;
-                Assert.False((bool)table.Rows[0]["Column2"]);
-                Field<CheckButton>(v, "chFilter").Checked = true;
-                Assert.True(Field<GridView>(v, "gridView1").OptionsView.ShowAutoFilterRow);
-                Field<CheckButton>(v, "chFind").Checked = true;
-                Field<CheckButton>(v, "chFind").Checked = false;
+                Focus(v, 1);
+                SelectFilterAndFind(v);
                 Assert.True(h.Messages.Count == 0, string.Join(" | ", h.Messages));
             }
         });
@@ -244,7 +229,7 @@ public class PlanZakTests
                 Sql(db, @"INSERT INTO set_ObosP(org,zakupka,year,nameProg,nameMerop,obosSoot,str_finP) VALUES(1,1,@p0,'Программа','Мероприятие','ст. 13','');
                     UPDATE set_Zakupka SET obosP=1;", Y);
                 var v = Open(h);
-                FocusPlan(v, 1);
+                Focus(v, 1);
                 // no confirmation date yet: the export asks for it
                 h.OnDialog<formSelect_Year>(f =>
                 {
@@ -280,7 +265,7 @@ public class PlanZakTests
             {
                 var v = Open(h);
                 string xls = Path.Combine(h.BaseDir, "out", "Plan Zakupok " + DateTime.Now.ToString("dd.MM.yyyy") + ".xls");
-                FocusPlan(v, 1);
+                Focus(v, 1);
                 Field<DevExpress.XtraBars.BarButtonItem>(v, "barBtnPrint").PerformClick();
                 string text = File.ReadAllText(xls);
                 Assert.Contains("Бумага", text);

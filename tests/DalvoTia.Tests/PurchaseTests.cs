@@ -90,12 +90,6 @@ public class PurchaseTests
 
     static long Objects(AppHarness h, int zak) { return (long)h.Scalar("SELECT COUNT(*) FROM set_ObjZakupka WHERE Zakupka=@p0 AND fl_zak", zak); }
 
-    static void Focus(formView_Zakupki v, int zak)
-    {
-        GridView g = Field<GridView>(v, "gridView1");
-        g.FocusedRowHandle = g.LocateByValue("Oid", zak);
-    }
-
     [Fact]
     public void PurchaseWithTwoObjectsIsSavedCopiedAndCarriedToTheNextYear()
     {
