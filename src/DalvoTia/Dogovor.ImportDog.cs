@@ -49,13 +49,13 @@ namespace DalvoTia
                         dt1 = Convert.ToDateTime(dDate1.EditValue);
                         dt2 = Convert.ToDateTime(dDate2.EditValue);
                         // Contracts with an empty ob_date are always included, whatever the
-                        // period. The date literals come from ToShortDateString, which follows the
-                        // current culture, so FoxPro's ctod must read dates in the same order.
+                        // period. The period bounds are built with DATE(year, month, day), so they
+                        // do not depend on the current culture or FoxPro's date order.
                         // "order by 2" sorts by dg.c_tab. Later code reads these columns by
                         // position: 1 is c_tab, 3 ob_date, 4 ob_num, 6 numreestr, 7 ob_sum, 8
                         // ob_avans, 10 and 11 the start and end dates, 12 komment, 16 the e2 name
                         // and 17 the analb code. Adding or reordering columns shifts all of them.
-                        query.CommandText = @"SELECT a.im,dg.c_tab,dg.ob_soder, dg.ob_date, dg.ob_num, dg.ob_regnum, dp.numreestr,dg.ob_sum, dg.ob_avans, dg.ob_name, dg.ob_date_begin, dg.ob_date_end, dg.komment, dg.ob_c_gr,  IIF(ISNULL(e1.im),SPACE(200),e1.im), dg.ob_vid, IIF(ISNULL(e2.im),SPACE(200),e2.im),a.c_tab FROM '" + d_f + @"\table_dogovors_dop.dbf' as dp,('" + d_f + @"\table_dogovors.dbf' as dg INNER JOIN '" + d_f + @"\analb.dbf' a ON (dg.c_analb==a.c_tab))LEFT JOIN '" + d_f + @"\table_enumerate.dbf' e1 ON (dg.ob_c_gr=e1.c_tab) LEFT JOIN '" + d_f + @"\table_enumerate2.dbf' e2 ON (dg.ob_vid=e2.id AND e2.gr='001') WHERE dg.c_tab == dp.c_dogovor and dg.c_org==" + t_s.Rows[0].ItemArray[0] + " and (EMPTY(dg.ob_date) or (dg.ob_date) >= ctod('" + dt1.ToShortDateString() + "') and (dg.ob_date) <= ctod('" + dt2.ToShortDateString() + "')) order by 2";
+                        query.CommandText = @"SELECT a.im,dg.c_tab,dg.ob_soder, dg.ob_date, dg.ob_num, dg.ob_regnum, dp.numreestr,dg.ob_sum, dg.ob_avans, dg.ob_name, dg.ob_date_begin, dg.ob_date_end, dg.komment, dg.ob_c_gr,  IIF(ISNULL(e1.im),SPACE(200),e1.im), dg.ob_vid, IIF(ISNULL(e2.im),SPACE(200),e2.im),a.c_tab FROM '" + d_f + @"\table_dogovors_dop.dbf' as dp,('" + d_f + @"\table_dogovors.dbf' as dg INNER JOIN '" + d_f + @"\analb.dbf' a ON (dg.c_analb==a.c_tab))LEFT JOIN '" + d_f + @"\table_enumerate.dbf' e1 ON (dg.ob_c_gr=e1.c_tab) LEFT JOIN '" + d_f + @"\table_enumerate2.dbf' e2 ON (dg.ob_vid=e2.id AND e2.gr='001') WHERE dg.c_tab == dp.c_dogovor and dg.c_org==" + t_s.Rows[0].ItemArray[0] + " and (EMPTY(dg.ob_date) or (dg.ob_date) >= DATE(" + dt1.Year + "," + dt1.Month + "," + dt1.Day + ") and (dg.ob_date) <= DATE(" + dt2.Year + "," + dt2.Month + "," + dt2.Day + ")) order by 2";
                     }
                     else
                     {
@@ -225,10 +225,10 @@ namespace DalvoTia
                             {
                                 set_Kontragent oKon = null;
                                 // With bank details, the supplier is matched by INN, source id or
-                                // name. If the source INN is blank, the INN clause matches any
-                                // contractor whose INN is empty.
+                                // name. The INN clause only matches contractors with a non-empty
+                                // INN.
                                 if ((int)t_k.Rows[j].ItemArray[2] != 0)
-                                    oKon = session.FindObject<set_Kontragent>(CriteriaOperator.Parse("INN==? or id_smeta==? or (IsNullOrEmpty(INN) and (Name==? or Name==?))", ((string)t_k.Rows[j].ItemArray[6]).Trim(), (int)t_k.Rows[j].ItemArray[0], ((string)t_k.Rows[j].ItemArray[1]).Trim(), ((string)t_k.Rows[j].ItemArray[9]).Trim()));
+                                    oKon = session.FindObject<set_Kontragent>(CriteriaOperator.Parse("(INN==? and not IsNullOrEmpty(INN)) or id_smeta==? or (IsNullOrEmpty(INN) and (Name==? or Name==?))", ((string)t_k.Rows[j].ItemArray[6]).Trim(), (int)t_k.Rows[j].ItemArray[0], ((string)t_k.Rows[j].ItemArray[1]).Trim(), ((string)t_k.Rows[j].ItemArray[9]).Trim()));
                                 else
                                     oKon = session.FindObject<set_Kontragent>(CriteriaOperator.Parse("id_smeta==?", (int)t_k.Rows[j].ItemArray[0]));
                                 if (oKon == null)
