@@ -455,10 +455,10 @@ namespace DalvoTia
                                 }
                             }
                             Field5 = "";
-                            Field6 = (string)dt.Rows[i]["obosInoe"];
-                            Field7 = (string)dt.Rows[i]["obosCena"];
-                            Field9 = (string)dt.Rows[i]["obosPost"];
-                            Field10 = (string)dt.Rows[i]["obosTreb"];
+                            if (dt.Rows[i]["obosInoe"] != DBNull.Value) Field6 = (string)dt.Rows[i]["obosInoe"];
+                            if (dt.Rows[i]["obosCena"] != DBNull.Value) Field7 = (string)dt.Rows[i]["obosCena"];
+                            if (dt.Rows[i]["obosPost"] != DBNull.Value) Field9 = (string)dt.Rows[i]["obosPost"];
+                            if (dt.Rows[i]["obosTreb"] != DBNull.Value) Field10 = (string)dt.Rows[i]["obosTreb"];
                             string[] stringSeparators = new string[] { ";" };
                             string[] da = ((string)dt.Rows[i]["methods"]).Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries);
                             foreach (string d in da)
@@ -500,10 +500,10 @@ namespace DalvoTia
                                     else Field5 = meth.name.Trim();
                                 }
                             }
-                            Field6 = (string)dt.Rows[i]["obosInoe"];
-                            Field7 = (string)dt.Rows[i]["obosCena"];
-                            Field9 = (string)dt.Rows[i]["obosPost"];
-                            Field10 = (string)dt.Rows[i]["obosTreb"];
+                            if (dt.Rows[i]["obosInoe"] != DBNull.Value) Field6 = (string)dt.Rows[i]["obosInoe"];
+                            if (dt.Rows[i]["obosCena"] != DBNull.Value) Field7 = (string)dt.Rows[i]["obosCena"];
+                            if (dt.Rows[i]["obosPost"] != DBNull.Value) Field9 = (string)dt.Rows[i]["obosPost"];
+                            if (dt.Rows[i]["obosTreb"] != DBNull.Value) Field10 = (string)dt.Rows[i]["obosTreb"];
                             foreach (set_PlanGrafikZak PG in ot.zakupka.PGs)
                             {
                                 Field1 = (i + kkkk + 1).ToString();
