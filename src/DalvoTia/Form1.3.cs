@@ -284,6 +284,7 @@ namespace DalvoTia
                         // position 29. The dotless code must have at least 36 characters, or
                         // Substring throws and the whole report stops in the catch block.
                         Col2 = idkz.Substring(0, 26) + "000" + idkz.Substring(29, 7);
+                        Col3 = ""; Col4 = ""; Col6 = ""; Col13 = "";
                         if (tbl.Rows[i]["merop"] != DBNull.Value) Col3 = (string)tbl.Rows[i]["merop"];
                         if (tbl.Rows[i]["rez_merop"] != DBNull.Value) Col4 = (string)tbl.Rows[i]["rez_merop"];
                         Col5 = (string)tbl.Rows[i]["zakupka.name"];
