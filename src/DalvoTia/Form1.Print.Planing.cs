@@ -357,15 +357,22 @@ namespace DalvoTia
                             // quotation-request note line.
                             if (f_zak_type == "Запрос котировок") sum_zapr_kot += (double)dt.Rows[i]["max_price"];
                         }
-                        if (dt.Rows[i]["preferenses"] != DBNull.Value && (((string)dt.Rows[i]["preferenses"]).IndexOf("1") > 0 || ((string)dt.Rows[i]["preferenses"]).IndexOf("2") > 0))
+                        if (dt.Rows[i]["preferenses"] != DBNull.Value && (((string)dt.Rows[i]["preferenses"]).IndexOf("1") >= 0 || ((string)dt.Rows[i]["preferenses"]).IndexOf("2") >= 0))
                             f_pref = "Да";
                         else f_pref = "Нет";
-                        if (dt.Rows[i]["preferenses"] != DBNull.Value && (((string)dt.Rows[i]["preferenses"]).IndexOf("3") > 0 || ((string)dt.Rows[i]["preferenses"]).IndexOf("4") > 0))
+                        if (dt.Rows[i]["preferenses"] != DBNull.Value && (((string)dt.Rows[i]["preferenses"]).IndexOf("3") >= 0 || ((string)dt.Rows[i]["preferenses"]).IndexOf("4") >= 0))
                         {
                             f_subjects = "Да";
                             sum_subjects += (double)dt.Rows[i]["max_price"];
                         }
                         else f_subjects = "Нет";
+                        f_national = "";
+                        f_dop_treb = "";
+                        f_info_obes = "";
+                        f_bank_sopr = "";
+                        f_obosn_prav = "";
+                        f_uoff_org = "";
+                        f_org_sz = "";
                         if (!string.IsNullOrEmpty(dt.Rows[i]["national"].ToString())) f_national = (string)dt.Rows[i]["national"];
                         if (!string.IsNullOrEmpty(dt.Rows[i]["dop_treb"].ToString())) f_dop_treb = (string)dt.Rows[i]["dop_treb"];
                         if (!string.IsNullOrEmpty(dt.Rows[i]["sved_ob_obs"].ToString())) f_info_obes = (string)dt.Rows[i]["sved_ob_obs"];
