@@ -53,6 +53,8 @@ namespace DalvoTia
                 SqlCommands = "SELECT xml FROM Org where kpp=@kpp";
             }
 
+            using (sqlConnection1)
+            {
             sqlConnection1.Open();
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(SqlCommands, sqlConnection1);
             // All three parameters are always sent, and a null argument becomes DBNull, so the
@@ -61,7 +63,7 @@ namespace DalvoTia
             cmd.Parameters.AddWithValue("@inn", (object)inn ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@kpp", (object)kpp ?? DBNull.Value);
 
-            System.Data.SqlClient.SqlDataReader reader = cmd.ExecuteReader();
+            using (System.Data.SqlClient.SqlDataReader reader = cmd.ExecuteReader())
 
             while (reader.Read())
             {
@@ -77,6 +79,7 @@ namespace DalvoTia
                 // "xml1234.xml".
                 EOC.Save(@"xml" + regNum + kpp + ".xml");
             }        
+            }
         }
 
         public void selectPG(string inn, string regNum, int year)
@@ -97,13 +100,15 @@ namespace DalvoTia
                 SqlCommands = "SELECT TOP 1 xml FROM PlanGraf WHERE inn=@inn and year = @year ORDER BY vNum DESC";
             }
 
+            using (sqlConnection1)
+            {
             sqlConnection1.Open();
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(SqlCommands, sqlConnection1);
             cmd.Parameters.AddWithValue("@regNum", (object)regNum ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@inn", (object)inn ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@year", year.ToString());
 
-            System.Data.SqlClient.SqlDataReader reader = cmd.ExecuteReader();
+            using (System.Data.SqlClient.SqlDataReader reader = cmd.ExecuteReader())
 
             while (reader.Read())
             {
@@ -115,6 +120,7 @@ namespace DalvoTia
                 // For example, inn "77", an empty regNum and year 5 give "xml775.xml".
                 EOC.Save(@"xml"+ inn + regNum + year + ".xml");
             }        
+            }
         }
     }
 }
