@@ -87,10 +87,10 @@ namespace DalvoTia
             {
                 s_result = s_result.Replace(old_val, new_val);
 
-                // The recursive call passes no arguments, so after the first pass it always
-                // collapses double spaces, whatever old_val and new_val were. Example: "a    b"
-                // becomes "a  b", then "a b".
-                s_result = ReplacesInString(s_result);
+                // The recursive call repeats the same replacement until old_val no longer occurs,
+                // unless new_val itself contains old_val. Example: "a    b" becomes "a  b", then "a b".
+                if (new_val.IndexOf(old_val) < 0)
+                    s_result = ReplacesInString(s_result, old_val, new_val);
             }
 
             return s_result;
@@ -170,23 +170,23 @@ namespace DalvoTia
             string nImeidSymbol = "";
             int ni = 0;
 
-            // Compares one character at a time, so s_what only matches when it is a single
-            // character.
+            // s_what is matched as a whole substring at each position, like STRTRAN.
             for (int i = 0; i < s_string.Length; i++)
             {
                 nImeidSymbol = s_string.Substring(i, 1);
 
-                if (nImeidSymbol == s_what)
+                if (s_what != "" && string.CompareOrdinal(s_string, i, s_what, 0, s_what.Length) == 0)
                 {
+                    i += s_what.Length - 1;
                     // Occurrences count from 1. Those before nStartOccurrence stay unchanged, and
                     // nNumberOfOccurrences 0 replaces all the rest. Example: "a-b-c-d", "-", "+",
                     // 2, 1 gives "a-b+c-d".
                     if (++ni < nStartOccurrence)
-                        s_result += nImeidSymbol;
+                        s_result += s_what;
                     else
                         s_result += s_replacement;
 
-                    if (nNumberOfOccurrences > 0 && ni >= nNumberOfOccurrences + nStartOccurrence - 1)
+                    if (nNumberOfOccurrences > 0 && ni >= nNumberOfOccurrences + System.Math.Max(nStartOccurrence, 1) - 1)
                     {
                         if (i < s_string.Length)
                             s_result += s_string.Substring(i + 1);
@@ -223,9 +223,8 @@ namespace DalvoTia
                 return "";
             }
 
-            // Random.Next(1, 999) yields 1 to 998, so at most 998 distinct names per folder and
-            // extension.
-            s_Result = tmp_dir + "\\" + "tmp_" + new System.Random().Next(1, 999).ToString();
+            // A new Guid gives each call a distinct name.
+            s_Result = tmp_dir + "\\" + "tmp_" + System.Guid.NewGuid().ToString("N");
 
             s_Name = s_Result + extension;
             // A file already at the chosen name is deleted, not avoided.
@@ -323,8 +322,8 @@ namespace DalvoTia
                 hash += string.Format("{0:x5}", b);
 
             // Keeps the last s.Length characters of the 80-character hex text. An empty s gives
-            // "", and an s longer than 80 characters makes Substring throw.
-            hash = hash.Substring(hash.Length - s.Length);
+            // "", and an s longer than 80 characters keeps all 80.
+            hash = hash.Substring(System.Math.Max(0, hash.Length - s.Length));
 
             return hash;
         }
