@@ -171,9 +171,9 @@ namespace DalvoTia
                 string cGlas = "ауоыиэяюёе";
                 string cPunct = "-.,:;!'\"";
                 int i, j;
-                // The search for a space starts at _nSize+1, so that index must exist in the
-                // string; the check above ensures the length is at least _nSize+1.
-                for (i = _nSize + 1; i >=0; i--)
+                // The search for a space starts at _nSize+1, or at the last character when the
+                // string is only _nSize+1 long.
+                for (i = Math.Min(_nSize + 1, cReturn.Length - 1); i >=0; i--)
                 { if (cReturn.Substring(i, 1) == " ") break; }
                 // Hyphenation is only tried when the last word crossing the limit has more than
                 // _nStr_Min characters left before the limit.
@@ -182,7 +182,7 @@ namespace DalvoTia
                     if (i <= 0) i = 1;
                     string cTest = "", cTest2="";
                     bool lFlag = false;
-                    for (j = _nSize; j >= _nSize + 10; j++)
+                    for (j = _nSize; j < cReturn.Length && j <= _nSize + 10; j++)
                     { if (cReturn.Substring(j, 1) == " ") break; }
                     string cStrPlus = cReturn.Substring(i, j - i);
                     for (nSt = _nSize - i; nSt >= _nStr_Min; nSt--)
@@ -214,7 +214,7 @@ namespace DalvoTia
             }
             else
             {
-                for (nSt = _nSize + 1; nSt >= 0; nSt--)
+                for (nSt = Math.Min(_nSize + 1, cReturn.Length - 1); nSt >= 0; nSt--)
                 {
                     // Without hyphenation the cut is at the last space or hyphen at or before
                     // _nSize+1; with none past index 1, the word is cut hard and "~" marks the
@@ -232,9 +232,9 @@ namespace DalvoTia
         {
             if( _cName == string.Empty ) return false;
             // Any of these conditions sends the value to Set_Teg_Param under a single tag with the
-            // "#" removed. GetType().ToString() gives the full type name, so the "String"
-            // comparison never matches.
-            if( _cParamDop == string.Empty || "#".IndexOfAny(_cName.ToCharArray()) == -1 || _oValue.GetType().ToString() != "String" ) 
+            // "#" removed. GetType().ToString() gives the full type name, so it is compared
+            // with "System.String".
+            if( _cParamDop == string.Empty || "#".IndexOfAny(_cName.ToCharArray()) == -1 || _oValue.GetType().ToString() != "System.String" ) 
             {
                 _cName = _cName.Replace("#", "");
                 return Set_Teg_Param(_cName, _oValue, _oPar1, _oPar2); 
@@ -898,7 +898,7 @@ namespace DalvoTia
                 {                    
                     // The flag returns the number of the first "<LIST" tag in the cell; a missing
                     // number gives 0, which clears the cell.
-                    nTmp = Convert.ToInt32( _Cut_Teg("<LIST", (string)oRange.Value, true) );
+                    int.TryParse( _Cut_Teg("<LIST", (string)oRange.Value, true), out nTmp );
                     if (nTmp > 0) cStr = m_aList[nTmp]; else cStr = "";
                     if (cStr == string.Empty)
                     {
@@ -912,10 +912,9 @@ namespace DalvoTia
                         {
                             // The list text is cut into pieces of m_iListSize characters placed
                             // one per column to the right; one separator character is skipped
-                            // between pieces, so the length must be a multiple of m_iListSize+1
-                            // less one, or Substring throws.
-                            cStrTmp = cStr.Substring(0, m_iListSize);
-                            cStr = cStr.Substring(m_iListSize+1);
+                            // between pieces, and the last piece takes what is left.
+                            cStrTmp = cStr.Substring(0, Math.Min(m_iListSize, cStr.Length));
+                            cStr = cStr.Length > m_iListSize ? cStr.Substring(m_iListSize+1) : "";
                             ((Microsoft.Office.Interop.Excel.Range)_oSheet.Cells[nBeg, nEnd]).Value = cStrTmp;
                             nEnd++;
                         }
@@ -1591,9 +1590,9 @@ namespace DalvoTia
                     nTmp = cTeg.IndexOf(">");
                     if (nTmp >= 0)
                     {
-                        // The tag value starts one character after _cStr, so "<ШрРазмер=12>" gives
-                        // "2" as the value here.
-                        cTeg = cTeg.Substring(_cStr.Length + 1, nTmp - _cStr.Length - 1);
+                        // The tag value runs from the end of _cStr up to ">", so "<ШрРазмер=12>" gives
+                        // "12" as the value here.
+                        cTeg = cTeg.Substring(_cStr.Length, nTmp - _cStr.Length);
                         cTmp = _cStr + cTeg + ">";
                         cTmp = cTmp.Substring(0, 1) + "/" + cTmp.Substring(1);
                         nTmpTegClose = cParams.IndexOf(cTmp);
@@ -1633,9 +1632,8 @@ namespace DalvoTia
             cNewTmp = (string)_oExcel.Value;
             int iChart = 0;
             iChart = cNewTmp.IndexOf(_cSearched);
-            // A tag at position 0 returns false without any replacement, while a missing tag (-1)
-            // carries on.
-            if (iChart == 0) return false;
+            // A missing tag (-1) returns false without any replacement.
+            if (iChart < 0) return false;
 
             string cName, cFontStyle;
             int iSizeText;
@@ -1645,9 +1643,8 @@ namespace DalvoTia
             //  Анализируем: если один формат у всех букв поля, то нет смысла заново запоминать формат для букв
             int iUBound = cNewTmp.Length;
             // Each run of characters with the same font takes one row: columns 1 to 12 hold font
-            // settings, column 13 the start position after replacement. Index 13 is past the
-            // declared width.
-            object[,] mFormat = new object[iUBound, 13];
+            // settings, column 13 the start position after replacement.
+            object[,] mFormat = new object[iUBound + 1, 14];
             int iCountRez = 0;
             bool lFirst = true;
             int nCloseTegLen = 0;
@@ -1659,7 +1656,7 @@ namespace DalvoTia
                 //  Прочитываем форматы
                 cName = (string)_oExcel.Characters[nSt, 1].Font.Name;
                 cFontStyle = (string)_oExcel.Characters[nSt, 1].Font.FontStyle;
-                iSizeText = (int)_oExcel.Characters[nSt, 1].Font.Size;
+                iSizeText = Convert.ToInt32(_oExcel.Characters[nSt, 1].Font.Size);
                 lStrTrough = (bool)_oExcel.Characters[nSt, 1].Font.Strikethrough;
                 lSuperscript = (bool)_oExcel.Characters[nSt, 1].Font.Superscript;
                 lSubscript = (bool)_oExcel.Characters[nSt].Font.Subscript;
@@ -1667,7 +1664,7 @@ namespace DalvoTia
                 lShadow = (bool)_oExcel.Characters[nSt, 1].Font.Shadow;
                 nUnderline = (int)_oExcel.Characters[nSt, 1].Font.Underline;
                 nThemeColor = (int)_oExcel.Characters[nSt, 1].Font.ThemeColor;
-                nTintAndShade = (int)_oExcel.Characters[nSt, 1].Font.TintAndShade;
+                nTintAndShade = Convert.ToInt32(_oExcel.Characters[nSt, 1].Font.TintAndShade);
                 nThemeFont = (int)_oExcel.Characters[nSt, 1].Font.ThemeFont;
                 if (lFirst || ((string)mFormat[iCountRez, 1] != cName ||
                                (string)mFormat[iCountRez, 2] != cFontStyle ||
