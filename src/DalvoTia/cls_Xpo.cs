@@ -188,11 +188,10 @@ namespace DalvoTia
             //columns
             foreach (ViewProperty meminfo in xpView.Properties)
             {
-                // Column types are read from the first record, so an empty view throws here before
-                // any column exists.
-                PropertyDescriptor theProp = ((ICustomTypeDescriptor)xpView[0]).GetProperties()[meminfo.Name];
+                // Column types are read from the first record; an empty view gets object columns.
+                PropertyDescriptor theProp = xpView.Count > 0 ? ((ICustomTypeDescriptor)xpView[0]).GetProperties()[meminfo.Name] : null;
 
-                dcolumn = new DataColumn(meminfo.Name, theProp.PropertyType);
+                dcolumn = new DataColumn(meminfo.Name, theProp != null ? theProp.PropertyType : typeof(object));
                 dcolumn.AllowDBNull = true;
 
                 dtable.Columns.Add(dcolumn);
@@ -232,8 +231,8 @@ namespace DalvoTia
             {
                 // An empty argument falls back to Connection_stringLocal. AutoCreateOption.None
                 // means the schema is never created or altered.
-                using (DevExpress.Xpo.IDataLayer objdata = new SimpleDataLayer(XpoDefault.GetConnectionProvider(
-                    (conn_string == string.Empty ? Connection_stringLocal : conn_string), DevExpress.Xpo.DB.AutoCreateOption.None)))
+                DevExpress.Xpo.IDataLayer objdata = new SimpleDataLayer(XpoDefault.GetConnectionProvider(
+                    (conn_string == string.Empty ? Connection_stringLocal : conn_string), DevExpress.Xpo.DB.AutoCreateOption.None));
                 {
                     Session tsess = new Session(objdata);
                     return tsess;
@@ -259,8 +258,8 @@ namespace DalvoTia
                     // (default Connection_stringSQL).
                     if (WebSessionFlag)
                     {
-                        using (DevExpress.Xpo.IDataLayer objdata = new SimpleDataLayer(
-                            new AldatixWebDataStore(url_or_connectionstring == string.Empty ? Service_URL_Xpo : url_or_connectionstring)))
+                        DevExpress.Xpo.IDataLayer objdata = new SimpleDataLayer(
+                            new AldatixWebDataStore(url_or_connectionstring == string.Empty ? Service_URL_Xpo : url_or_connectionstring));
                         {
                             Session tsess = new Session(objdata);
                             return tsess;
@@ -268,8 +267,8 @@ namespace DalvoTia
                     }
                     else
                     {
-                        using (DevExpress.Xpo.IDataLayer objdata = new SimpleDataLayer(XpoDefault.GetConnectionProvider(
-                            (url_or_connectionstring == string.Empty ? Connection_stringSQL : url_or_connectionstring), DevExpress.Xpo.DB.AutoCreateOption.None)))
+                        DevExpress.Xpo.IDataLayer objdata = new SimpleDataLayer(XpoDefault.GetConnectionProvider(
+                            (url_or_connectionstring == string.Empty ? Connection_stringSQL : url_or_connectionstring), DevExpress.Xpo.DB.AutoCreateOption.None));
                         {
                             Session tsess = new Session(objdata);
                             // Appends a time stamp (h:m:s:ms, without zero padding), funcName and
@@ -296,7 +295,7 @@ namespace DalvoTia
         /// </summary>
         public Session Get_SessionSync(string url)
         {
-            using (DevExpress.Xpo.IDataLayer objdata = new SimpleDataLayer(new AldatixWebDataStore(url)))
+            DevExpress.Xpo.IDataLayer objdata = new SimpleDataLayer(new AldatixWebDataStore(url));
             {
                 Session tsess = new Session(objdata);
                 return tsess;
