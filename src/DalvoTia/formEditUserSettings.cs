@@ -247,7 +247,7 @@ namespace DalvoTia
                 }
                 else
                 {
-                    listBox2.Items.Remove(item);
+                    listBox3.Items.Insert(index, item);
                 }
 
                 set_User TempUser = (set_User)((DevExpress.XtraEditors.Controls.ImageListBoxItem)imageListBoxUser.SelectedItem).Value;
@@ -304,7 +304,7 @@ namespace DalvoTia
         {
             try
             {
-                set_User user = (set_User)((DevExpress.XtraEditors.Controls.ImageListBoxItem)this.imageListBoxUser.SelectedItem).Value;
+                set_User user;
                 // Passing -1 instead of an existing Oid opens the dialog for a new user.
                 formEdit_User frm = new formEdit_User(-1);
                 frm.ShowDialog();
@@ -459,11 +459,11 @@ namespace DalvoTia
         {
             set_User TempUser = (set_User)((DevExpress.XtraEditors.Controls.ImageListBoxItem)imageListBoxUser.SelectedItem).Value;
             Int32 i = 0;
-            for (i = 0; i < TempUser.Orgs.Count; i++)
+            for (i = TempUser.Orgs.Count - 1; i >= 0; i--)
             {
                 TempUser.Orgs.Remove(TempUser.Orgs[i]);
             }
-            for (i = 0; i < TempUser.OrgsRead.Count; i++)
+            for (i = TempUser.OrgsRead.Count - 1; i >= 0; i--)
             {
                 TempUser.OrgsRead.Remove(TempUser.OrgsRead[i]);
             }
