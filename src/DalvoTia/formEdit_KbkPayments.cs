@@ -176,19 +176,19 @@ namespace DalvoTia
 					{
                         if (_pz == -2)
                         {
-                            // Each cast needs EditValue to hold a boxed double. Any other value
-                            // throws, the catch shows the message, and Save is never reached.
-                            pos.fin = (double)tTek.EditValue;
-                            pos.fin1 = (double)tSum1.EditValue;
-                            pos.fin2 = (double)tSum2.EditValue;
-                            pos.fin_posl = (double)tPosl.EditValue;
+                            // Each EditValue is converted to double. A value that cannot be
+                            // converted throws, the catch shows the message, and Save is never reached.
+                            pos.fin = Convert.ToDouble(tTek.EditValue);
+                            pos.fin1 = Convert.ToDouble(tSum1.EditValue);
+                            pos.fin2 = Convert.ToDouble(tSum2.EditValue);
+                            pos.fin_posl = Convert.ToDouble(tPosl.EditValue);
                         }
                         else
                         {
-                            pos.sum = (double)tTek.EditValue;
-                            pos.sum1 = (double)tSum1.EditValue;
-                            pos.sum2 = (double)tSum2.EditValue;
-                            pos.sum_posl = (double)tPosl.EditValue;
+                            pos.sum = Convert.ToDouble(tTek.EditValue);
+                            pos.sum1 = Convert.ToDouble(tSum1.EditValue);
+                            pos.sum2 = Convert.ToDouble(tSum2.EditValue);
+                            pos.sum_posl = Convert.ToDouble(tPosl.EditValue);
                         }
 
                        
@@ -221,8 +221,8 @@ namespace DalvoTia
             try
             {
                 if (tTek.EditValue != null && tSum1.EditValue != null && tSum2.EditValue != null && tPosl.EditValue != null)
-                    tVsego.EditValue = (double)tTek.EditValue + (double)tSum1.EditValue + (double)tSum2.EditValue + 
-                        (double)tPosl.EditValue;
+                    tVsego.EditValue = Convert.ToDouble(tTek.EditValue) + Convert.ToDouble(tSum1.EditValue) + Convert.ToDouble(tSum2.EditValue) + 
+                        Convert.ToDouble(tPosl.EditValue);
             }
             catch (System.Exception ex)
             {
@@ -237,8 +237,8 @@ namespace DalvoTia
             try
             {
                 if (tTek.EditValue != null && tSum1.EditValue != null && tSum2.EditValue != null && tPosl.EditValue != null)
-                    tVsego.EditValue = (double)tTek.EditValue + (double)tSum1.EditValue + (double)tSum2.EditValue +
-                        (double)tPosl.EditValue;
+                    tVsego.EditValue = Convert.ToDouble(tTek.EditValue) + Convert.ToDouble(tSum1.EditValue) + Convert.ToDouble(tSum2.EditValue) +
+                        Convert.ToDouble(tPosl.EditValue);
             }
             catch (System.Exception ex)
             {
@@ -253,8 +253,8 @@ namespace DalvoTia
             try
             {
                 if (tTek.EditValue != null && tSum1.EditValue != null && tSum2.EditValue != null && tPosl.EditValue != null)
-                    tVsego.EditValue = (double)tTek.EditValue + (double)tSum1.EditValue + (double)tSum2.EditValue +
-                        (double)tPosl.EditValue;
+                    tVsego.EditValue = Convert.ToDouble(tTek.EditValue) + Convert.ToDouble(tSum1.EditValue) + Convert.ToDouble(tSum2.EditValue) +
+                        Convert.ToDouble(tPosl.EditValue);
             }
             catch (System.Exception ex)
             {
@@ -269,8 +269,8 @@ namespace DalvoTia
             try
             {
                 if (tTek.EditValue != null && tSum1.EditValue != null && tSum2.EditValue != null && tPosl.EditValue != null)
-                    tVsego.EditValue = (double)tTek.EditValue + (double)tSum1.EditValue + (double)tSum2.EditValue +
-                        (double)tPosl.EditValue;
+                    tVsego.EditValue = Convert.ToDouble(tTek.EditValue) + Convert.ToDouble(tSum1.EditValue) + Convert.ToDouble(tSum2.EditValue) +
+                        Convert.ToDouble(tPosl.EditValue);
             }
             catch (System.Exception ex)
             {
