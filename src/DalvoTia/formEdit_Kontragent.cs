@@ -22,6 +22,7 @@ namespace DalvoTia
         public set_CategoryKontragent _CategoryKontragent;
         private bool _FlagOK;
         private int _iId;
+        private System.Collections.Generic.List<int> _StatusOids = new System.Collections.Generic.List<int>();
 
         /// <summary>
         /// Pass -1 to add a contractor, or an existing Oid to edit one.
@@ -69,12 +70,14 @@ namespace DalvoTia
                 {
                     XPCollection<set_StatusKont> xpStatus = new XPCollection<set_StatusKont>(sess);   //сессия статусы
                     cStatus.Properties.Items.Clear();
+                    _StatusOids.Clear();
                     // A blank first item stands for "no status", so every real status is one
                     // position past the start of the list.
                     cStatus.Properties.Items.Add("");
                     foreach (set_StatusKont st in xpStatus)
                     {
                         cStatus.Properties.Items.Add(st.name);
+                        _StatusOids.Add(st.Oid);
                     }
                     cStatus.SelectedIndex = 0;
 
@@ -92,8 +95,8 @@ namespace DalvoTia
                         {
                             //наименование
                             txtName.Text = my_Kont.Name;
-                            if (my_Kont.status != null)
-                                cStatus.SelectedIndex = my_Kont.status.Oid;
+                            if (my_Kont.status != null && _StatusOids.IndexOf(my_Kont.status.Oid) != -1)
+                                cStatus.SelectedIndex = _StatusOids.IndexOf(my_Kont.status.Oid) + 1;
                             if (my_Kont.OKPO != null)
                                 tOKPO.Text = my_Kont.OKPO;
 
@@ -267,9 +270,9 @@ namespace DalvoTia
                         //собственно запись
                         my_Kont.Name = txtName.Text;   //наименование
                         // The reverse of the load mapping: index 0 is the blank entry and clears
-                        // the status; any other index is turned into text and matched against kod.
-                        if (cStatus.SelectedIndex != 0)
-                            my_Kont.status = sess.FindObject<set_StatusKont>(CriteriaOperator.Parse("kod==?", cStatus.SelectedIndex.ToString()));
+                        // the status; any other index selects the status loaded at that position.
+                        if (cStatus.SelectedIndex > 0 && cStatus.SelectedIndex <= _StatusOids.Count)
+                            my_Kont.status = sess.GetObjectByKey<set_StatusKont>(_StatusOids[cStatus.SelectedIndex - 1]);
                         else
                             my_Kont.status = null;
                         if (bOkopf.EditValue != null)
