@@ -855,10 +855,9 @@ namespace DalvoTia
                         }
                         set_PVR _podvid = null;
                         set_KodRas kodr = null;
-                        // Which codes are required here depends on the working date's year, while
-                        // the KOSGU lookup above depends on the entered year. For entered year
-                        // 2014 with working year 2016, _kosgu is looked up but not required.
-                        if (_ved != null && _rasd != null && _csr != null && _vid != null && ((BVVGlobal.oApp.WorkDate.Year <= 2015 && _kosgu != null) || BVVGlobal.oApp.WorkDate.Year > 2015))
+                        // Which codes are required here depends on the entered year, the same
+                        // year that decides the KOSGU lookup above.
+                        if (_ved != null && _rasd != null && _csr != null && _vid != null && ((Convert.ToInt32(tYear.Text) <= 2015 && _kosgu != null) || Convert.ToInt32(tYear.Text) > 2015))
                         {
                             string sKriteria = $"ved.Kod==? and rasd.Kod==? and csr.Kod==? and vid.Kod==? and kosgu.Kod==? and (begin_date<=? or IsNullOrEmpty(begin_date)) and (end_date>=? or IsNullOREmpty(end_date))";
                             // This array is always replaced below. The criterion string and the
