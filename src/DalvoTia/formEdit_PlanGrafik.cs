@@ -533,6 +533,7 @@ namespace DalvoTia
                             using (Session sess = SOLRILIAGlobal.oXpo.Get_Session())
                                 {
                                 set_Org org = SOLRILIAGlobal.oXpo.GetOrgBySession(sess);
+                                sess.BeginTransaction();
                                 bool fl_god_y_utv = false;
                                 // Status tracking runs only when some user has FlControl set.
                                 if (sess.FindObject<set_User>(CriteriaOperator.Parse("FlControl"), false) != null)
@@ -605,6 +606,7 @@ namespace DalvoTia
                                             {
                                             DevExpress.XtraEditors.XtraMessageBox.Show("Документ находится на проверке, невозможно редактировать данные.", "Сообщение",
                                                                      MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                            sess.RollbackTransaction();
                                             return;
                                             }
                                         }
@@ -753,10 +755,10 @@ namespace DalvoTia
                                             sess.Save(_fins);
                                             pgZak.num_izm = pg_nom + 1;
                                             // Any change number above 0 needs a reason; the return
-                                            // leaves the status and the numbers saved above in
-                                            // place.
+                                            // discards the status and the numbers changed above.
                                             if (pgZak.num_izm != 0 && pgZak.obosnovanie_spr == null)
                                                 {
+                                                sess.RollbackTransaction();
                                                 DevExpress.XtraEditors.XtraMessageBox.Show("Не указано обоснование внесения изменений.", "Сообщение",
                                                                          MessageBoxButtons.OK, MessageBoxIcon.Error);
                                                 bObosnIzm.Focus();
@@ -787,6 +789,7 @@ namespace DalvoTia
                                             pgZak.num_izm = pg_nom;
                                             if (pgZak.num_izm != 0 && pgZak.obosnovanie_spr == null)
                                                 {
+                                                sess.RollbackTransaction();
                                                 DevExpress.XtraEditors.XtraMessageBox.Show("Не указано обоснование внесения изменений.", "Сообщение",
                                                                          MessageBoxButtons.OK, MessageBoxIcon.Error);
                                                 bObosnIzm.Focus();
@@ -808,11 +811,13 @@ namespace DalvoTia
                                                     }
                                         }
                                         pgZak.Save();
+                                        sess.CommitTransaction();
                                         // The key is kept so idPZ reports the saved entry,
                                         // including a newly created one.
                                         _id = pgZak.Oid;
                                         _FlagOK = true;
                                         }
+                                    if (sess.InTransaction) sess.CommitTransaction();
                                     sess.Disconnect();
                                 }
                             }
@@ -1074,7 +1079,7 @@ namespace DalvoTia
                             if (Spr.FlagOK)
                             {
                                 Id = Spr.Id;
-                                if (_sess == null) { _sess = SOLRILIAGlobal.oXpo.Get_Session(); }
+                                _sess = SOLRILIAGlobal.oXpo.Get_Session();
                                 ses = _sess;
                                 using (ses)
                                 {

@@ -58,7 +58,8 @@ namespace DevExpress.Xpo
         public void BeginTransaction() { tran = Connection.BeginTransaction(); }
         public void CommitTransaction() { tran.Commit(); tran = null; }
         public void RollbackTransaction() { tran.Rollback(); tran = null; }
-        void InTransaction(Action action)
+        public bool InTransaction { get { return tran != null; } }
+        void InOwnTransaction(Action action)
         {
             if (tran != null) { action(); return; }
             BeginTransaction();
@@ -237,7 +238,7 @@ namespace DevExpress.Xpo
             if (top) { saving = new HashSet<XPBaseObject>(); fixups = new List<XPBaseObject>(); }
             try
             {
-                InTransaction(() =>
+                InOwnTransaction(() =>
                 {
                     foreach (XPBaseObject o in Items(obj)) SaveOne(o);
                     if (top) foreach (XPBaseObject o in fixups) Write(o);
@@ -286,7 +287,7 @@ namespace DevExpress.Xpo
             }
         }
 
-        public void Delete(object obj) { InTransaction(() => { foreach (XPBaseObject o in Items(obj)) DeleteOne(o); }); }
+        public void Delete(object obj) { InOwnTransaction(() => { foreach (XPBaseObject o in Items(obj)) DeleteOne(o); }); }
 
         // References to the object are cleared, its many-to-many links dropped, and it leaves the loaded association lists.
         void DeleteOne(XPBaseObject o)
