@@ -347,9 +347,10 @@ namespace DalvoTia {
                 if (this._idZ != -1)
                 {
                     set_Zakupka zak = null;
+                    Int32 zg = 0;
                     zak = ses.GetObjectByKey<set_Zakupka>(this._idZ);
                     if (zak != null)
-                        if (int.TryParse(zak.fin_god, out k) && (k != i))
+                        if (int.TryParse(zak.fin_god, out zg) && (zg != i))
                         {
                             XtraMessageBox.Show("Финансовый год плана-графика (" + this.tFin_god.Text.Trim() + ") не совпадает с финансовым годом закупки (" + zak.fin_god + ") !", " Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             this.tFin_god.Focus();
@@ -408,7 +409,18 @@ namespace DalvoTia {
                                 // Only an approved document starts a new change number further
                                 // down. A rejected one is reopened but keeps the current
                                 // numbering.
-                                if (doc.status == "Утверждён") fl_utvergden = true; 
+                                if (doc.status == "Утверждён") {
+                                    // A new change number needs a reason, so it is checked before
+                                    // any record is written.
+                                    set_PlanZak pl0 = ses.GetObjectByKey<set_PlanZak>(this._id);
+                                    set_ObosnovanieIzm obIzm = (this.bObosnIzm.EditValue != null) ? ses.FindObject<set_ObosnovanieIzm>(CriteriaOperator.Parse("name==? and !pg and actual", this.bObosnIzm.Text.Trim())) : ((pl0 != null) ? pl0.obosnovanie_spr : null);
+                                    if (obIzm == null) {
+                                        XtraMessageBox.Show("Не указано обоснование внесения изменений.", "Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                        this.bObosnIzm.Focus();
+                                        return;
+                                    }
+                                    fl_utvergden = true;
+                                }
                                 // Dates are compared through ToShortDateString, so only the
                                 // calendar day counts. A document approved or rejected on an
                                 // earlier day keeps its record: a new "В разработке" record is
@@ -444,6 +456,7 @@ namespace DalvoTia {
                         }
                     }
 
+                    ses.BeginTransaction();
                     // The second argument makes XPO read the object from the database rather than
                     // from the session cache. For a new plan, _id is -1, and the object is created
                     // just below.
@@ -560,9 +573,10 @@ namespace DalvoTia {
                             plan.num_izm = nn + 1; 
                             // A non-zero change number needs a chosen reason. The check runs only
                             // after the number has been computed, so a plan whose year has no
-                            // changes yet (everything at 0) saves without one. Records already
-                            // saved above stay saved when this returns.
+                            // changes yet (everything at 0) saves without one. Records saved
+                            // above are rolled back when this returns.
                             if ((plan.num_izm != 0) && (plan.obosnovanie_spr == null)) {
+                                ses.RollbackTransaction();
                                 XtraMessageBox.Show("Не указано обоснование внесения изменений.", "Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 this.bObosnIzm.Focus();
                                 return;
@@ -585,6 +599,7 @@ namespace DalvoTia {
                             }
                             plan.num_izm = nn;
                             if ((plan.num_izm != 0) && (plan.obosnovanie_spr == null)) {
+                                ses.RollbackTransaction();
                                 XtraMessageBox.Show("Не указано обоснование внесения изменений.", "Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 this.bObosnIzm.Focus();
                                 return;
@@ -602,12 +617,14 @@ namespace DalvoTia {
                         }
 
                         plan.Save();
+                        ses.CommitTransaction();
                         // _id is updated so a caller can read the saved key through idPZ after the
                         // form closes.
                         this._id = plan.Oid;
                         this._FlagOK = true;
                     }
 
+                    if (ses.InTransaction) ses.CommitTransaction();
                     ses.Disconnect();
                 }
             }
