@@ -106,6 +106,12 @@ namespace DalvoTia
                         zak = s.GetObjectByKey<set_Zakupka>(_id);
                         if (zak != null)
                         {
+                            // Objects unflagged by a removal that was never saved are flagged
+                            // again, so the grid and the next Save agree.
+                            foreach (set_ObjZakupka oz0 in zak.Objects)
+                            {
+                                if (!oz0.fl_zak) { oz0.fl_zak = true; oz0.Save(); }
+                            }
                             XPCollection<set_CloseYear> colCloseYear = new XPCollection<set_CloseYear>(s,
                                   CriteriaOperator.Parse("org==? and year==?", SOLRILIAGlobal.oXpo.GetOrgBySession(s), zak.fin_god));
                             // A closed year makes the whole form read-only. Every handler checks
@@ -289,7 +295,7 @@ namespace DalvoTia
                                     {
                                         groupOperator = new GroupOperator(GroupOperatorType.Or,
                                           new CriteriaOperator[] { CriteriaOperator.Parse("Zakupka.Oid==? and fl_zak and org==?", _id, SOLRILIAGlobal.oXpo.GetOrgBySession(s)), 
-                                       CriteriaOperator.Parse("fl_zak and IsNullOrEmpty(Zakupka)")});
+                                       CriteriaOperator.Parse("fl_zak and IsNullOrEmpty(Zakupka) and org==?", SOLRILIAGlobal.oXpo.GetOrgBySession(s))});
 
                                         xpView1 = new XPView(s, typeof(set_ObjZakupka), "Oid;Zakupka.Oid;obj.name;obj.okei.Name;iif(!IsNullOrEmpty(okpd),okpd.Kod,iif(!IsNullOrEmpty(okpd2),okpd2.Kod,''));col_tek+col_1god+col_2god+col_posled", groupOperator);
                                     }
@@ -429,7 +435,7 @@ namespace DalvoTia
 
             using (Session s = SOLRILIAGlobal.oXpo.Get_Session("", false))
             {
-                if (_id != -1)
+                if (_id != -1 && !_fl_copy)
                 {
                     set_Zakupka zak = null;
                     zak = s.GetObjectByKey<set_Zakupka>(_id);
@@ -479,6 +485,7 @@ namespace DalvoTia
                 using (Session s = SOLRILIAGlobal.oXpo.Get_Session("", false))
                 {
                     set_Org org = SOLRILIAGlobal.oXpo.GetOrgBySession(s);
+                    s.BeginTransaction();
 
                     set_Zakupka zak = null;
                     set_idZak idZak = null;
@@ -688,12 +695,13 @@ namespace DalvoTia
                                 {
                                     // When the lookup fails, the user is told and saving stops. By
                                     // then, objects and fields already changed in this session are
-                                    // not saved, because the session is never saved past this
+                                    // not saved, because the transaction is rolled back before this
                                     // return.
                                     if (s.FindObject<set_Okpd>(CriteriaOperator.Parse("Kod==?", btnEditOkpd.Text), false) == null)
                                     {
                                         XtraMessageBox.Show("Данного кода ОКПД нет в справочнике! Выберите другой код.", "Сообщение ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                         btnEditOkpd.Focus();
+                                        s.RollbackTransaction();
                                         return;
                                     }
                                 }
@@ -746,6 +754,7 @@ namespace DalvoTia
                                     {
                                         XtraMessageBox.Show("Данного кода ОКВЭД нет в справочнике! Выберите другой код.", "Сообщение ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                         bOkved.Focus();
+                                        s.RollbackTransaction();
                                         return;
                                     }
                                 }
@@ -774,6 +783,7 @@ namespace DalvoTia
                                     {
                                         XtraMessageBox.Show("Данного кода ОКВЭД2 нет в справочнике! Выберите другой код.", "Сообщение ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                         bOkved.Focus();
+                                        s.RollbackTransaction();
                                         return;
                                     }
                                 }
@@ -934,6 +944,7 @@ namespace DalvoTia
                             {
                                 XtraMessageBox.Show("Данного кода Вида расходов нет в справочнике! Выберите другой код.", "Сообщение ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 btnEditKVR.Focus();
+                                s.RollbackTransaction();
                                 return;
                             }
                         }
@@ -1060,6 +1071,7 @@ namespace DalvoTia
 
                         zak.Save();
                         idZak.Save();
+                        s.CommitTransaction();
 
                         _id = zak.Oid;
                         _FlagOK = true;
@@ -1699,9 +1711,9 @@ namespace DalvoTia
                     if (f.FlagOK)
                     {
                         nId = f.idO;
-                        // After editing, the list is reloaded for this item. Focus returns to the
-                        // edited object by its Oid.
-                        refresh_grid(_id, "Zakupka.Oid");
+                        // After editing, the list is reloaded with this item's objects and pending
+                        // ones. Focus returns to the edited object by its Oid.
+                        refresh_grid_zak();
                     }
 
                     gridView2.FocusedRowHandle = gridView2.LocateByValue("Oid", nId);
@@ -1763,7 +1775,7 @@ namespace DalvoTia
                         if (f.FlagOK)
                         {
                             nId = f.idO;
-                            refresh_grid(_id, "Zakupka.Oid");
+                            refresh_grid_zak();
                         }
 
                         gridView2.FocusedRowHandle = gridView2.LocateByValue("Oid", nId);
@@ -1840,6 +1852,34 @@ namespace DalvoTia
                         gridView2.Columns["Column5"].Width = 80;
                     }
                 }
+                s.Disconnect();
+            }
+        }
+
+        private void refresh_grid_zak()
+        {
+            using (Session s = SOLRILIAGlobal.oXpo.Get_Session("", false))
+            {
+                gridControl1.DataSource = null;
+                set_Org org = SOLRILIAGlobal.oXpo.GetOrgBySession(s);
+                CriteriaOperator cr = CriteriaOperator.Parse("fl_zak and IsNullOrEmpty(Zakupka) and org==?", org);
+                if (_id != -1)
+                    cr = new GroupOperator(GroupOperatorType.Or, new CriteriaOperator[] { CriteriaOperator.Parse("Zakupka.Oid==? and fl_zak and org==?", _id, org), cr });
+                XPView xpView1 = new XPView(s, typeof(set_ObjZakupka), "Oid;Zakupka.Oid;obj.name;obj.okei.Name;iif(!IsNullOrEmpty(okpd),okpd.Kod,iif(!IsNullOrEmpty(okpd2),okpd2.Kod,''));col_tek+col_1god+col_2god+col_posled", cr);
+                gridView2.OptionsView.ColumnAutoWidth = false;
+                gridView2.Columns.Clear();
+                if (xpView1.Count > 0) gridControl1.DataSource = SOLRILIAGlobal.oXpo.XPViewToDataTable(xpView1);
+                else gridControl1.DataSource = xpView1;
+                gridView2.Columns["Oid"].Visible = false;
+                gridView2.Columns["Zakupka.Oid"].Visible = false;
+                gridView2.Columns["obj.name"].Caption = "Наименование объекта";
+                gridView2.Columns["obj.okei.Name"].Caption = "ОКЕИ";
+                gridView2.Columns["Column6"].Caption = "Количество (всего)";
+                gridView2.Columns["Column5"].Caption = "ОКПД/ОКПД2";
+                gridView2.Columns["obj.name"].Width = 120;
+                gridView2.Columns["obj.okei.Name"].Width = 40;
+                gridView2.Columns["Column6"].Width = 110;
+                gridView2.Columns["Column5"].Width = 80;
                 s.Disconnect();
             }
         }
