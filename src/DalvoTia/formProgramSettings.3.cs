@@ -1092,8 +1092,8 @@ namespace DalvoTia
                                         vName = "";
                                         vLine = lines[index_sp].Replace("\r", "");
                                         string[] arrLine = vLine.Split(tab, StringSplitOptions.None);
-                                        // Two or more columns make an item line. Any other line,
-                                        // including one with only spaces, is taken as a heading.
+                                        // Two or more columns make an item line. Any other line
+                                        // that is not blank is taken as a heading.
                                         if (arrLine.Length > 1)//это название
                                         {
                                             vIndex = arrLine[0].Trim();
@@ -1124,7 +1124,7 @@ namespace DalvoTia
                                                 }
                                             }
                                         }
-                                        else vtypeZ = arrLine[0].Trim();
+                                        else if (arrLine[0].Trim() != "") vtypeZ = arrLine[0].Trim();
                                         if (mi == null)
                                             mi = new MethodInvoker(() => { BVVGlobal.oApp.Progress_Value = index_sp; });
                                         this.BeginInvoke((MethodInvoker)mi);
