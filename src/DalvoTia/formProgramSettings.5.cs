@@ -265,7 +265,7 @@ namespace DalvoTia
                                 // key can match.
                                 if ((int)t_dogku.Rows[ir].ItemArray[2] != 0)
                                 {
-                                    kontr = session.FindObject<set_Kontragent>(CriteriaOperator.Parse("Org==? and (INN==? or id_smeta==? or (IsNullOrEmpty(INN) and (Name==? or Name==?)))", SOLRILIAGlobal.oXpo.GetOrgBySession(session), ((string)t_dogku.Rows[ir].ItemArray[6]).Trim(), (int)t_dogku.Rows[ir].ItemArray[0], ((string)t_dogku.Rows[ir].ItemArray[1]).Trim(), ((string)t_dogku.Rows[ir].ItemArray[9]).Trim()), false);
+                                    kontr = session.FindObject<set_Kontragent>(CriteriaOperator.Parse("Org==? and ((INN==? and not IsNullOrEmpty(INN)) or id_smeta==? or (IsNullOrEmpty(INN) and (Name==? or Name==?)))", SOLRILIAGlobal.oXpo.GetOrgBySession(session), ((string)t_dogku.Rows[ir].ItemArray[6]).Trim(), (int)t_dogku.Rows[ir].ItemArray[0], ((string)t_dogku.Rows[ir].ItemArray[1]).Trim(), ((string)t_dogku.Rows[ir].ItemArray[9]).Trim()), false);
                                 }
                                 else
                                 {
