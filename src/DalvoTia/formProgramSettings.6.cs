@@ -222,7 +222,7 @@ namespace DalvoTia
                 // Only one background job at a time is allowed through the shared AppWorkThread. A
                 // thread that has finished is in the Stopped state, so a new job can then start.
                 // The same check guards the output-folder cleanup.
-                if (SOLRILIAGlobal.oApp.AppWorkThread != null && SOLRILIAGlobal.oApp.AppWorkThread.ThreadState != System.Threading.ThreadState.Stopped)
+                if (SOLRILIAGlobal.oApp.AppWorkThread != null && (SOLRILIAGlobal.oApp.AppWorkThread.ThreadState & System.Threading.ThreadState.Stopped) == 0)
                 {
                     XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности.", " Предупреждение", MessageBoxButtons.OK, MessageBoxIcon.Information); ;
                     return;
@@ -301,9 +301,9 @@ namespace DalvoTia
                         // already stored and the first ten characters of client_inn equal the
                         // organization's INN. The ten-character prefix means a longer stored value
                         // such as 1234567890 followed by a suffix still matches 1234567890. A
-                        // value shorter than ten characters makes Substring throw, and the outer
-                        // catch then ends the whole import.
+                        // value shorter than ten characters is skipped as not matching.
                         if (ses.FindObject<set_Dogovor>(CriteriaOperator.Parse("id_krista==?", Convert.ToInt32(reader[0])), false) == null
+                                            && reader[7].ToString().Length >= 10
                                             && reader[7].ToString().Substring(0, 10) == org.INN)
                             if (Convert.ToInt32(reader[9]) == 1
                             && reader[10].ToString().Trim() != string.Empty//дата принятия
@@ -343,7 +343,8 @@ namespace DalvoTia
                                 // Dates are read as text whose first eight characters are
                                 // yyyyMMdd. "20160315..." gives 15 March 2016. Fewer than eight
                                 // characters, or an invalid day or month, throws and stops the
-                                // import.
+                                // import. Only an end date shorter than eight characters is left
+                                // unset instead.
                                 line = reader[3].ToString();
                                 line = line.Substring(0, 8);
                                 date = new DateTime(Convert.ToInt32(line.Substring(0, 4)), Convert.ToInt32(line.Substring(4, 2)), Convert.ToInt32(line.Substring(6, 2)));
@@ -353,9 +354,12 @@ namespace DalvoTia
                                 date = new DateTime(Convert.ToInt32(line.Substring(0, 4)), Convert.ToInt32(line.Substring(4, 2)), Convert.ToInt32(line.Substring(6, 2)));
                                 din.DateDeistviaBegin = date;
                                 line = reader[5].ToString();
-                                line = line.Substring(0, 8);
-                                date = new DateTime(Convert.ToInt32(line.Substring(0, 4)), Convert.ToInt32(line.Substring(4, 2)), Convert.ToInt32(line.Substring(6, 2)));
-                                din.DateDeistviaEnd = date;
+                                if (line.Length >= 8)
+                                {
+                                    line = line.Substring(0, 8);
+                                    date = new DateTime(Convert.ToInt32(line.Substring(0, 4)), Convert.ToInt32(line.Substring(4, 2)), Convert.ToInt32(line.Substring(6, 2)));
+                                    din.DateDeistviaEnd = date;
+                                }
 
                                 konkg = ses.FindObject<set_Kontragent>(CriteriaOperator.Parse("Org==? and INN==?", org, reader[8].ToString().Substring(0, 10)), false);
 
@@ -462,9 +466,12 @@ namespace DalvoTia
                                             comment = reader[6].ToString()
                                         };
                                         line = reader[2].ToString();
-                                        line = line.Substring(0, 8);
-                                        date = new DateTime(Convert.ToInt32(line.Substring(0, 4)), Convert.ToInt32(line.Substring(4, 2)), Convert.ToInt32(line.Substring(6, 2)));
-                                        disp.date = date;
+                                        if (line.Length >= 8)
+                                        {
+                                            line = line.Substring(0, 8);
+                                            date = new DateTime(Convert.ToInt32(line.Substring(0, 4)), Convert.ToInt32(line.Substring(4, 2)), Convert.ToInt32(line.Substring(6, 2)));
+                                            disp.date = date;
+                                        }
                                         // Only doctype values 5010, 5020 and 5030 set a code and
                                         // add the sum to the contract's sum_f. Any other doctype
                                         // is still attached to the contract, but with no code and
@@ -532,7 +539,7 @@ namespace DalvoTia
                 // confirmation.
                 if (XtraMessageBox.Show("Очистить папку? Все файлы будут удалены.", "Сообщение", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
-                    if (SOLRILIAGlobal.oApp.AppWorkThread != null && SOLRILIAGlobal.oApp.AppWorkThread.ThreadState != System.Threading.ThreadState.Stopped)
+                    if (SOLRILIAGlobal.oApp.AppWorkThread != null && (SOLRILIAGlobal.oApp.AppWorkThread.ThreadState & System.Threading.ThreadState.Stopped) == 0)
                     {
                         XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности.", " Предупреждение", MessageBoxButtons.OK, MessageBoxIcon.Information); ;
                         return;
