@@ -227,7 +227,7 @@ namespace DalvoTia
         {
             // A single work thread is shared by the whole application; a new import is refused
             // while the current one has not stopped.
-            if (SOLRILIAGlobal.oApp.AppWorkThread != null && SOLRILIAGlobal.oApp.AppWorkThread.ThreadState != System.Threading.ThreadState.Stopped)
+            if (SOLRILIAGlobal.oApp.AppWorkThread != null && (SOLRILIAGlobal.oApp.AppWorkThread.ThreadState & System.Threading.ThreadState.Stopped) == 0)
             {
                 XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности.", " Предупреждение", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -318,7 +318,7 @@ namespace DalvoTia
                         {
                             // A contract counts as existing when both Date and Name match, so
                             // repeating an import does not create the same contract twice.
-                            _dog = ses.FindObject<set_Dogovor>(CriteriaOperator.Parse("Date==? and Name==?", dtSheet.Rows[i].ItemArray[6].ToString().Trim(), dtSheet.Rows[i].ItemArray[1].ToString().Trim()));
+                            _dog = ses.FindObject<set_Dogovor>(CriteriaOperator.Parse("Date==? and Name==?", Convert.ToDateTime(dtSheet.Rows[i].ItemArray[6]), dtSheet.Rows[i].ItemArray[1].ToString().Trim()));
 
                             if (_dog == null)
                             {
@@ -551,7 +551,7 @@ namespace DalvoTia
                     return;
                 }
 
-                if (SOLRILIAGlobal.oApp.AppWorkThread != null && SOLRILIAGlobal.oApp.AppWorkThread.ThreadState != System.Threading.ThreadState.Stopped)
+                if (SOLRILIAGlobal.oApp.AppWorkThread != null && (SOLRILIAGlobal.oApp.AppWorkThread.ThreadState & System.Threading.ThreadState.Stopped) == 0)
                 {
                     XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности.", " Предупреждение", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
