@@ -138,10 +138,12 @@ namespace DalvoTia {
                                 Convert.ToInt32(snum.Substring(6, 2)));
                             curDog.DateDeistviaBegin = dt;
                             snum = fbDataReader[5].ToString();
-                            snum = snum.Substring(0, 8);
-                            dt = new DateTime(Convert.ToInt32(snum.Substring(0, 4)), Convert.ToInt32(snum.Substring(4, 2)),
-                                Convert.ToInt32(snum.Substring(6, 2)));
-                            curDog.DateDeistviaEnd = dt;
+                            if (snum.Length >= 8) {
+                                snum = snum.Substring(0, 8);
+                                dt = new DateTime(Convert.ToInt32(snum.Substring(0, 4)), Convert.ToInt32(snum.Substring(4, 2)),
+                                    Convert.ToInt32(snum.Substring(6, 2)));
+                                curDog.DateDeistviaEnd = dt;
+                            }
                             curDog.SumDog = Convert.ToDouble(fbDataReader[1]);
                             curDog.Number = fbDataReader[2].ToString();
                             curDog.Name = fbDataReader[11].ToString();
@@ -253,10 +255,12 @@ namespace DalvoTia {
                                     curDogIsp.comment = fbDataReader[6].ToString();
                                     curDogIsp.kolich = 0;
                                     snum = fbDataReader[2].ToString();
-                                    snum = snum.Substring(0, 8);
-                                    dt = new DateTime(Convert.ToInt32(snum.Substring(0, 4)), Convert.ToInt32(snum.Substring(4, 2)),
-                                        Convert.ToInt32(snum.Substring(6, 2)));
-                                    curDogIsp.date = dt;
+                                    if (snum.Length >= 8) {
+                                        snum = snum.Substring(0, 8);
+                                        dt = new DateTime(Convert.ToInt32(snum.Substring(0, 4)), Convert.ToInt32(snum.Substring(4, 2)),
+                                            Convert.ToInt32(snum.Substring(6, 2)));
+                                        curDogIsp.date = dt;
+                                    }
                                     xpc_set_DogovorIsp.Add(curDogIsp);
                                 }
                             }
@@ -425,7 +429,7 @@ namespace DalvoTia {
                             if (fl1) {
                                 if (il.IndexOf(Convert.ToInt32(fbDataReader[1])) >= 0) {
                                     if (fbDataReader[5].ToString() != "" && fbDataReader[6].ToString() != "") {
-                                        curDogIsp = ss.FindObject<set_DogovorIsp>(CriteriaOperator.Parse("id_krista==? and org==?", Convert.ToInt32(fbDataReader[3]), thisOrg), false);
+                                        curDogIsp = ss.FindObject<set_DogovorIsp>(CriteriaOperator.Parse("id_krista==? and org==? and code==1", Convert.ToInt32(fbDataReader[3]), thisOrg), false);
                                         if (curDogIsp == null) {
                                             fl = false;
                                             foreach (set_Dogovor sd in xpc_set_Dogovor) {
@@ -575,7 +579,7 @@ namespace DalvoTia {
                                             xpc_set_DogovorIsp.Add(curDogIsp);
                                         }
                                     } else if (fbDataReader[5].ToString() != "") {
-                                        curDogIsp = ss.FindObject<set_DogovorIsp>(CriteriaOperator.Parse("id_krista==? and org==?", Convert.ToInt32(fbDataReader[3]), thisOrg), false);
+                                        curDogIsp = ss.FindObject<set_DogovorIsp>(CriteriaOperator.Parse("id_krista==? and org==? and code==1", Convert.ToInt32(fbDataReader[3]), thisOrg), false);
                                         iInt = Convert.ToInt32(fbDataReader[7]);
                                         set_GRBS sprgrbs = null;
                                         foreach (code c1 in GRBS) {
