@@ -189,18 +189,22 @@ namespace DalvoTia
                             // DateTime.MinValue.
                             odog.Date = dd1;
 
-                            // The begin and end dates are parsed strictly. Text shorter than 8
-                            // characters, or a non-numeric prefix, throws and stops the whole
-                            // import. The agreement date above is parsed leniently instead.
+                            // The begin date is parsed strictly. Text shorter than 8 characters,
+                            // or a non-numeric prefix, throws and stops the whole import. An end
+                            // date shorter than 8 characters is left unset. The agreement date
+                            // above is parsed leniently instead.
                             ss = _dr[4].ToString();
                             ss = ss.Substring(0, 8);
                             dd1 = new DateTime(Convert.ToInt32(ss.Substring(0, 4)), Convert.ToInt32(ss.Substring(4, 2)), Convert.ToInt32(ss.Substring(6, 2)));
                             odog.DateDeistviaBegin = dd1;
 
                             ss = _dr[5].ToString();
-                            ss = ss.Substring(0, 8);
-                            dd1 = new DateTime(Convert.ToInt32(ss.Substring(0, 4)), Convert.ToInt32(ss.Substring(4, 2)), Convert.ToInt32(ss.Substring(6, 2)));
-                            odog.DateDeistviaEnd = dd1;
+                            if (ss.Length >= 8)
+                            {
+                                ss = ss.Substring(0, 8);
+                                dd1 = new DateTime(Convert.ToInt32(ss.Substring(0, 4)), Convert.ToInt32(ss.Substring(4, 2)), Convert.ToInt32(ss.Substring(6, 2)));
+                                odog.DateDeistviaEnd = dd1;
+                            }
 
                             odog.SumDog = Convert.ToDouble(_dr[1]);
                             odog.Number = _dr[2].ToString();
@@ -352,12 +356,15 @@ namespace DalvoTia
                                 odogIsp.number = _dr[1].ToString();
                                 odogIsp.comment = _dr[6].ToString();
 
-                                // The document date is parsed strictly, as in the contract dates,
-                                // and a short or non-numeric value aborts the import.
+                                // A document date shorter than 8 characters is left unset. A
+                                // non-numeric one aborts the import.
                                 ss = _dr[2].ToString();
-                                ss = ss.Substring(0, 8);
-                                rd = new DateTime(Convert.ToInt32(ss.Substring(0, 4)), Convert.ToInt32(ss.Substring(4, 2)), Convert.ToInt32(ss.Substring(6, 2)));
-                                odogIsp.date = rd;
+                                if (ss.Length >= 8)
+                                {
+                                    ss = ss.Substring(0, 8);
+                                    rd = new DateTime(Convert.ToInt32(ss.Substring(0, 4)), Convert.ToInt32(ss.Substring(4, 2)), Convert.ToInt32(ss.Substring(6, 2)));
+                                    odogIsp.date = rd;
+                                }
 
                                 xpCollectionDocs.Add(odogIsp);
                             }
@@ -586,7 +593,7 @@ namespace DalvoTia
                                         // The existing-record lookup uses recordindex (column 3)
                                         // as the payment's id_krista. The link to the parent
                                         // execution document uses sourceexecdoc (column 6).
-                                        odogIsp = oSes.FindObject<set_DogovorIsp>(CriteriaOperator.Parse("id_krista==? and org==?", Convert.ToInt32(_dr[3]), oOrg), false);
+                                        odogIsp = oSes.FindObject<set_DogovorIsp>(CriteriaOperator.Parse("id_krista==? and org==? and code==1", Convert.ToInt32(_dr[3]), oOrg), false);
 
                                         if (odogIsp == null)
                                         {
@@ -799,7 +806,7 @@ namespace DalvoTia
                                     }
                                     else if (_dr[5].ToString() != "")
                                     {
-                                        odogIsp = oSes.FindObject<set_DogovorIsp>(CriteriaOperator.Parse("id_krista==? and org==?", Convert.ToInt32(_dr[3]), oOrg), false);
+                                        odogIsp = oSes.FindObject<set_DogovorIsp>(CriteriaOperator.Parse("id_krista==? and org==? and code==1", Convert.ToInt32(_dr[3]), oOrg), false);
 
                                         n = Convert.ToInt32(_dr[7]);
                                         set_GRBS v1 = null;
