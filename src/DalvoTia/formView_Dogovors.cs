@@ -146,6 +146,7 @@ namespace DalvoTia
                 treeList1.Columns.Clear();
                 treeList1.Columns.Add();
                 treeList1.Columns[0].Caption = "Наименование";
+                treeList1.Columns[0].FieldName = "Наименование";
                 treeList1.Columns[0].VisibleIndex = 0;
 
                 treeList1.ClearNodes();
@@ -170,8 +171,8 @@ namespace DalvoTia
                     {
                         foreach (set_Dogovor dog in dogs)
                         {
-                            // Each year gets only one node. The lookup goes by the caption column,
-                            // so it must stay named "Наименование" as set above.
+                            // Each year gets only one node. The lookup goes by the column's field
+                            // name, so it must stay "Наименование" as set above.
                             if (treeList1.FindNodeByFieldValue("Наименование", dog.year.ToString()) == null) treeList1.AppendNode(new object[] { dog.year.ToString() }, -1, 0, 0, 0);
                         }
                     }
