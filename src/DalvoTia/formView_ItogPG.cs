@@ -157,11 +157,11 @@ namespace DalvoTia
                         // Each non-empty source text is trimmed and appended with a "; " suffix,
                         // so "A" then "B" gives "A; B; ". The inequality test compares against the
                         // whole accumulated text.
-                        if (z2.nameProg.Trim() != t2.nameProg.Trim())
+                        if (z2.nameProg != null && z2.nameProg.Trim() != t2.nameProg.Trim())
                             if (z2.nameProg != "") t2.nameProg += z2.nameProg.Trim() + "; ";
-                        if (z2.nameMerop.Trim() != t2.nameMerop.Trim())
+                        if (z2.nameMerop != null && z2.nameMerop.Trim() != t2.nameMerop.Trim())
                             if (z2.nameMerop != "") t2.nameMerop += z2.nameMerop.Trim() + "; ";
-                        if (z2.obosSoot.Trim() != t2.obosSoot.Trim())
+                        if (z2.obosSoot != null && z2.obosSoot.Trim() != t2.obosSoot.Trim())
                             if (z2.obosSoot != "") t2.obosSoot += z2.obosSoot.Trim() + "; ";
                         // str_finP lists the Oids of every finance row pointing at this record,
                         // each followed by ';', e.g. "12;15;". Deletion reads this list back.
@@ -317,13 +317,13 @@ namespace DalvoTia
                                         type_finPG = z2.type
                                     };
                         }
-                        if (z2.obosnovanie.obosCena.Trim() != t3.obosCena.Trim())
+                        if (z2.obosnovanie.obosCena != null && z2.obosnovanie.obosCena.Trim() != t3.obosCena.Trim())
                             if (z2.obosnovanie.obosCena != "") t3.obosCena += z2.obosnovanie.obosCena.Trim() + "; ";
-                        if (z2.obosnovanie.obosInoe.Trim() != t3.obosInoe.Trim())
+                        if (z2.obosnovanie.obosInoe != null && z2.obosnovanie.obosInoe.Trim() != t3.obosInoe.Trim())
                             if (z2.obosnovanie.obosInoe != "") t3.obosInoe += z2.obosnovanie.obosInoe.Trim() + "; ";
-                        if (z2.obosnovanie.obosPost.Trim() != t3.obosPost.Trim())
+                        if (z2.obosnovanie.obosPost != null && z2.obosnovanie.obosPost.Trim() != t3.obosPost.Trim())
                             if (z2.obosnovanie.obosPost != "") t3.obosPost += z2.obosnovanie.obosPost.Trim() + "; ";
-                        if (z2.obosnovanie.obosTreb.Trim() != t3.obosTreb.Trim())
+                        if (z2.obosnovanie.obosTreb != null && z2.obosnovanie.obosTreb.Trim() != t3.obosTreb.Trim())
                             if (z2.obosnovanie.obosTreb != "") t3.obosTreb += z2.obosnovanie.obosTreb.Trim() + "; ";
                         string[] ms = z2.obosnovanie.methods.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (string z3 in ms)
@@ -360,6 +360,7 @@ namespace DalvoTia
                 treeList1.Columns.Clear();
                 treeList1.Columns.Add();
                 treeList1.Columns[0].Caption = "Наименование";
+                treeList1.Columns[0].FieldName = "Наименование";
                 treeList1.Columns[0].VisibleIndex = 0;
                 treeList1.ClearNodes();
 
@@ -517,6 +518,7 @@ namespace DalvoTia
                                 item1.SummaryType = DevExpress.Data.SummaryItemType.Sum;
                                 item1.ShowInGroupColumnFooter = gridView1.Columns["amount"];
                                 item1.DisplayFormat = "{0:c2}";
+                                gridView1.GroupSummary.Clear();
                                 gridView1.GroupSummary.Add(item1);
 
 
