@@ -134,11 +134,11 @@ namespace DalvoTia
 
                         // Text is appended trimmed with "; " when non-empty and not equal to the
                         // whole trimmed accumulated text, e.g. "" + "Prog A" gives "Prog A; ".
-                        if (row.nameProg.Trim() != old_obos.nameProg.Trim() && row.nameProg != "")
+                        if (row.nameProg != null && row.nameProg.Trim() != old_obos.nameProg.Trim() && row.nameProg != "")
                             old_obos.nameProg = old_obos.nameProg + row.nameProg.Trim() + "; ";
-                        if (row.nameMerop.Trim() != old_obos.nameMerop.Trim() && row.nameMerop != "")
+                        if (row.nameMerop != null && row.nameMerop.Trim() != old_obos.nameMerop.Trim() && row.nameMerop != "")
                             old_obos.nameMerop = old_obos.nameMerop + row.nameMerop.Trim() + "; ";
-                        if (row.obosSoot.Trim() != old_obos.obosSoot.Trim() && row.obosSoot != "")
+                        if (row.obosSoot != null && row.obosSoot.Trim() != old_obos.obosSoot.Trim() && row.obosSoot != "")
                             old_obos.obosSoot = old_obos.obosSoot + row.obosSoot.Trim() + "; ";
 
                         // str_finP lists the linked finance Oids, each followed by ';', e.g.
@@ -295,13 +295,13 @@ namespace DalvoTia
                             type_finPG = row.type
                         };
 
-                        if (row.obosnovanie.obosCena.Trim() != old_obos.obosCena.Trim() && row.obosnovanie.obosCena != "")
+                        if (row.obosnovanie.obosCena != null && row.obosnovanie.obosCena.Trim() != old_obos.obosCena.Trim() && row.obosnovanie.obosCena != "")
                             old_obos.obosCena = old_obos.obosCena + row.obosnovanie.obosCena.Trim() + "; ";
-                        if (row.obosnovanie.obosInoe.Trim() != old_obos.obosInoe.Trim() && row.obosnovanie.obosInoe != "")
+                        if (row.obosnovanie.obosInoe != null && row.obosnovanie.obosInoe.Trim() != old_obos.obosInoe.Trim() && row.obosnovanie.obosInoe != "")
                             old_obos.obosInoe = old_obos.obosInoe + row.obosnovanie.obosInoe.Trim() + "; ";
-                        if (row.obosnovanie.obosPost.Trim() != old_obos.obosPost.Trim() && row.obosnovanie.obosPost != "")
+                        if (row.obosnovanie.obosPost != null && row.obosnovanie.obosPost.Trim() != old_obos.obosPost.Trim() && row.obosnovanie.obosPost != "")
                             old_obos.obosPost = old_obos.obosPost + row.obosnovanie.obosPost.Trim() + "; ";
-                        if (row.obosnovanie.obosTreb.Trim() != old_obos.obosTreb.Trim() && row.obosnovanie.obosTreb != "")
+                        if (row.obosnovanie.obosTreb != null && row.obosnovanie.obosTreb.Trim() != old_obos.obosTreb.Trim() && row.obosnovanie.obosTreb != "")
                             old_obos.obosTreb = old_obos.obosTreb + row.obosnovanie.obosTreb.Trim() + "; ";
 
                         string[] spMm = row.obosnovanie.methods.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
@@ -342,6 +342,7 @@ namespace DalvoTia
                 this.treeList1.Columns.Clear();
                 this.treeList1.Columns.Add();
                 this.treeList1.Columns[0].Caption = "Наименование";
+                this.treeList1.Columns[0].FieldName = "Наименование";
                 this.treeList1.Columns[0].VisibleIndex = 0;
                 this.treeList1.ClearNodes();
 
@@ -443,6 +444,7 @@ namespace DalvoTia
                         if (_FIRST_INIT_gridView1) // True только когда переходишь по вкладке категории
                         {
                             gridView1.Columns.Clear();
+                            gridView1.GroupSummary.Clear();
                         }
 
                         // Only a non-empty view is copied to a DataTable. status() casts
