@@ -63,9 +63,9 @@ namespace DalvoTia
                     return;
                 }
 
-                // Only one work thread is allowed at a time. Any state other than Stopped,
+                // Only one work thread is allowed at a time. Any state without the Stopped flag,
                 // including a thread that is not yet started, blocks a new import.
-                if (BVVGlobal.oApp.AppWorkThread != null && BVVGlobal.oApp.AppWorkThread.ThreadState != System.Threading.ThreadState.Stopped)
+                if (BVVGlobal.oApp.AppWorkThread != null && (BVVGlobal.oApp.AppWorkThread.ThreadState & System.Threading.ThreadState.Stopped) == 0)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности.", @" Предупреждение",
                                                                MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -293,7 +293,7 @@ namespace DalvoTia
                                         oKod_2.Kod = ((string)t_tab.Rows[i].ItemArray[3]).Replace(" ", "");
                                         // The name of a new KCSR code is the im and imdop columns
                                         // joined together.
-                                        oKod_2.Name = (string)t_tab.Rows[i].ItemArray[11] + (string)t_tab.Rows[i].ItemArray[12];
+                                        oKod_2.Name = Convert.ToString(t_tab.Rows[i].ItemArray[11]) + Convert.ToString(t_tab.Rows[i].ItemArray[12]);
                                         _kcsr.Add(oKod_2);
                                     }
                                 }
