@@ -135,37 +135,37 @@ namespace DalvoTia
                         // Bank and account pairs are kept only when bchet has no '-' in pbank or
                         // pbank is empty. The tsp12 left join supplies the target item name parts
                         // im, imdop and imdop2, which may be null when no name is found.
-                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + path + "\\bd01.dbf' as a1 left join '" + path + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + path + "\\bchet.dbf' WHERE at('-',pbank)<0 or empty(pbank)) and (alltr(a1.vo) in (SELECT alltr(vo) from '" + path + "\\bsp9.dbf'" + s_where_spl + "))";
+                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + path + "\\bd01.dbf' as a1 left join '" + path + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + path + "\\bchet.dbf' WHERE at('-',pbank)=0 or empty(pbank)) and (alltr(a1.vo) in (SELECT alltr(vo) from '" + path + "\\bsp9.dbf'" + s_where_spl + "))";
                         t_d01 = new DataTable();
                         t_d01.Load(cmd.ExecuteReader());
                     }
                     else
                     {
-                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + path + "\\bd01.dbf' as a1 left join '" + path + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and substr(a1.vo,1,1)#'Y' and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + path + "\\bchet.dbf' WHERE at('-',pbank)<0 or empty(pbank))";
+                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + path + "\\bd01.dbf' as a1 left join '" + path + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and substr(a1.vo,1,1)#'Y' and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + path + "\\bchet.dbf' WHERE at('-',pbank)=0 or empty(pbank))";
                         t_d01 = new DataTable();
                         t_d01.Load(cmd.ExecuteReader());
                     }
                     if (!fl_ips)
                     {
-                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + path + "\\bd02.dbf' as a1 left join '" + path + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + path + "\\bchet.dbf' WHERE at('-',pbank)<0 or empty(pbank)) and (alltr(a1.vo) in (SELECT alltr(vo) from '" + path + "\\bsp9.dbf'" + s_where_spl + "))";
+                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + path + "\\bd02.dbf' as a1 left join '" + path + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + path + "\\bchet.dbf' WHERE at('-',pbank)=0 or empty(pbank)) and (alltr(a1.vo) in (SELECT alltr(vo) from '" + path + "\\bsp9.dbf'" + s_where_spl + "))";
                         t_d02 = new DataTable();
                         t_d02.Load(cmd.ExecuteReader());
                     }
                     else
                     {
-                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + path + "\\bd02.dbf' as a1 left join '" + path + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and substr(a1.vo,1,1)#'Y' and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + path + "\\bchet.dbf' WHERE at('-',pbank)<0 or empty(pbank))";
+                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + path + "\\bd02.dbf' as a1 left join '" + path + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and substr(a1.vo,1,1)#'Y' and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + path + "\\bchet.dbf' WHERE at('-',pbank)=0 or empty(pbank))";
                         t_d02 = new DataTable();
                         t_d02.Load(cmd.ExecuteReader());
                     }
                     if (!fl_ips)
                     {
-                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + path + "\\bd03.dbf' as a1 left join '" + path + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + path + "\\bchet.dbf' WHERE at('-',pbank)<0 or empty(pbank)) and (alltr(a1.vo) in (SELECT alltr(vo) from '" + path + "\\bsp9.dbf'" + s_where_spl + "))";
+                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + path + "\\bd03.dbf' as a1 left join '" + path + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + path + "\\bchet.dbf' WHERE at('-',pbank)=0 or empty(pbank)) and (alltr(a1.vo) in (SELECT alltr(vo) from '" + path + "\\bsp9.dbf'" + s_where_spl + "))";
                         t_d03 = new DataTable();
                         t_d03.Load(cmd.ExecuteReader());
                     }
                     else
                     {
-                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + path + "\\bd03.dbf' as a1 left join '" + path + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + path + "\\bchet.dbf' WHERE at('-',pbank)<0 or empty(pbank))";
+                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + path + "\\bd03.dbf' as a1 left join '" + path + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and substr(a1.vo,1,1)#'Y' and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + path + "\\bchet.dbf' WHERE at('-',pbank)=0 or empty(pbank))";
                         t_d03 = new DataTable();
                         t_d03.Load(cmd.ExecuteReader());
                     }
@@ -176,12 +176,12 @@ namespace DalvoTia
                     DataTable t_dog = null;
 
                     // Payment rows keep only operation kinds whose bsp9 prnal is '0'.
-                    cmd.CommandText = "SELECT dv,rk,rasd,a1.cst,cstv,st,sum1,sum2,sum3,sum4,a2.im,a2.imdop,a2.imdop2 FROM '" + path + "\\bd11.dbf' as a1 left join '" + path + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + path + "\\bchet.dbf' WHERE at('-',pbank)<0 or empty(pbank)) and (alltr(vo)) in (select (alltr(vo)) from '" + path + "\\bsp9.dbf' WHERE alltr(prnal)=='0')";
+                    cmd.CommandText = "SELECT dv,rk,rasd,a1.cst,cstv,st,sum1,sum2,sum3,sum4,a2.im,a2.imdop,a2.imdop2 FROM '" + path + "\\bd11.dbf' as a1 left join '" + path + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + path + "\\bchet.dbf' WHERE at('-',pbank)=0 or empty(pbank)) and (alltr(vo)) in (select (alltr(vo)) from '" + path + "\\bsp9.dbf' WHERE alltr(prnal)=='0')";
                     t_d11 = new DataTable();
                     t_d11.Load(cmd.ExecuteReader());
 
                     // Contract rows keep only operation kinds whose bsp9 voko is 'zo'.
-                    cmd.CommandText = "SELECT dv,rk,rasd,a1.cst,cstv,st,sumst,a2.im,a2.imdop,a2.imdop2 FROM '" + path + "\\bd15.dbf'  as a1 left join '" + path + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + path + "\\bchet.dbf' WHERE at('-',pbank)<0 or empty(pbank))and (alltr(vo)) in (select (alltr(vo)) from '" + path + "\\bsp9.dbf' WHERE alltr(voko)=='zo')";
+                    cmd.CommandText = "SELECT dv,rk,rasd,a1.cst,cstv,st,sumst,a2.im,a2.imdop,a2.imdop2 FROM '" + path + "\\bd15.dbf'  as a1 left join '" + path + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + path + "\\bchet.dbf' WHERE at('-',pbank)=0 or empty(pbank))and (alltr(vo)) in (select (alltr(vo)) from '" + path + "\\bsp9.dbf' WHERE alltr(voko)=='zo')";
                     t_dog = new DataTable();
                     t_dog.Load(cmd.ExecuteReader());
                     //закрыть подключение
@@ -325,7 +325,7 @@ namespace DalvoTia
                                         t_kcsr.Kod = ((string)t_Tab.Rows[i].ItemArray[5]).Replace(" ", "");
                                         // The target item name is the three name parts joined with
                                         // no separator.
-                                        t_kcsr.Name = (string)t_Tab.Rows[i].ItemArray[14] + (string)t_Tab.Rows[i].ItemArray[15] + (string)t_Tab.Rows[i].ItemArray[16];
+                                        t_kcsr.Name = Convert.ToString(t_Tab.Rows[i].ItemArray[14]) + Convert.ToString(t_Tab.Rows[i].ItemArray[15]) + Convert.ToString(t_Tab.Rows[i].ItemArray[16]);
                                         xpc_kcsr.Add(t_kcsr);
                                     }
                                 }
@@ -690,7 +690,7 @@ namespace DalvoTia
                             else
                                 t_kcsr.begin_date = new DateTime(2016, 1, 1);
                             t_kcsr.Kod = ((string)t_d11.Rows[i].ItemArray[3]).Replace(" ", "");
-                            t_kcsr.Name = (string)t_d11.Rows[i].ItemArray[10] + (string)t_d11.Rows[i].ItemArray[11] + (string)t_d11.Rows[i].ItemArray[12];
+                            t_kcsr.Name = Convert.ToString(t_d11.Rows[i].ItemArray[10]) + Convert.ToString(t_d11.Rows[i].ItemArray[11]) + Convert.ToString(t_d11.Rows[i].ItemArray[12]);
                             t_kcsr.Save();
                         }
 
@@ -928,7 +928,7 @@ namespace DalvoTia
                             else
                                 t_kcsr.begin_date = new DateTime(2016, 1, 1);
                             t_kcsr.Kod = ((string)t_dog.Rows[i].ItemArray[3]).Replace(" ", "");
-                            t_kcsr.Name = (string)t_dog.Rows[i].ItemArray[7] + (string)t_dog.Rows[i].ItemArray[8] + (string)t_dog.Rows[i].ItemArray[9];
+                            t_kcsr.Name = Convert.ToString(t_dog.Rows[i].ItemArray[7]) + Convert.ToString(t_dog.Rows[i].ItemArray[8]) + Convert.ToString(t_dog.Rows[i].ItemArray[9]);
                             t_kcsr.Save();
                         }
 
