@@ -150,14 +150,14 @@ namespace DalvoTia
                                         // rk 3, rasd 4, cst 5, cstv 6, dv 9, sum1 to sum4 10 to
                                         // 13, im/imdop/imdop2 14 to 16. All three bd0x queries
                                         // must keep the same list.
-                                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + source + "\\bd01.dbf' as a1 left join '" + source + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + source + "\\bchet.dbf' WHERE at('-',pbank)<0 or empty(pbank)) and (alltr(a1.vo) in (SELECT alltr(vo) from '" + source + "\\bsp9.dbf'" + cmdWhere + "))";
+                                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + source + "\\bd01.dbf' as a1 left join '" + source + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + source + "\\bchet.dbf' WHERE at('-',pbank)=0 or empty(pbank)) and (alltr(a1.vo) in (SELECT alltr(vo) from '" + source + "\\bsp9.dbf'" + cmdWhere + "))";
 
                                         tbl1 = new DataTable();
                                         tbl1.Load(cmd.ExecuteReader());
                                     }
                                     else
                                     {
-                                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + source + "\\bd01.dbf' as a1 left join '" + source + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and substr(a1.vo,1,1)#'Y' and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + source + "\\bchet.dbf' WHERE at('-',pbank)<0 or empty(pbank))";
+                                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + source + "\\bd01.dbf' as a1 left join '" + source + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and substr(a1.vo,1,1)#'Y' and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + source + "\\bchet.dbf' WHERE at('-',pbank)=0 or empty(pbank))";
                                         tbl1 = new DataTable();
                                         tbl1.Load(cmd.ExecuteReader());
                                     }
@@ -166,30 +166,29 @@ namespace DalvoTia
                                     // Same rules as for bd01, applied to bd02.
                                     if (!isM)
                                     {
-                                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + source + "\\bd02.dbf' as a1 left join '" + source + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + source + "\\bchet.dbf' WHERE at('-',pbank)<0 or empty(pbank)) and (alltr(a1.vo) in (SELECT alltr(vo) from '" + source + "\\bsp9.dbf'" + cmdWhere + "))";
+                                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + source + "\\bd02.dbf' as a1 left join '" + source + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + source + "\\bchet.dbf' WHERE at('-',pbank)=0 or empty(pbank)) and (alltr(a1.vo) in (SELECT alltr(vo) from '" + source + "\\bsp9.dbf'" + cmdWhere + "))";
 
                                         tbl2 = new DataTable();
                                         tbl2.Load(cmd.ExecuteReader());
                                     }
                                     else
                                     {
-                                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + source + "\\bd02.dbf' as a1 left join '" + source + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and substr(a1.vo,1,1)#'Y' and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + source + "\\bchet.dbf' WHERE at('-',pbank)<0 or empty(pbank))";
+                                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + source + "\\bd02.dbf' as a1 left join '" + source + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and substr(a1.vo,1,1)#'Y' and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + source + "\\bchet.dbf' WHERE at('-',pbank)=0 or empty(pbank))";
                                         tbl2 = new DataTable();
                                         tbl2.Load(cmd.ExecuteReader());
                                     }
 
-                                    // For bd03 the "M" branch has no vo filter, unlike bd01 and
-                                    // bd02.
+                                    // Same rules as for bd01, applied to bd03.
                                     if (!isM)
                                     {
-                                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + source + "\\bd03.dbf' as a1 left join '" + source + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + source + "\\bchet.dbf' WHERE at('-',pbank)<0 or empty(pbank)) and (alltr(a1.vo) in (SELECT alltr(vo) from '" + source + "\\bsp9.dbf'" + cmdWhere + "))";
+                                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + source + "\\bd03.dbf' as a1 left join '" + source + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + source + "\\bchet.dbf' WHERE at('-',pbank)=0 or empty(pbank)) and (alltr(a1.vo) in (SELECT alltr(vo) from '" + source + "\\bsp9.dbf'" + cmdWhere + "))";
 
                                         tbl3 = new DataTable();
                                         tbl3.Load(cmd.ExecuteReader());
                                     }
                                     else
                                     {
-                                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + source + "\\bd03.dbf' as a1 left join '" + source + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + source + "\\bchet.dbf' WHERE at('-',pbank)<0 or empty(pbank))";
+                                        cmd.CommandText = "SELECT lich,nbank,chet,rk,rasd,a1.cst,cstv,st,pvid,dv,sum1,sum2,sum3,sum4,im,imdop,imdop2,a1.vo FROM '" + source + "\\bd03.dbf' as a1 left join '" + source + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and substr(a1.vo,1,1)#'Y' and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + source + "\\bchet.dbf' WHERE at('-',pbank)=0 or empty(pbank))";
                                         tbl3 = new DataTable();
                                         tbl3.Load(cmd.ExecuteReader());
                                     }
@@ -206,14 +205,14 @@ namespace DalvoTia
                                     // These are payment rows for vo kinds whose bsp9 prnal is '0'.
                                     // Column indices: dv 0, rk 1, rasd 2, cst 3, cstv 4, sum1 to
                                     // sum4 6 to 9, im/imdop/imdop2 10 to 12.
-                                    cmd.CommandText = "SELECT dv,rk,rasd,a1.cst,cstv,st,sum1,sum2,sum3,sum4,a2.im,a2.imdop,a2.imdop2 FROM '" + source + "\\bd11.dbf' as a1 left join '" + source + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + source + "\\bchet.dbf' WHERE at('-',pbank)<0 or empty(pbank)) and (alltr(vo)) in (select (alltr(vo)) from '" + source + "\\bsp9.dbf' WHERE alltr(prnal)=='0')";
+                                    cmd.CommandText = "SELECT dv,rk,rasd,a1.cst,cstv,st,sum1,sum2,sum3,sum4,a2.im,a2.imdop,a2.imdop2 FROM '" + source + "\\bd11.dbf' as a1 left join '" + source + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + source + "\\bchet.dbf' WHERE at('-',pbank)=0 or empty(pbank)) and (alltr(vo)) in (select (alltr(vo)) from '" + source + "\\bsp9.dbf' WHERE alltr(prnal)=='0')";
                                     DataTable tblUrm = new DataTable();
                                     tblUrm.Load(cmd.ExecuteReader());
 
                                     // These are payment rows for vo kinds whose bsp9 voko is 'zo',
                                     // with a single amount column. Column indices: dv 0, rk 1 to
                                     // cstv 4, sumst 6, im/imdop/imdop2 7 to 9.
-                                    cmd.CommandText = "SELECT dv,rk,rasd,a1.cst,cstv,st,sumst,a2.im,a2.imdop,a2.imdop2 FROM '" + source + "\\bd15.dbf'  as a1 left join '" + source + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + source + "\\bchet.dbf' WHERE at('-',pbank)<0 or empty(pbank))and (alltr(vo)) in (select (alltr(vo)) from '" + source + "\\bsp9.dbf' WHERE alltr(voko)=='zo')";
+                                    cmd.CommandText = "SELECT dv,rk,rasd,a1.cst,cstv,st,sumst,a2.im,a2.imdop,a2.imdop2 FROM '" + source + "\\bd15.dbf'  as a1 left join '" + source + "\\tsp12.dbf' as a2 on alltr(a1.cst)==alltr(a2.cst) WHERE at(alltr(lich),?)>0 and (alltr(nbank)+alltr(chet)) in (SELECT (alltr(nomb)+alltr(chet)) FROM '" + source + "\\bchet.dbf' WHERE at('-',pbank)=0 or empty(pbank))and (alltr(vo)) in (select (alltr(vo)) from '" + source + "\\bsp9.dbf' WHERE alltr(voko)=='zo')";
                                     DataTable tblUrmZO = new DataTable();
                                     tblUrmZO.Load(cmd.ExecuteReader());
 
@@ -518,9 +517,9 @@ namespace DalvoTia
                                                         kcsr.begin_date = new DateTime(2016,1,1);
                                                         kcsr.end_date = DateTime.MaxValue;
                                                         kcsr.Kod = ((string)tblUrm.Rows[i].ItemArray[3]).Replace(" ", "");
-                                                        // Unlike the limit branch, the name is built here
-                                                        // without a DBNull check on im.
-                                                        kcsr.Name = (string)tblUrm.Rows[i].ItemArray[10] + (string)tblUrm.Rows[i].ItemArray[11] + (string)tblUrm.Rows[i].ItemArray[12];
+                                                        // As in the limit branch, the name is built here
+                                                        // only when im is present.
+                                                        if (tblUrm.Rows[i].ItemArray[10] != DBNull.Value) kcsr.Name = (string)tblUrm.Rows[i].ItemArray[10] + (string)tblUrm.Rows[i].ItemArray[11] + (string)tblUrm.Rows[i].ItemArray[12];
                                                         kcsr.Save();
                                                     }
                                                 }
@@ -685,7 +684,7 @@ namespace DalvoTia
                                                 kcsr.begin_date = new DateTime(2016,1,1);
                                                 kcsr.end_date = DateTime.MaxValue;
                                                 kcsr.Kod = ((string)tblUrmZO.Rows[i].ItemArray[3]).Replace(" ", "");
-                                                kcsr.Name = (string)tblUrmZO.Rows[i].ItemArray[7] + (string)tblUrmZO.Rows[i].ItemArray[8] + (string)tblUrmZO.Rows[i].ItemArray[9];
+                                                if (tblUrmZO.Rows[i].ItemArray[7] != DBNull.Value) kcsr.Name = (string)tblUrmZO.Rows[i].ItemArray[7] + (string)tblUrmZO.Rows[i].ItemArray[8] + (string)tblUrmZO.Rows[i].ItemArray[9];
                                                 kcsr.Save();
                                             }
                                             set_KVR kvr = s.FindObject<set_KVR>(CriteriaOperator.Parse("Kod==?", ((string)tblUrmZO.Rows[i].ItemArray[4]).Replace(" ", "")),false);
