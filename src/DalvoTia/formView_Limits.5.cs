@@ -306,7 +306,7 @@ namespace DalvoTia
                                                     // The KOSGU part is resolved only for limits dated
                                                     // before 2016. From 2016 onward the combined code
                                                     // carries no KOSGU.
-                                                    if (Yearl < 2016)
+                                                    if (Yearl < 2016 && t_tab.Rows[jj].ItemArray[5].ToString().Replace(" ", "") != "")
                                                     {
                                                         for (int j1 = 0; j1 < t_kosgu.Rows.Count; j1++)
                                                         {
