@@ -188,15 +188,14 @@ namespace DalvoTia
                                         // The load date is taken from the last status comment with
                                         // the "Загружено: " prefix removed. An empty comment stays
                                         // empty and skips the trimming below.
-                                        string sDate_zagr = lastStatus.comment.Replace("Загружено: ", "");
-                                        // Keeps Length minus (IndexOf(". Н") + 1) characters. When
-                                        // ". Н" is absent, IndexOf gives -1, so the subtraction is
-                                        // zero and the whole remaining comment is kept.
-                                        if (sDate_zagr != "") sDate_zagr = sDate_zagr.Substring(0, sDate_zagr.Length - (sDate_zagr.IndexOf(". Н") + 1));
+                                        string sDate_zagr = lastStatus != null ? lastStatus.comment.Replace("Загружено: ", "") : "";
+                                        // Keeps the text before ". Н". When ". Н" is absent, the
+                                        // whole remaining comment is kept.
+                                        if (sDate_zagr != "" && sDate_zagr.IndexOf(". Н") >= 0) sDate_zagr = sDate_zagr.Substring(0, sDate_zagr.IndexOf(". Н"));
                                         // Values are positional and must follow the column order
                                         // of dtData. The schedule columns start at zero or empty
                                         // here, so a later schedule pass can add to them.
-                                        dtData.Rows.Add(ssch, set.org.INN, sKbk, kpfin.fin, kpfin.fin1, kpfin.fin2, kpfin.fin_posl, set.num_izm, set.num_edit, lastStatus.date_update, sDate_zagr,
+                                        dtData.Rows.Add(ssch, set.org.INN, sKbk, kpfin.fin, kpfin.fin1, kpfin.fin2, kpfin.fin_posl, set.num_izm, set.num_edit, lastStatus != null ? (object)lastStatus.date_update : "", sDate_zagr,
                                             0, 0, 0, 0, 0, 0, "", "");
                                     }
                                 }
@@ -236,9 +235,9 @@ namespace DalvoTia
                                         string[] str = set.org.LSch.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                                         ssch = str[0];
                                     }
-                                    string sDate_zagr = lastStatus.comment.Replace("Загружено: ", "");
-                                    if (sDate_zagr != "") sDate_zagr = sDate_zagr.Substring(0, sDate_zagr.Length - (sDate_zagr.IndexOf(". Н") + 1));
-                                    dtData.Rows.Add(ssch, set.org.INN, sKbk, kpfin.amount, kpfin.amount1, kpfin.amount2, kpfin.amount_posl, kpfin.num_izm, kpfin.num_edit, lastStatus.date_update, sDate_zagr,
+                                    string sDate_zagr = lastStatus != null ? lastStatus.comment.Replace("Загружено: ", "") : "";
+                                    if (sDate_zagr != "" && sDate_zagr.IndexOf(". Н") >= 0) sDate_zagr = sDate_zagr.Substring(0, sDate_zagr.IndexOf(". Н"));
+                                    dtData.Rows.Add(ssch, set.org.INN, sKbk, kpfin.amount, kpfin.amount1, kpfin.amount2, kpfin.amount_posl, kpfin.num_izm, kpfin.num_edit, lastStatus != null ? (object)lastStatus.date_update : "", sDate_zagr,
                                             0, 0, 0, 0, 0, 0, "", "");
                                 }
                             }
@@ -271,13 +270,13 @@ namespace DalvoTia
                                             dtData.Rows[i]["sum2g"] = (double)dtData.Rows[i]["sum2g"] + kpfin.sum2;
                                             dtData.Rows[i]["sumpg"] = (double)dtData.Rows[i]["sumpg"] + kpfin.sum_posl;
 
-                                            string sDate_zagr = lastStatus.comment.Replace("Загружено: ", "");
-                                            if (sDate_zagr != "") sDate_zagr = sDate_zagr.Substring(0, sDate_zagr.Length - (sDate_zagr.IndexOf(". Н") + 1));
+                                            string sDate_zagr = lastStatus != null ? lastStatus.comment.Replace("Загружено: ", "") : "";
+                                            if (sDate_zagr != "" && sDate_zagr.IndexOf(". Н") >= 0) sDate_zagr = sDate_zagr.Substring(0, sDate_zagr.IndexOf(". Н"));
 
                                             // A merged row takes the schedule version, edit number
                                             // and dates from the schedule item merged last,
                                             // overwriting any earlier values.
-                                            dtData.Rows[i]["date_contg"] = lastStatus.date_update.ToShortDateString();
+                                            dtData.Rows[i]["date_contg"] = lastStatus != null ? lastStatus.date_update.ToShortDateString() : "";
                                             dtData.Rows[i]["date_zagrg"] = sDate_zagr;
                                             dtData.Rows[i]["nversg"] = set.num_izm;
                                             dtData.Rows[i]["nredg"] = set.num_edit;
@@ -292,14 +291,14 @@ namespace DalvoTia
                                             string[] str = set.org.LSch.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                                             ssch = str[0];
                                         }
-                                        string sDate_zagr = lastStatus.comment.Replace("Загружено: ", "");
-                                        if (sDate_zagr != "") sDate_zagr = sDate_zagr.Substring(0, sDate_zagr.Length - (sDate_zagr.IndexOf(". Н") + 1));
+                                        string sDate_zagr = lastStatus != null ? lastStatus.comment.Replace("Загружено: ", "") : "";
+                                        if (sDate_zagr != "" && sDate_zagr.IndexOf(". Н") >= 0) sDate_zagr = sDate_zagr.Substring(0, sDate_zagr.IndexOf(". Н"));
                                         // Mirror of the plan insert. The plan columns are zeroed
                                         // and the schedule values fill the "g" columns, so a pair
                                         // that only has a schedule still gets a row.
                                         dtData.Rows.Add(ssch, set.org.INN, sKbk,
                                             0, 0, 0, 0, 0, 0, "", "",
-                                            kpfin.sum, kpfin.sum1, kpfin.sum2, kpfin.sum_posl, set.num_izm, set.num_edit, lastStatus.date_update, sDate_zagr);
+                                            kpfin.sum, kpfin.sum1, kpfin.sum2, kpfin.sum_posl, set.num_izm, set.num_edit, lastStatus != null ? (object)lastStatus.date_update : "", sDate_zagr);
                                     }
                                 }
                             }
@@ -326,10 +325,10 @@ namespace DalvoTia
                                         // sum1g, sum2g and sumpg are left as they are.
                                         dtData.Rows[i]["sumtg"] = (double)dtData.Rows[i]["sumtg"] + set.amount;
 
-                                        string sDate_zagr = lastStatus.comment.Replace("Загружено: ", "");
-                                        if (sDate_zagr != "") sDate_zagr = sDate_zagr.Substring(0, sDate_zagr.Length - (sDate_zagr.IndexOf(". Н") + 1));
+                                        string sDate_zagr = lastStatus != null ? lastStatus.comment.Replace("Загружено: ", "") : "";
+                                        if (sDate_zagr != "" && sDate_zagr.IndexOf(". Н") >= 0) sDate_zagr = sDate_zagr.Substring(0, sDate_zagr.IndexOf(". Н"));
 
-                                        dtData.Rows[i]["date_contg"] = lastStatus.date_update.ToShortDateString();
+                                        dtData.Rows[i]["date_contg"] = lastStatus != null ? lastStatus.date_update.ToShortDateString() : "";
                                         dtData.Rows[i]["date_zagrg"] = sDate_zagr;
                                         dtData.Rows[i]["nversg"] = set.num_izm;
                                         dtData.Rows[i]["nredg"] = set.num_edit;
@@ -344,13 +343,13 @@ namespace DalvoTia
                                         string[] str = set.org.LSch.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                                         ssch = str[0];
                                     }
-                                    string sDate_zagr = lastStatus.comment.Replace("Загружено: ", "");
-                                    if (sDate_zagr != "") sDate_zagr = sDate_zagr.Substring(0, sDate_zagr.Length - (sDate_zagr.IndexOf(". Н") + 1));
+                                    string sDate_zagr = lastStatus != null ? lastStatus.comment.Replace("Загружено: ", "") : "";
+                                    if (sDate_zagr != "" && sDate_zagr.IndexOf(". Н") >= 0) sDate_zagr = sDate_zagr.Substring(0, sDate_zagr.IndexOf(". Н"));
                                     // Here only the total goes into sumtg. The other three
                                     // schedule sums are written as zero.
                                     dtData.Rows.Add(ssch, set.org.INN, sKbk,
                                         0, 0, 0, 0, 0, 0, "", "",
-                                        set.amount, 0, 0, 0, set.num_izm, set.num_edit, lastStatus.date_update, sDate_zagr);
+                                        set.amount, 0, 0, 0, set.num_izm, set.num_edit, lastStatus != null ? (object)lastStatus.date_update : "", sDate_zagr);
                                 }
                             }
                         }
@@ -434,10 +433,10 @@ namespace DalvoTia
                     MessageBox.Show("Не выбран файл для загрузки!", "Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                // Only one worker thread may run at a time. Any state other than Stopped,
-                // including Unstarted, blocks a new start.
+                // Only one worker thread may run at a time. Any state without the Stopped
+                // flag, including Unstarted, blocks a new start.
                 if ((SOLRILIAGlobal.oApp.AppWorkThread != null) &&
-                    (SOLRILIAGlobal.oApp.AppWorkThread.ThreadState != ThreadState.Stopped))
+                    ((SOLRILIAGlobal.oApp.AppWorkThread.ThreadState & ThreadState.Stopped) == 0))
                 {
                     XtraMessageBox.Show(
                         "Уже запущен некоторый поток. 2-й запустить нет возможности.",
