@@ -4,6 +4,7 @@ using Ionic.Zip;
 using Microsoft.Office.Interop.Excel;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -217,11 +218,11 @@ namespace DalvoTia
                                                                             ee.num_izm = versionNumber;
                                                                             ee.num_edit = editionNumber;
 
-                                                                            ee.pl_fin_god = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["currentYear", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                            ee.pl_1god = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["firstYear", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                            ee.pl_2god = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["secondYear", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                            ee.pl_posled = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["subsecYears", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                            ee.max_price = Convert.ToDouble(chField["maxPrice", chField.NamespaceURI].InnerText.Replace('.', ','));
+                                                                            ee.pl_fin_god = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["currentYear", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                            ee.pl_1god = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["firstYear", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                            ee.pl_2god = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["secondYear", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                            ee.pl_posled = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["subsecYears", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                            ee.max_price = Convert.ToDouble(chField["maxPrice", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 
                                                                             // OKPD2 is filled only once per code row. Characters
                                                                             // 29–32 of the IKZ give the lookup key in "NN.NN"
@@ -373,9 +374,12 @@ namespace DalvoTia
                                                                         set_PlanGrafikZak ee = esd[0];
                                                                         set_Zakupka zz = ee.zakupka;
                                                                         zz.PGs.Remove(ee);
-                                                                        // Once a procurement has no schedule positions left
-                                                                        // in PGs, its schedule flag and link are cleared so
-                                                                        // it no longer shows as scheduled.
+                                                                        // When the primary position is removed, the first
+                                                                        // remaining position in PGs takes its place. Once a
+                                                                        // procurement has no schedule positions left in PGs,
+                                                                        // its schedule flag and link are cleared so it no
+                                                                        // longer shows as scheduled.
+                                                                        if (zz.planGrafikZak == ee && zz.PGs.Count > 0) zz.planGrafikZak = zz.PGs[0];
                                                                         if (zz.PGs.Count == 0)
                                                                         {
                                                                             zz.fl_planGrafikZak = false;
@@ -478,13 +482,13 @@ namespace DalvoTia
                                                                             // text search decides which shape to read. In the
                                                                             // first case amount1–amount3 are left unchanged.
                                                                             if (chField.InnerXml.IndexOf("yearFinances") >= 0)
-                                                                                ee.amount = Convert.ToDouble(chField["yearFinances", chField.NamespaceURI].InnerText.Replace('.', ','));
+                                                                                ee.amount = Convert.ToDouble(chField["yearFinances", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
                                                                             else
                                                                             {
-                                                                                        ee.amount = Convert.ToDouble(chField["yearFinanceInfo", chField.NamespaceURI]["currentYear", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                                        ee.amount1 = Convert.ToDouble(chField["yearFinanceInfo", chField.NamespaceURI]["firstYear", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                                        ee.amount2 = Convert.ToDouble(chField["yearFinanceInfo", chField.NamespaceURI]["secondYear", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                                        ee.amount3 = Convert.ToDouble(chField["yearFinanceInfo", chField.NamespaceURI]["subsecYears", chField.NamespaceURI].InnerText.Replace('.', ','));
+                                                                                        ee.amount = Convert.ToDouble(chField["yearFinanceInfo", chField.NamespaceURI]["currentYear", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                                        ee.amount1 = Convert.ToDouble(chField["yearFinanceInfo", chField.NamespaceURI]["firstYear", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                                        ee.amount2 = Convert.ToDouble(chField["yearFinanceInfo", chField.NamespaceURI]["secondYear", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                                        ee.amount3 = Convert.ToDouble(chField["yearFinanceInfo", chField.NamespaceURI]["subsecYears", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
                                                                             }
                                                                             // The special purchase is linked both ways, once, to
                                                                             // the procurement-plan finance row that has the
@@ -746,10 +750,10 @@ namespace DalvoTia
 
                                                                             ee.date = DateTime.Now;
 
-                                                                            ee.fin_obes_tek = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["currentYear", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                            ee.fin_obes_1god = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["firstYear", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                            ee.fin_obes_2god = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["secondYear", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                            ee.fin_obes_posled = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["subsecYears", chField.NamespaceURI].InnerText.Replace('.', ','));
+                                                                            ee.fin_obes_tek = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["currentYear", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                            ee.fin_obes_1god = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["firstYear", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                            ee.fin_obes_2god = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["secondYear", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                            ee.fin_obes_posled = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["subsecYears", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 
                                                                             if (i.okpd2 == null)
                                                                                 if (i.ikz.Substring(29, 4) != "0000")
@@ -930,10 +934,10 @@ namespace DalvoTia
                                                                                     ee.kbk = ws;
                                                                             }
 
-                                                                                ee.amount = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["currentYear", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                                ee.amount1 = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["firstYear", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                                ee.amount2 = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["secondYear", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                                ee.amount_posl = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["subsecYears", chField.NamespaceURI].InnerText.Replace('.', ','));
+                                                                                ee.amount = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["currentYear", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                                ee.amount1 = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["firstYear", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                                ee.amount2 = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["secondYear", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                                ee.amount_posl = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["subsecYears", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
                                                                             ee.Save();
                                                                             }
                                                                         }
@@ -1150,7 +1154,7 @@ namespace DalvoTia
                                                                                     // The price and IKZ come from customer requirement i
                                                                                     // of the first lot. Every lot of the notice receives
                                                                                     // those same two values for this customer.
-                                                                                    lot.maxPrice = Convert.ToDouble(child.ChildNodes[0]["customerRequirements"].ChildNodes[i]["maxPrice"].InnerText.Replace('.', ','));
+                                                                                    lot.maxPrice = Convert.ToDouble(child.ChildNodes[0]["customerRequirements"].ChildNodes[i]["maxPrice"].InnerText, CultureInfo.InvariantCulture);
                                                                                     lot.ikz = child.ChildNodes[0]["customerRequirements"].ChildNodes[i]["IKZ"].InnerText;
                                                                                     lot.Save();
                                                                                     }
@@ -1291,7 +1295,7 @@ namespace DalvoTia
                                                                                     pz.year = finYearPT;
                                                                                     pz.id_site = id;
                                                                                     pz.date_control = i_cd;
-                                                                                    pz.SumDog = Convert.ToDouble(child["priceInfo", child.NamespaceURI]["price", child.NamespaceURI].InnerText.Replace('.', ','));
+                                                                                    pz.SumDog = Convert.ToDouble(child["priceInfo", child.NamespaceURI]["price", child.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
                                                                                     // An empty registry number in the extract keeps the
                                                                                     // number already stored.
                                                                                     if (regNum != "")
@@ -1451,10 +1455,10 @@ namespace DalvoTia
                                                                             ee.num_izm = versionNumber;
                                                                             ee.num_edit = editionNumber;
 
-                                                                            ee.pl_fin_god = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["currentYear", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                            ee.pl_1god = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["firstYear", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                            ee.pl_2god = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["secondYear", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                            ee.pl_posled = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["subsecYears", chField.NamespaceURI].InnerText.Replace('.', ','));
+                                                                            ee.pl_fin_god = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["currentYear", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                            ee.pl_1god = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["firstYear", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                            ee.pl_2god = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["secondYear", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                            ee.pl_posled = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["subsecYears", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
                                                                             // The 2020 extract has no maxPrice per position, so
                                                                             // the current-year amount is stored as the maximum
                                                                             // price.
@@ -1564,6 +1568,7 @@ namespace DalvoTia
                                                                         set_PlanGrafikZak ee = esd[0];
                                                                         set_Zakupka zz = ee.zakupka;
                                                                         zz.PGs.Remove(ee);
+                                                                        if (zz.planGrafikZak == ee && zz.PGs.Count > 0) zz.planGrafikZak = zz.PGs[0];
                                                                         if (zz.PGs.Count == 0)
                                                                         {
                                                                             zz.fl_planGrafikZak = false;
@@ -1653,10 +1658,10 @@ namespace DalvoTia
                                                                                 // The 2020 special purchases always carry the
                                                                                 // per-year "financeInfo" breakdown, so no format
                                                                                 // check is made.
-                                                                                ee.amount = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["currentYear", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                                ee.amount1 = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["firstYear", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                                ee.amount2 = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["secondYear", chField.NamespaceURI].InnerText.Replace('.', ','));
-                                                                                ee.amount3 = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["subsecYears", chField.NamespaceURI].InnerText.Replace('.', ','));
+                                                                                ee.amount = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["currentYear", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                                ee.amount1 = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["firstYear", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                                ee.amount2 = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["secondYear", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                                ee.amount3 = Convert.ToDouble(chField["financeInfo", chField.NamespaceURI]["subsecYears", chField.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
                                                                             if (ee.finPZ == null)
                                                                             {
                                                                                 set_FinancesPZ z = iSession.FindObject<set_FinancesPZ>(CriteriaOperator.Parse("year==? and org==? and ikz==?", finYearPT, iorgPT, ikz.Substring(0, 26) + "000" + ikz.Substring(29, 7)), false);
