@@ -57,15 +57,13 @@ namespace DalvoTia
             this.LoadCategory();
             gridView1.ColumnPanelRowHeight = 60;
             _FIRST_INIT_gridView1 = true;
-            this.treeListCategory_FocusedNodeChanged(null, null);
 
             using (Session oSession0 = BVVGlobal.oXpo.Get_Session("", false))
             {
                 set_Org oOrg0 = BVVGlobal.oXpo.GetOrgBySession(oSession0);
 
-                // flRead is set only after the first treeListCategory_FocusedNodeChanged call has
-                // already enabled the buttons, so the read-only state takes effect on the next
-                // tree refresh.
+                // flRead is set before the first treeListCategory_FocusedNodeChanged call, so the
+                // buttons reflect the read-only state from the start.
                 if (BVVGlobal.oXpo.GetUserBySession(oSession0).OrgsRead.IndexOf(oOrg0) >= 0) flRead = true;
                 else flRead = false;
 
@@ -81,6 +79,7 @@ namespace DalvoTia
 
                 oSession0.Disconnect();
             }
+            this.treeListCategory_FocusedNodeChanged(null, null);
 
         }
         //---------------------------------------------------------- 
@@ -99,6 +98,7 @@ namespace DalvoTia
 
                 treeList1.Columns.Add();
                 treeList1.Columns[0].Caption = "Наименование";
+                treeList1.Columns[0].FieldName = "Наименование";
                 treeList1.Columns[0].VisibleIndex = 0;
 
                 treeList1.ClearNodes();                
@@ -291,7 +291,7 @@ namespace DalvoTia
                                 }
                                 // Totals and purchase codes are filled into the DataTable after
                                 // the columns are configured. They cover only the rows just
-                                // loaded, and a reload without re-armed flags leaves them empty.
+                                // loaded; later loads fill them after this block.
                                 this.Summ_calc();
 
                                 gridView1.OptionsView.ColumnAutoWidth = false;
@@ -301,6 +301,7 @@ namespace DalvoTia
                                 // row is refocused.
                                 if (_focusId != -1) gridView1.FocusedRowHandle = gridView1.LocateByValue("Oid", _focusId);
                             } 
+                            else this.Summ_calc();
                         }
 
 
