@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Threading;
@@ -55,6 +56,8 @@ namespace DalvoTia
                         command1.Parameters.AddWithValue("@year", SOLRILIAGlobal.oApp.WorkDate.Year.ToString());
                     }
                     System.Data.SqlClient.SqlDataReader reader1 = command1.ExecuteReader();
+                    using (conn)
+                    using (reader1)
                     while (reader1.Read())
                     {
                         // A row whose xml column is null shows a message and is skipped, and the
@@ -340,13 +343,13 @@ namespace DalvoTia
                                         //summa
                                         double dd1 = 0;
                                         // Amounts arrive as text with '.' as the decimal
-                                        // separator. The text is first read with '.' changed to
-                                        // ',', so under a comma-decimal culture "1500.50" reads as
-                                        // 1500.5. If that read fails, the untouched text is
+                                        // separator. The text is first read under the invariant
+                                        // culture, so "1500.50" reads as 1500.5 whatever the
+                                        // machine's culture. If that read fails, the text is
                                         // converted under the current culture, and an exception
                                         // there ends the whole import in the catch below.
-                                        if (!double.TryParse(pos.commonInfo.contractMaxPrice.Replace('.', ','), out dd1)) oPlanGrafikZak.max_price = Convert.ToDouble(pos.commonInfo.contractMaxPrice);
-                                        else oPlanGrafikZak.max_price = Convert.ToDouble(pos.commonInfo.contractMaxPrice.Replace('.', ','));
+                                        if (!double.TryParse(pos.commonInfo.contractMaxPrice, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd1)) oPlanGrafikZak.max_price = Convert.ToDouble(pos.commonInfo.contractMaxPrice);
+                                        else oPlanGrafikZak.max_price = Convert.ToDouble(pos.commonInfo.contractMaxPrice, CultureInfo.InvariantCulture);
                                         if (pos.commonInfo.legalActRequisites != null) oPlanGrafikZak.legalActRequisites = pos.commonInfo.legalActRequisites;
                                         // The placing method is looked up by code, and an unknown
                                         // code sets type to null.
@@ -442,7 +445,7 @@ namespace DalvoTia
                                                             // A null yearAmount leaves that year out. The text
                                                             // is read in the same two steps as the maximum
                                                             // price.
-                                                            if (!double.TryParse(kbk_years.yearAmount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk_years.yearAmount);
+                                                            if (!double.TryParse(kbk_years.yearAmount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk_years.yearAmount);
                                                             // Amounts are spread by year relative to pl_year.
                                                             // pl_year goes to pl_fin_god, the next two years go
                                                             // to pl_1god and pl_2god, and all later years are
@@ -478,7 +481,7 @@ namespace DalvoTia
                                                         if (kbk_years.yearAmount != null)
                                                         {
                                                             double dd = 0;
-                                                            if (!double.TryParse(kbk_years.yearAmount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk_years.yearAmount);
+                                                            if (!double.TryParse(kbk_years.yearAmount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk_years.yearAmount);
                                                             if (kbk_years.year == pl_year) oPlanGrafikZak.pl_fin_god = dd;
                                                             if (kbk_years.year == pl_year + 1) oPlanGrafikZak.pl_1god = dd;
                                                             if (kbk_years.year == pl_year + 2) oPlanGrafikZak.pl_2god = dd;
@@ -501,7 +504,7 @@ namespace DalvoTia
                                                     if (((zfcs_tenderPlanPositionKBKsType)pos.commonInfo.Item).KBK[0].amount != null)
                                                     {
                                                         double dd = 0;
-                                                        if (!double.TryParse(((zfcs_tenderPlanPositionKBKsType)pos.commonInfo.Item).KBK[0].amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(((zfcs_tenderPlanPositionKBKsType)pos.commonInfo.Item).KBK[0].amount);
+                                                        if (!double.TryParse(((zfcs_tenderPlanPositionKBKsType)pos.commonInfo.Item).KBK[0].amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(((zfcs_tenderPlanPositionKBKsType)pos.commonInfo.Item).KBK[0].amount);
                                                         // This form has no breakdown by year, so the whole
                                                         // amount goes to pl_fin_god and the other three
                                                         // totals stay zero.
@@ -523,7 +526,7 @@ namespace DalvoTia
                                                     if (((zfcs_tenderPlanPositionKBK2016sType)pos.commonInfo.Item).KBK2016[0].amount != null)
                                                     {
                                                         double dd = 0;
-                                                        if (!double.TryParse(((zfcs_tenderPlanPositionKBK2016sType)pos.commonInfo.Item).KBK2016[0].amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(((zfcs_tenderPlanPositionKBK2016sType)pos.commonInfo.Item).KBK2016[0].amount);
+                                                        if (!double.TryParse(((zfcs_tenderPlanPositionKBK2016sType)pos.commonInfo.Item).KBK2016[0].amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(((zfcs_tenderPlanPositionKBK2016sType)pos.commonInfo.Item).KBK2016[0].amount);
                                                         oPlanGrafikZak.pl_fin_god = dd;
                                                     }
                                                 }
@@ -555,7 +558,7 @@ namespace DalvoTia
                                                             if (kbk_years.yearAmount != null)
                                                             {
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk_years.yearAmount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk_years.yearAmount);
+                                                                if (!double.TryParse(kbk_years.yearAmount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk_years.yearAmount);
                                                                 if (kbk_years.year == pl_year) oPlanGrafikZak.pl_fin_god = dd;
                                                                 if (kbk_years.year == pl_year + 1) oPlanGrafikZak.pl_1god = dd;
                                                                 if (kbk_years.year == pl_year + 2) oPlanGrafikZak.pl_2god = dd;
@@ -583,7 +586,7 @@ namespace DalvoTia
                                                             if (kbk_years.yearAmount != null)
                                                             {
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk_years.yearAmount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk_years.yearAmount);
+                                                                if (!double.TryParse(kbk_years.yearAmount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk_years.yearAmount);
                                                                 if (kbk_years.year == pl_year) oPlanGrafikZak.pl_fin_god = dd;
                                                                 if (kbk_years.year == pl_year + 1) oPlanGrafikZak.pl_1god = dd;
                                                                 if (kbk_years.year == pl_year + 2) oPlanGrafikZak.pl_2god = dd;
@@ -607,7 +610,7 @@ namespace DalvoTia
                                                         if (((zfcs_tenderPlanPositionKVRsType)pos.commonInfo.Item1).KVR[0].amount != null)
                                                         {
                                                             double dd = 0;
-                                                            if (!double.TryParse(((zfcs_tenderPlanPositionKVRsType)pos.commonInfo.Item1).KVR[0].amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(((zfcs_tenderPlanPositionKVRsType)pos.commonInfo.Item1).KVR[0].amount);
+                                                            if (!double.TryParse(((zfcs_tenderPlanPositionKVRsType)pos.commonInfo.Item1).KVR[0].amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(((zfcs_tenderPlanPositionKVRsType)pos.commonInfo.Item1).KVR[0].amount);
                                                             oPlanGrafikZak.pl_fin_god = dd;
                                                         }
                                                     }
@@ -616,7 +619,7 @@ namespace DalvoTia
                                                 {
                                                     if (((zfcs_tenderPlanPositionKOSGUsType)pos.commonInfo.Item1).KOSGU.Length > 0)
                                                     {
-                                                        KBK = ((zfcs_tenderPlanPositionKOSGUsType)pos.commonInfo.Item1).KOSGU[0].code;
+                                                        KBK = ((zfcs_tenderPlanPositionKOSGUsType)pos.commonInfo.Item1).KOSGU[0].code.PadLeft(20, '0');
                                                         //summa
                                                         oPlanGrafikZak.pl_fin_god = 0;
                                                         oPlanGrafikZak.pl_1god = 0;
@@ -625,7 +628,7 @@ namespace DalvoTia
                                                         if (((zfcs_tenderPlanPositionKOSGUsType)pos.commonInfo.Item1).KOSGU[0].amount != null)
                                                         {
                                                             double dd = 0;
-                                                            if (!double.TryParse(((zfcs_tenderPlanPositionKOSGUsType)pos.commonInfo.Item1).KOSGU[0].amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(((zfcs_tenderPlanPositionKOSGUsType)pos.commonInfo.Item1).KOSGU[0].amount);
+                                                            if (!double.TryParse(((zfcs_tenderPlanPositionKOSGUsType)pos.commonInfo.Item1).KOSGU[0].amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(((zfcs_tenderPlanPositionKOSGUsType)pos.commonInfo.Item1).KOSGU[0].amount);
                                                             oPlanGrafikZak.pl_fin_god = dd;
                                                         }
                                                     }
@@ -743,12 +746,12 @@ namespace DalvoTia
                                         set_KOSGU oKOSGU = null;
                                         if (!rzPr)
                                         {
-                                            oKOSGU = session.FindObject<set_KOSGU>(CriteriaOperator.Parse("Kod==?", KBK.Substring(18, 3)));
+                                            oKOSGU = session.FindObject<set_KOSGU>(CriteriaOperator.Parse("Kod==?", KBK.Substring(17, 3)));
                                             if (oKOSGU == null)
                                             {
                                                 oKOSGU = new set_KOSGU(session);
                                                 oKOSGU.g_id = System.Guid.NewGuid().ToString();
-                                                oKOSGU.Kod = KBK.Substring(18, 3);
+                                                oKOSGU.Kod = KBK.Substring(17, 3);
                                                 oKOSGU.fl_imp = true;
                                                 oKOSGU.ImageIndex = 3;
                                                 oKOSGU.begin_date = DateTime.MinValue;
@@ -1021,13 +1024,13 @@ namespace DalvoTia
                                             }
                                             oObjZ.minTreb = p.minRequirement;
                                             dd1 = 0;
-                                            if (!double.TryParse(p.sumMax.Replace('.', ','), out dd1)) dd1 = Convert.ToDouble(p.sumMax);
+                                            if (!double.TryParse(p.sumMax, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd1)) dd1 = Convert.ToDouble(p.sumMax);
                                             oObjZ.sumMax = dd1;
                                             oObjZ.quantityUndefined = p.quantityUndefined;
                                             dd1 = 0;
                                             // A missing quantity is stored as zero.
                                             if (p.quantity != null)
-                                                if (!double.TryParse(p.quantity.Replace('.', ','), out dd1)) dd1 = Convert.ToDouble(p.quantity);
+                                                if (!double.TryParse(p.quantity, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd1)) dd1 = Convert.ToDouble(p.quantity);
                                             oObjZ.quantity = dd1;
                                             // col_tek starts at zero and takes quantityCurrentYear
                                             // when given. If that leaves it at zero, it falls back
@@ -1039,7 +1042,7 @@ namespace DalvoTia
                                             if (p.quantityCurrentYear != null)
                                             {
                                                 dd1 = 0;
-                                                if (!double.TryParse(p.quantityCurrentYear.Replace('.', ','), out dd1)) dd1 = Convert.ToDouble(p.quantityCurrentYear);
+                                                if (!double.TryParse(p.quantityCurrentYear, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd1)) dd1 = Convert.ToDouble(p.quantityCurrentYear);
                                                 oObjZ.quantityCurrentYear = dd1;
                                                 oObjZ.col_tek = oObjZ.quantityCurrentYear;
                                             }
@@ -1052,7 +1055,7 @@ namespace DalvoTia
                                             if (p.price != null)
                                             {
                                                 dd1 = 0;
-                                                if (!double.TryParse(p.price.Replace('.', ','), out dd1)) dd1 = Convert.ToDouble(p.price);
+                                                if (!double.TryParse(p.price, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd1)) dd1 = Convert.ToDouble(p.price);
                                                 oObjZ.price = dd1;
                                             }
                                             oObjZ.fl_zak = true;
@@ -1066,7 +1069,8 @@ namespace DalvoTia
                                         if (rzPr)
                                         {
                                             // The purchase's ОКПД2 becomes the five-character
-                                            // prefix shared by all its objects' ОКПД2 codes; codes
+                                            // prefix shared by all its objects' ОКПД2 codes,
+                                            // skipping objects without an ОКПД2; codes
                                             // of five characters or fewer are compared whole.
                                             // "11.22.33" and "11.22.44" give "11.22". Adding
                                             // "55.66.77" gives "0000".
@@ -1074,6 +1078,7 @@ namespace DalvoTia
                                             bool clOk = true;
                                             foreach (set_ObjZakupka oObj in oZak.Objects)
                                             {
+                                                if (oObj.okpd2 == null) continue;
                                                 if (spOkpd2 == "")
                                                 {
                                                     if (oObj.okpd2.Kod.Length > 5) spOkpd2 = oObj.okpd2.Kod.Substring(0, 5);
@@ -1176,6 +1181,7 @@ namespace DalvoTia
                                                 {
                                                     if (rzPr)
                                                     {
+                                                        if (oObjZ.okpd2 == null) continue;
                                                         string s_1 = "";
                                                         if (oObjZ.okpd2.Kod.Length < 5) s_1 = oObjZ.okpd2.Kod;
                                                         else s_1 = oObjZ.okpd2.Kod.Substring(0, 5);
@@ -1303,7 +1309,7 @@ namespace DalvoTia
                                                             {
                                                                 // Only objects whose ОКПД code starts with the
                                                                 // prefix are copied into this purchase.
-                                                                if (oObjZ.okpd2.Kod.IndexOf(s_1) == 0) ff1 = true;
+                                                                if (oObjZ.okpd2 != null && oObjZ.okpd2.Kod.IndexOf(s_1) == 0) ff1 = true;
                                                             }
                                                             else
                                                             {
@@ -1402,7 +1408,7 @@ namespace DalvoTia
                                                             bool ff1 = false;
                                                             if (rzPr)
                                                             {
-                                                                if (oObjZ.okpd2.Kod.IndexOf(s_1) == 0) ff1 = true;
+                                                                if (oObjZ.okpd2 != null && oObjZ.okpd2.Kod.IndexOf(s_1) == 0) ff1 = true;
                                                             }
                                                             else
                                                             {
@@ -1454,7 +1460,7 @@ namespace DalvoTia
                                                                     objZak.quantityUndefined = oObjZ.quantityUndefined;
                                                                     objZak.sumMax = oObjZ.sumMax;
                                                                     objZak.price = oObjZ.price;
-                                                                    objZak.quantityCurrentYear = objZak.col_1god;
+                                                                    objZak.quantityCurrentYear = objZak.col_tek;
                                                                     objZak.okpd2 = oObjZ.okpd2;
                                                                     objZak.okpd = oObjZ.okpd;
                                                                     objZak.Save();
@@ -1730,7 +1736,7 @@ namespace DalvoTia
                                                                 // The amount is rewritten on every import, whether
                                                                 // the row is new or found. The text is read in the
                                                                 // same two steps as above.
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 // A newly created row is stored together with its
                                                                 // amount by this single Save.
@@ -1763,7 +1769,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -1797,7 +1803,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kvr.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kvr.amount);
+                                                                if (!double.TryParse(kvr.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kvr.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -1828,7 +1834,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kosgu.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kosgu.amount);
+                                                                if (!double.TryParse(kosgu.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kosgu.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -1881,7 +1887,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -1910,7 +1916,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -1941,7 +1947,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kvr.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kvr.amount);
+                                                                if (!double.TryParse(kvr.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kvr.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -1969,7 +1975,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kosgu.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kosgu.amount);
+                                                                if (!double.TryParse(kosgu.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kosgu.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2019,7 +2025,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2048,7 +2054,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2079,7 +2085,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kvr.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kvr.amount);
+                                                                if (!double.TryParse(kvr.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kvr.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2107,7 +2113,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kosgu.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kosgu.amount);
+                                                                if (!double.TryParse(kosgu.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kosgu.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2153,7 +2159,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2182,7 +2188,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2213,7 +2219,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kvr.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kvr.amount);
+                                                                if (!double.TryParse(kvr.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kvr.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2241,7 +2247,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kosgu.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kosgu.amount);
+                                                                if (!double.TryParse(kosgu.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kosgu.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2286,7 +2292,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2315,7 +2321,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2346,7 +2352,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kvr.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kvr.amount);
+                                                                if (!double.TryParse(kvr.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kvr.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2374,7 +2380,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kosgu.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kosgu.amount);
+                                                                if (!double.TryParse(kosgu.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kosgu.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2419,7 +2425,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2448,7 +2454,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2479,7 +2485,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kvr.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kvr.amount);
+                                                                if (!double.TryParse(kvr.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kvr.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2507,7 +2513,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kosgu.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kosgu.amount);
+                                                                if (!double.TryParse(kosgu.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kosgu.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2553,7 +2559,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2582,7 +2588,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2613,7 +2619,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kvr.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kvr.amount);
+                                                                if (!double.TryParse(kvr.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kvr.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2641,7 +2647,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kosgu.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kosgu.amount);
+                                                                if (!double.TryParse(kosgu.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kosgu.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2686,7 +2692,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2715,7 +2721,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2746,7 +2752,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kvr.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kvr.amount);
+                                                                if (!double.TryParse(kvr.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kvr.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2774,7 +2780,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kosgu.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kosgu.amount);
+                                                                if (!double.TryParse(kosgu.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kosgu.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2819,7 +2825,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2848,7 +2854,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2879,7 +2885,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kvr.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kvr.amount);
+                                                                if (!double.TryParse(kvr.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kvr.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2907,7 +2913,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kosgu.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kosgu.amount);
+                                                                if (!double.TryParse(kosgu.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kosgu.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2952,7 +2958,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -2981,7 +2987,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kbk.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kbk.amount);
+                                                                if (!double.TryParse(kbk.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kbk.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -3012,7 +3018,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kvr.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kvr.amount);
+                                                                if (!double.TryParse(kvr.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kvr.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -3040,7 +3046,7 @@ namespace DalvoTia
                                                                     finance.kbk = session.GetObjectByKey<set_KodRas>(code_kbk);
                                                                 }
                                                                 double dd = 0;
-                                                                if (!double.TryParse(kosgu.amount.Replace('.', ','), out dd)) dd = Convert.ToDouble(kosgu.amount);
+                                                                if (!double.TryParse(kosgu.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd = Convert.ToDouble(kosgu.amount);
                                                                 finance.amount = dd;
                                                                 finance.Save();
                                                             }
@@ -3073,7 +3079,7 @@ namespace DalvoTia
                                             double dd = 0;
                                             // The total is read in the same two steps as other
                                             // amounts and rewritten on every import.
-                                            if (!double.TryParse(plan.providedPurchases.finalPositions.outcomeIndicators.sumPushaseSingleSupplier4.Replace('.', ','), out dd)) dd =
+                                            if (!double.TryParse(plan.providedPurchases.finalPositions.outcomeIndicators.sumPushaseSingleSupplier4, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd =
                                                 Convert.ToDouble(plan.providedPurchases.finalPositions.outcomeIndicators.sumPushaseSingleSupplier4);
                                             finance.amount = dd;
                                             finance.Save();
@@ -3094,7 +3100,7 @@ namespace DalvoTia
                                                 finance.kbk = null;
                                             }
                                             double dd = 0;
-                                            if (!double.TryParse(plan.providedPurchases.finalPositions.outcomeIndicators.sumPushaseSingleSupplier5.Replace('.', ','), out dd)) dd =
+                                            if (!double.TryParse(plan.providedPurchases.finalPositions.outcomeIndicators.sumPushaseSingleSupplier5, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd =
                                                 Convert.ToDouble(plan.providedPurchases.finalPositions.outcomeIndicators.sumPushaseSingleSupplier5);
                                             finance.amount = dd;
                                             finance.Save();
@@ -3115,7 +3121,7 @@ namespace DalvoTia
                                                 finance.kbk = null;
                                             }
                                             double dd = 0;
-                                            if (!double.TryParse(plan.providedPurchases.finalPositions.outcomeIndicators.sumPushaseSmallBusiness.Replace('.', ','), out dd)) dd =
+                                            if (!double.TryParse(plan.providedPurchases.finalPositions.outcomeIndicators.sumPushaseSmallBusiness, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd =
                                                 Convert.ToDouble(plan.providedPurchases.finalPositions.outcomeIndicators.sumPushaseSmallBusiness);
                                             finance.amount = dd;
                                             finance.Save();
@@ -3136,7 +3142,7 @@ namespace DalvoTia
                                                 finance.kbk = null;
                                             }
                                             double dd = 0;
-                                            if (!double.TryParse(plan.providedPurchases.finalPositions.outcomeIndicators.sumPushaseRequest.Replace('.', ','), out dd)) dd =
+                                            if (!double.TryParse(plan.providedPurchases.finalPositions.outcomeIndicators.sumPushaseRequest, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd =
                                                 Convert.ToDouble(plan.providedPurchases.finalPositions.outcomeIndicators.sumPushaseRequest);
                                             finance.amount = dd;
                                             finance.Save();
@@ -3160,7 +3166,7 @@ namespace DalvoTia
                                                 finance.kbk = null;
                                             }
                                             double dd = 0;
-                                            if (!double.TryParse(plan.providedPurchases.finalPositions.outcomeIndicators.sumContractMaxPrice.Replace('.', ','), out dd)) dd =
+                                            if (!double.TryParse(plan.providedPurchases.finalPositions.outcomeIndicators.sumContractMaxPrice, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd =
                                                 Convert.ToDouble(plan.providedPurchases.finalPositions.outcomeIndicators.sumContractMaxPrice);
                                             finance.amount = dd;
                                             finance.Save();
@@ -3181,7 +3187,7 @@ namespace DalvoTia
                                                 finance.kbk = null;
                                             }
                                             double dd = 0;
-                                            if (!double.TryParse(plan.providedPurchases.finalPositions.outcomeIndicators.sumPaymentsTotal.Replace('.', ','), out dd)) dd =
+                                            if (!double.TryParse(plan.providedPurchases.finalPositions.outcomeIndicators.sumPaymentsTotal, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dd)) dd =
                                                 Convert.ToDouble(plan.providedPurchases.finalPositions.outcomeIndicators.sumPaymentsTotal);
                                             finance.amount = dd;
                                             finance.Save();
