@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid.Views.Layout;
@@ -74,6 +75,8 @@ namespace DalvoTia
 
                     // Because of TOP 1 this loop runs at most once. When no row is found it does
                     // not run at all, and the completion message is still shown.
+                    using (cnn)
+                    using (dr)
                     while (dr.Read())
                     {
                         byte[] myPlanGrafik = dr[0] as byte[];
@@ -406,41 +409,41 @@ namespace DalvoTia
                                             if (item.commonInfo.financeInfo != null)
                                             {
                                                 double double_tmp = 0;
-                                                // The text is tried first with '.' replaced by ','.
-                                                // Under a culture whose decimal separator is a
-                                                // comma, "1500.50" then parses as 1500.5. If that
-                                                // form fails, the original text is converted as it
+                                                // The text is tried first under the invariant
+                                                // culture, so "1500.50" parses as 1500.5 whatever
+                                                // the machine's culture. If that fails, the text
+                                                // is converted under the current culture as it
                                                 // is. If neither form parses, Convert throws and the
                                                 // import stops in the catch block. The payment
                                                 // amounts below are read the same way.
-                                                if (!double.TryParse(item.commonInfo.financeInfo.maxPrice.Replace('.', ','), out double_tmp))
+                                                if (!double.TryParse(item.commonInfo.financeInfo.maxPrice, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double_tmp))
                                                     pg_zak.max_price = Convert.ToDouble(item.commonInfo.financeInfo.maxPrice);
                                                 else
-                                                    pg_zak.max_price = Convert.ToDouble(item.commonInfo.financeInfo.maxPrice.Replace('.', ','));
+                                                    pg_zak.max_price = Convert.ToDouble(item.commonInfo.financeInfo.maxPrice, CultureInfo.InvariantCulture);
 
                                                 double_tmp = 0;
-                                                if (!double.TryParse(item.commonInfo.financeInfo.planPayments.currentYear.Replace('.', ','), out double_tmp))
+                                                if (!double.TryParse(item.commonInfo.financeInfo.planPayments.currentYear, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double_tmp))
                                                     pg_zak.pl_fin_god = Convert.ToDouble(item.commonInfo.financeInfo.planPayments.currentYear);
                                                 else
-                                                    pg_zak.pl_fin_god = Convert.ToDouble(item.commonInfo.financeInfo.planPayments.currentYear.Replace('.', ','));
+                                                    pg_zak.pl_fin_god = Convert.ToDouble(item.commonInfo.financeInfo.planPayments.currentYear, CultureInfo.InvariantCulture);
 
                                                 double_tmp = 0;
-                                                if (!double.TryParse(item.commonInfo.financeInfo.planPayments.firstYear.Replace('.', ','), out double_tmp))
+                                                if (!double.TryParse(item.commonInfo.financeInfo.planPayments.firstYear, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double_tmp))
                                                     pg_zak.pl_1god = Convert.ToDouble(item.commonInfo.financeInfo.planPayments.firstYear);
                                                 else
-                                                    pg_zak.pl_1god = Convert.ToDouble(item.commonInfo.financeInfo.planPayments.firstYear.Replace('.', ','));
+                                                    pg_zak.pl_1god = Convert.ToDouble(item.commonInfo.financeInfo.planPayments.firstYear, CultureInfo.InvariantCulture);
 
                                                 double_tmp = 0;
-                                                if (!double.TryParse(item.commonInfo.financeInfo.planPayments.secondYear.Replace('.', ','), out double_tmp))
+                                                if (!double.TryParse(item.commonInfo.financeInfo.planPayments.secondYear, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double_tmp))
                                                     pg_zak.pl_2god = Convert.ToDouble(item.commonInfo.financeInfo.planPayments.secondYear);
                                                 else
-                                                    pg_zak.pl_2god = Convert.ToDouble(item.commonInfo.financeInfo.planPayments.secondYear.Replace('.', ','));
+                                                    pg_zak.pl_2god = Convert.ToDouble(item.commonInfo.financeInfo.planPayments.secondYear, CultureInfo.InvariantCulture);
 
                                                 double_tmp = 0;
-                                                if (!double.TryParse(item.commonInfo.financeInfo.planPayments.subsecYears.Replace('.', ','), out double_tmp))
+                                                if (!double.TryParse(item.commonInfo.financeInfo.planPayments.subsecYears, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double_tmp))
                                                     pg_zak.pl_posled = Convert.ToDouble(item.commonInfo.financeInfo.planPayments.subsecYears);
                                                 else
-                                                    pg_zak.pl_posled = Convert.ToDouble(item.commonInfo.financeInfo.planPayments.subsecYears.Replace('.', ','));
+                                                    pg_zak.pl_posled = Convert.ToDouble(item.commonInfo.financeInfo.planPayments.subsecYears, CultureInfo.InvariantCulture);
                                             }
 
                                             if (item.commonInfo.positionModification != null)
@@ -606,7 +609,7 @@ namespace DalvoTia
                                                                     zakupka.quantityUndefined = true;
 
                                                                     double double_tmp = 0;
-                                                                    if (!double.TryParse(((zfcs_tenderPlan2017PositionTypePurchaseObjectInfoQuantityUndefined)((zfcs_tenderPlan2017PositionTypeKTRUInfo)item.Item).Items[i]).price.Replace('.', ','), out double_tmp))
+                                                                    if (!double.TryParse(((zfcs_tenderPlan2017PositionTypePurchaseObjectInfoQuantityUndefined)((zfcs_tenderPlan2017PositionTypeKTRUInfo)item.Item).Items[i]).price, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double_tmp))
                                                                         zakupka.price = Convert.ToDouble(((zfcs_tenderPlan2017PositionTypePurchaseObjectInfoQuantityUndefined)((zfcs_tenderPlan2017PositionTypeKTRUInfo)item.Item).Items[i]).price);
                                                                     else
                                                                         zakupka.price = double_tmp;
@@ -640,7 +643,7 @@ namespace DalvoTia
                                                                     zakupka.quantityUndefined = true;
 
                                                                     double double_tmp = 0;
-                                                                    if (!double.TryParse(((zfcs_tenderPlan2017PositionTypePurchaseObjectInfoQuantityUndefined)((zfcs_tenderPlan2017PositionTypePurchaseObjectInfo)item.Item).Items[i]).price.Replace('.', ','), out double_tmp))
+                                                                    if (!double.TryParse(((zfcs_tenderPlan2017PositionTypePurchaseObjectInfoQuantityUndefined)((zfcs_tenderPlan2017PositionTypePurchaseObjectInfo)item.Item).Items[i]).price, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double_tmp))
                                                                         zakupka.price = Convert.ToDouble(((zfcs_tenderPlan2017PositionTypePurchaseObjectInfoQuantityUndefined)((zfcs_tenderPlan2017PositionTypePurchaseObjectInfo)item.Item).Items[i]).price);
                                                                     else
                                                                         zakupka.price = double_tmp;
@@ -759,6 +762,15 @@ namespace DalvoTia
                                                                         break;
                                                                     }
                                                                 }
+
+                                                                if (objPG == null)
+                                                                {
+                                                                    objPG = new set_ObjectsInfoPG(session)
+                                                                    {
+                                                                        g_id = Guid.NewGuid().ToString()
+                                                                    };
+                                                                    pg_zak.Objects.Add(objPG);
+                                                                }
                                                             }
 
                                                             if (o_i.funcCharacteristics != null)
@@ -773,7 +785,7 @@ namespace DalvoTia
                                                                     zakupka.quantityUndefined = true;
 
                                                                     double double_tmp = 0;
-                                                                    if (!double.TryParse(((zfcs_tenderPlan2017PositionTypePurchaseObjectInfoProductsSpecificationProductQuantityUndefined) o_i_i).price.Replace('.', ','), out double_tmp))
+                                                                    if (!double.TryParse(((zfcs_tenderPlan2017PositionTypePurchaseObjectInfoProductsSpecificationProductQuantityUndefined) o_i_i).price, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double_tmp))
                                                                         objPG.price = Convert.ToDouble(((zfcs_tenderPlan2017PositionTypePurchaseObjectInfoProductsSpecificationProductQuantityUndefined) o_i_i).price);
                                                                     else
                                                                         objPG.price = double_tmp;
@@ -799,11 +811,11 @@ namespace DalvoTia
                                                                 }
 
                                                                 // A plain string item is read as the average price,
-                                                                // using the same comma-first parsing.
+                                                                // using the same invariant-culture-first parsing.
                                                                 if (o_i_i.GetType() == typeof (string))
                                                                 {
                                                                     double double_tmp = 0;
-                                                                    if (!double.TryParse(((string) o_i_i).Replace('.', ','), out double_tmp))
+                                                                    if (!double.TryParse(((string) o_i_i), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double_tmp))
                                                                         objPG.price_srednee = Convert.ToDouble((string) o_i_i);
                                                                     else
                                                                         objPG.price_srednee = double_tmp;
@@ -866,7 +878,7 @@ namespace DalvoTia
                                                 if (item.purchaseConditions.purchaseFinCondition != null)
                                                 {
                                                     double double_tmp = 0;
-                                                    if (!double.TryParse(item.purchaseConditions.purchaseFinCondition.amount.Replace('.', ','), out double_tmp))
+                                                    if (!double.TryParse(item.purchaseConditions.purchaseFinCondition.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double_tmp))
                                                         pg_zak.razm_obes_zayavki = Convert.ToDouble(item.purchaseConditions.purchaseFinCondition.amount);
                                                     else
                                                         pg_zak.razm_obes_zayavki = double_tmp;
@@ -875,7 +887,7 @@ namespace DalvoTia
                                                 if (item.purchaseConditions.contractFinCondition != null)
                                                 {
                                                     double double_tmp = 0;
-                                                    if (!double.TryParse(item.purchaseConditions.contractFinCondition.amount.Replace('.', ','), out double_tmp))
+                                                    if (!double.TryParse(item.purchaseConditions.contractFinCondition.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double_tmp))
                                                         pg_zak.razm_obes_kont = Convert.ToDouble(item.purchaseConditions.contractFinCondition.amount);
                                                     else
                                                         pg_zak.razm_obes_kont = double_tmp;
@@ -893,7 +905,7 @@ namespace DalvoTia
                                                         double double_tmp = 0;
                                                         double double_value = 0;
 
-                                                        if (!double.TryParse(item.purchaseConditions.advanceFinCondition.amount.Replace('.', ','), out double_tmp))
+                                                        if (!double.TryParse(item.purchaseConditions.advanceFinCondition.amount, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double_tmp))
                                                             double_value = Convert.ToDouble(item.purchaseConditions.advanceFinCondition.amount);
                                                         else
                                                             double_value = double_tmp;
@@ -971,7 +983,7 @@ namespace DalvoTia
                                                             // whose code is not found add nothing.
                                                             pg_zak.preferenses = pg_zak.preferenses + oPref.Oid + ";";
                                                             if (oPref.code == "IDT44")
-                                                                if (preferensesRequirementsType.Item.GetType() == typeof (string) && preferensesRequirementsType.Item != null)
+                                                                if (preferensesRequirementsType.Item != null && preferensesRequirementsType.Item.GetType() == typeof (string))
                                                                     pg_zak.dop_treb = preferensesRequirementsType.Item.ToString();
                                                         }
                                                     }
@@ -1081,7 +1093,7 @@ namespace DalvoTia
                                                             set_Preferenses oPref = null;
                                                             oPref = session.FindObject<set_Preferenses>(
                                                                 CriteriaOperator.Parse("code==?",
-                                                                    Convert.ToInt32(prefFound.shortName)));
+                                                                    prefFound.shortName.Trim()));
 
                                                             if (oPref != null)
                                                                 pg_zak.preferenses = pg_zak.preferenses + oPref.Oid + ';';
@@ -1448,7 +1460,7 @@ namespace DalvoTia
                                                     }
 
                                                     double double_tmp = 0;
-                                                    if (!double.TryParse(p.yearFinances.Replace('.', ','),
+                                                    if (!double.TryParse(p.yearFinances, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture,
                                                         out double_tmp))
                                                         FinPg.amount = Convert.ToDouble(p.yearFinances);
                                                     else
