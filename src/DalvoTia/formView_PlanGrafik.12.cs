@@ -155,7 +155,7 @@ namespace DalvoTia
                 SOLRILIAGlobal._logger.Debug(string.Format("{0}\r\n                         {1}", e.Message, e.StackTrace));
                 XtraMessageBox.Show(e.Message);
             }
-            return _ras.Oid;
+            return _ras == null ? 0 : _ras.Oid;
         }
         /// <summary>
         /// List index 0 imports, 1 exports and 2 imports from a chosen file.
@@ -248,7 +248,7 @@ namespace DalvoTia
                 #region Проверка на выполнения потока
                 // Only one worker thread may run at a time; a thread that exists but has not
                 // stopped blocks a new one.
-                if (SOLRILIAGlobal.oApp.AppWorkThread != null && SOLRILIAGlobal.oApp.AppWorkThread.ThreadState != System.Threading.ThreadState.Stopped)
+                if (SOLRILIAGlobal.oApp.AppWorkThread != null && (SOLRILIAGlobal.oApp.AppWorkThread.ThreadState & System.Threading.ThreadState.Stopped) == 0)
                 {
                     XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности.", " Предупреждение"
                         , MessageBoxButtons.OK, MessageBoxIcon.Information);
