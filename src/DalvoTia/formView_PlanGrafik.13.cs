@@ -53,6 +53,7 @@ namespace DalvoTia
                         else
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show("Выберите год.", "Сообщение", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                            id_pg = new List<int>();
                             return;
                         }
                     }
@@ -120,6 +121,9 @@ namespace DalvoTia
                             //дата закрепления плана-графика
                             planGrafik.data.confirmDate = enableDateTime;
                     }
+                    else
+                        //дата закрепления плана-графика
+                        planGrafik.data.confirmDate = confDate.date;
                     //версия плана-графика
                     planGrafik.data.versionNumber = enableNumIzm;
 
@@ -148,6 +152,7 @@ namespace DalvoTia
                     else
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("Заполните ФИО исполнителя в дополнительных настройках организации.", "Сообщение", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                        id_pg = new List<int>();
                         return;
                     }
                     //список закупок
@@ -688,8 +693,8 @@ namespace DalvoTia
                 else
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("Файл сформирован.", "Сообщение", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
-                    // Cleared only after the last file, so the next export starts again from the
-                    // first record.
+                    // Cleared after the last file, or when the chain stops early, so the next
+                    // export starts again from the first record.
                     id_pg = new List<int>();
                 }
             }
@@ -700,6 +705,7 @@ namespace DalvoTia
                 // shown to the user.
                 BVVGlobal._logger.Debug((string.Format("{0}\r\n                         {1}", Ex.Message, Ex.StackTrace)));
                 DevExpress.XtraEditors.XtraMessageBox.Show(Ex.Message);
+                id_pg = new List<int>();
             }
         }
     }
