@@ -217,6 +217,8 @@ namespace DalvoTia
                             {
                                 if (XtraMessageBox.Show("Создать план-график на " + fin_god + " год?", "Сообщение", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                 {
+                                    ses.BeginTransaction();
+                                    try
                                     {
                                         // Only purchase plans and plan allocations of the chosen
                                         // year and this organisation are copied. An empty
@@ -324,17 +326,25 @@ namespace DalvoTia
                                             // KBK's vid. For fin_god "2019", Substring(2, 2) gives
                                             // "19", so fin_god must have at least four characters.
                                             // The KBK and its vid must also be set, or this line
-                                            // throws and the loop stops partway.
+                                            // throws and nothing of the schedule is kept.
                                             oFPG.ikz = fin_god.Substring(2, 2) + org.IKO + oFPG.numInPz + oFPG.numInPg + "0000" + oFPG.kbk.vid.Kod;
 
                                             oPZ.Save();
                                             oFPG.Save();
                                         }
 
+                                        ses.CommitTransaction();
+
                                         XtraMessageBox.Show("План-график на " + fin_god + " сформирован.", "Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         
                                         //Update tree structure
                                         treeListCategory_FocusedNodeChanged(null, null);
+                                    }
+                                    catch
+                                    {
+                                        if (ses.InTransaction)
+                                            ses.RollbackTransaction();
+                                        throw;
                                     }
                                 }
                                 else
@@ -407,7 +417,7 @@ namespace DalvoTia
                 }
                 
                 //проверка на поток
-                if (SOLRILIAGlobal.oApp.AppWorkThread != null && SOLRILIAGlobal.oApp.AppWorkThread.ThreadState != System.Threading.ThreadState.Stopped)
+                if (SOLRILIAGlobal.oApp.AppWorkThread != null && (SOLRILIAGlobal.oApp.AppWorkThread.ThreadState & System.Threading.ThreadState.Stopped) == 0)
                 {
                     XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности.", " Предупреждение", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
