@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -222,11 +223,11 @@ namespace DalvoTia
                                                                         PG.date = DateTime.Now;
                                                                         PG.num_izm = versionNumber;
                                                                         PG.num_edit = editionNumber;
-                                                                        PG.pl_fin_god = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["currentYear", xitem.NamespaceURI].InnerText.Replace('.', ','));
-                                                                        PG.pl_1god = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["firstYear", xitem.NamespaceURI].InnerText.Replace('.', ','));
-                                                                        PG.pl_2god = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["secondYear", xitem.NamespaceURI].InnerText.Replace('.', ','));
-                                                                        PG.pl_posled = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["subsecYears", xitem.NamespaceURI].InnerText.Replace('.', ','));
-                                                                        PG.max_price = Convert.ToDouble(xitem["maxPrice", xitem.NamespaceURI].InnerText.Replace('.', ','));
+                                                                        PG.pl_fin_god = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["currentYear", xitem.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                        PG.pl_1god = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["firstYear", xitem.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                        PG.pl_2god = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["secondYear", xitem.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                        PG.pl_posled = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["subsecYears", xitem.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                        PG.max_price = Convert.ToDouble(xitem["maxPrice", xitem.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
                                                                         // OKPD2 is filled only while it is empty. The else
                                                                         // belongs to the inner if, so both lookups run only
                                                                         // in that case. Characters 29–32 of the IKZ become
@@ -497,8 +498,8 @@ namespace DalvoTia
                                                                         }
 
                                                                         // The 2017 extract gives one amount, yearFinances,
-                                                                        // parsed with the same dot-to-comma conversion.
-                                                                        FinPG.amount = Convert.ToDouble(xitem["yearFinances", xitem.NamespaceURI].InnerText.Replace('.', ','));
+                                                                        // parsed with the same invariant-culture conversion.
+                                                                        FinPG.amount = Convert.ToDouble(xitem["yearFinances", xitem.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 
 
                                                                         // The link to planned funding is found by the
@@ -817,13 +818,12 @@ namespace DalvoTia
                                                                         PG.date = DateTime.Now;
                                                                         PG.num_izm = versionNumber;
                                                                         PG.num_edit = editionNumber;
-                                                                        // The same dot-to-comma parse as the 2017 branch,
-                                                                        // which expects a culture whose decimal separator is
-                                                                        // a comma.
-                                                                        PG.pl_fin_god = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["currentYear", xitem.NamespaceURI].InnerText.Replace('.', ','));
-                                                                        PG.pl_1god = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["firstYear", xitem.NamespaceURI].InnerText.Replace('.', ','));
-                                                                        PG.pl_2god = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["secondYear", xitem.NamespaceURI].InnerText.Replace('.', ','));
-                                                                        PG.pl_posled = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["subsecYears", xitem.NamespaceURI].InnerText.Replace('.', ','));
+                                                                        // The same invariant-culture parse as the 2017
+                                                                        // branch, with a dot as the decimal separator.
+                                                                        PG.pl_fin_god = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["currentYear", xitem.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                        PG.pl_1god = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["firstYear", xitem.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                        PG.pl_2god = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["secondYear", xitem.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                        PG.pl_posled = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["subsecYears", xitem.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
                                                                         // No maxPrice is read in this branch; the maximum
                                                                         // price is set to the current-year amount.
                                                                         PG.max_price = PG.pl_fin_god;
@@ -1041,11 +1041,11 @@ namespace DalvoTia
                                                                                 FinPG.kbk = kr;
                                                                             }
                                                                             // Four amounts are read from financeInfo with the
-                                                                            // same dot-to-comma conversion as the positions.
-                                                                            FinPG.amount = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["currentYear", xitem.NamespaceURI].InnerText.Replace('.', ','));
-                                                                            FinPG.amount1 = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["firstYear", xitem.NamespaceURI].InnerText.Replace('.', ','));
-                                                                            FinPG.amount2 = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["secondYear", xitem.NamespaceURI].InnerText.Replace('.', ','));
-                                                                            FinPG.amount3 = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["subsecYears", xitem.NamespaceURI].InnerText.Replace('.', ','));
+                                                                            // same invariant-culture conversion as the positions.
+                                                                            FinPG.amount = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["currentYear", xitem.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                            FinPG.amount1 = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["firstYear", xitem.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                            FinPG.amount2 = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["secondYear", xitem.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
+                                                                            FinPG.amount3 = Convert.ToDouble(xitem["financeInfo", xitem.NamespaceURI]["subsecYears", xitem.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 
 
                                                                             if (FinPG.finPZ == null)
