@@ -143,6 +143,8 @@ namespace DalvoTia
                         if (xpView1.Count > 0) gridControl1.DataSource = SOLRILIAGlobal.oXpo.XPViewToDataTable(xpView1);
                         else gridControl1.DataSource = xpView1;
                         gridView1.OptionsView.ColumnAutoWidth = false;
+                        if (flControl && !_FIRST_INIT_gridViewMain)
+                            status();
                         if (_FIRST_INIT_gridViewMain)
                         {
                             gridView1.Columns["Oid"].Visible = false;
