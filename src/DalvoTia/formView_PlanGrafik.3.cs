@@ -151,6 +151,13 @@ namespace DalvoTia
                                             session.Delete(statusPG);
                                         }
 
+                                        int iCount = plan.Objects.Count;
+                                        for (int j = 0; j < iCount; j++)
+                                        {
+                                            set_ObjectsInfoPG obj = plan.Objects[0];
+                                            plan.Objects.Remove(obj);
+                                            obj.Delete();
+                                        }
                                         plan.Delete();
                                     }
                                 }
