@@ -46,9 +46,9 @@ namespace DalvoTia
                     return;
                 }
 
-                // Any state other than Stopped blocks a second export, including a thread created
+                // Any state without the Stopped flag blocks a second export, including a thread created
                 // but never started, so only a null or finished thread frees the shared slot.
-                if ((SOLRILIAGlobal.oApp.AppWorkThread != null) && (SOLRILIAGlobal.oApp.AppWorkThread.ThreadState != System.Threading.ThreadState.Stopped))
+                if ((SOLRILIAGlobal.oApp.AppWorkThread != null) && ((SOLRILIAGlobal.oApp.AppWorkThread.ThreadState & System.Threading.ThreadState.Stopped) == 0))
                 {
                     XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности."
                         , " Предупреждение", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
