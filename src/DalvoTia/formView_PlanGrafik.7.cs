@@ -234,7 +234,7 @@ namespace DalvoTia
 				// Only one background job may run at a time across the application; any existing
 				// thread not yet Stopped, including one created but never started, blocks a new
 				// import.
-				if (BVVGlobal.oApp.AppWorkThread != null && BVVGlobal.oApp.AppWorkThread.ThreadState != System.Threading.ThreadState.Stopped)
+				if (BVVGlobal.oApp.AppWorkThread != null && (BVVGlobal.oApp.AppWorkThread.ThreadState & System.Threading.ThreadState.Stopped) == 0)
 				{
 					DevExpress.XtraEditors.XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности.", " Предупреждение", MessageBoxButtons.OK,
 															   MessageBoxIcon.Asterisk);
