@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
@@ -243,7 +244,7 @@ namespace DalvoTia
 										kbk=_childNode["commonInfo",_childNode.NamespaceURI]["amountKBKs2016",_childNode.NamespaceURI]["KBK2016",_childNode.NamespaceURI]["code",_childNode.NamespaceURI].InnerText;
 										
 										if(_childNode["commonInfo",_childNode.NamespaceURI]["amountKBKs2016",_childNode.NamespaceURI]["KBK2016",_childNode.NamespaceURI].InnerXml.IndexOf("amount")>0)
-											amount_kbk=Convert.ToDouble(_childNode["commonInfo",_childNode.NamespaceURI]["amountKBKs2016",_childNode.NamespaceURI]["KBK2016",_childNode.NamespaceURI]["amount",_childNode.NamespaceURI].InnerText.Replace('.', ','));
+											amount_kbk=Convert.ToDouble(_childNode["commonInfo",_childNode.NamespaceURI]["amountKBKs2016",_childNode.NamespaceURI]["KBK2016",_childNode.NamespaceURI]["amount",_childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 										else
 											amount_kbk=0;
 									}
@@ -268,7 +269,7 @@ namespace DalvoTia
 												// is stored, so the later conversion finds nothing
 												// to replace.
 												if(childNode.LocalName=="yearsList")
-													kvrs.Add(childNode["year",childNode.NamespaceURI].InnerText+';'+childNode["yearAmount",childNode.NamespaceURI].InnerText.Replace('.', ','));
+													kvrs.Add(childNode["year",childNode.NamespaceURI].InnerText+';'+childNode["yearAmount",childNode.NamespaceURI].InnerText);
 											}
 										}
 										else
@@ -277,7 +278,7 @@ namespace DalvoTia
 											kvr=_childNode["commonInfo",_childNode.NamespaceURI]["amountKBKs",_childNode.NamespaceURI]["KBK",_childNode.NamespaceURI]["code",_childNode.NamespaceURI].InnerText;
 											
 											if(_childNode["commonInfo",_childNode.NamespaceURI]["amountKBKs",_childNode.NamespaceURI]["KBK",_childNode.NamespaceURI].InnerXml.IndexOf("amount")>0)
-												amount_kvr=Convert.ToDouble(_childNode["commonInfo",_childNode.NamespaceURI]["amountKBKs",_childNode.NamespaceURI]["KBK",_childNode.NamespaceURI]["amount",_childNode.NamespaceURI].InnerText.Replace('.', ','));
+												amount_kvr=Convert.ToDouble(_childNode["commonInfo",_childNode.NamespaceURI]["amountKBKs",_childNode.NamespaceURI]["KBK",_childNode.NamespaceURI]["amount",_childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 											else
 												amount_kvr=0;
 										}
@@ -300,7 +301,7 @@ namespace DalvoTia
 											}
 											
 											if(childNode.LocalName=="yearsList")
-												kvrs.Add(childNode["year",childNode.NamespaceURI].InnerText+';'+childNode["yearAmount",childNode.NamespaceURI].InnerText.Replace('.', ','));
+												kvrs.Add(childNode["year",childNode.NamespaceURI].InnerText+';'+childNode["yearAmount",childNode.NamespaceURI].InnerText);
 										}
 									}
 									else
@@ -308,7 +309,7 @@ namespace DalvoTia
 											kvr=String.Concat("00000000000000000", _childNode["commonInfo",_childNode.NamespaceURI]["amountKVRs",_childNode.NamespaceURI]["KVR",_childNode.NamespaceURI]["code",_childNode.NamespaceURI].InnerText);
 											
 											if(_childNode["commonInfo",_childNode.NamespaceURI]["amountKVRs",_childNode.NamespaceURI]["KVR",_childNode.NamespaceURI].InnerXml.IndexOf("amount")>0)
-												amount_kvr=Convert.ToDouble(_childNode["commonInfo",_childNode.NamespaceURI]["amountKVRs",_childNode.NamespaceURI]["KVR",_childNode.NamespaceURI]["amount",_childNode.NamespaceURI].InnerText.Replace('.', ','));
+												amount_kvr=Convert.ToDouble(_childNode["commonInfo",_childNode.NamespaceURI]["amountKVRs",_childNode.NamespaceURI]["KVR",_childNode.NamespaceURI]["amount",_childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 											else
 												amount_kvr=0;
 										}
@@ -326,7 +327,7 @@ namespace DalvoTia
 											}
 											
 											if(childNode.LocalName=="yearsList")
-												kvrs.Add(childNode["year",childNode.NamespaceURI].InnerText+';'+childNode["yearAmount",childNode.NamespaceURI].InnerText.Replace('.', ','));
+												kvrs.Add(childNode["year",childNode.NamespaceURI].InnerText+';'+childNode["yearAmount",childNode.NamespaceURI].InnerText);
 										}
 									}
 									else
@@ -334,7 +335,7 @@ namespace DalvoTia
 											kvr=String.Concat("00000000000000000", _childNode["commonInfo",_childNode.NamespaceURI]["amountKOSGUs",_childNode.NamespaceURI]["KOSGU",_childNode.NamespaceURI]["code",_childNode.NamespaceURI].InnerText);
 											
 											if(_childNode["commonInfo",_childNode.NamespaceURI]["amountKOSGUs",_childNode.NamespaceURI]["KOSGU",_childNode.NamespaceURI].InnerXml.IndexOf("amount")>0)
-												amount_kvr=Convert.ToDouble(_childNode["commonInfo",_childNode.NamespaceURI]["amountKOSGUs",_childNode.NamespaceURI]["KOSGU",_childNode.NamespaceURI]["amount",_childNode.NamespaceURI].InnerText.Replace('.', ','));
+												amount_kvr=Convert.ToDouble(_childNode["commonInfo",_childNode.NamespaceURI]["amountKOSGUs",_childNode.NamespaceURI]["KOSGU",_childNode.NamespaceURI]["amount",_childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 											else
 												amount_kvr=0;
 										}
@@ -351,7 +352,7 @@ namespace DalvoTia
 								
 								name=_childNode["commonInfo",_childNode.NamespaceURI]["contractSubjectName",_childNode.NamespaceURI].InnerText;
 								
-								cost=Convert.ToDouble(_childNode["commonInfo",_childNode.NamespaceURI]["contractMaxPrice",_childNode.NamespaceURI].InnerText.Replace('.', ','));
+								cost=Convert.ToDouble(_childNode["commonInfo",_childNode.NamespaceURI]["contractMaxPrice",_childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 								
 								if(_childNode.InnerXml.IndexOf("legalActRequisites")>0)
 									legalActRequisites=_childNode["commonInfo",_childNode.NamespaceURI]["legalActRequisites",_childNode.NamespaceURI].InnerText;
@@ -508,7 +509,7 @@ namespace DalvoTia
 										// changed sumMax, yields a new object.
 										foreach(set_ObjZakupka objZak in zakupka.Objects)
 										{
-											if(objZak.obj.name==nom.name && objZak.okpd2==_okpd2 && objZak.okpd==_okpd && objZak.sumMax==Convert.ToDouble(prNode["sumMax",_childNode.NamespaceURI].InnerText.Replace('.', ',')))
+											if(objZak.obj.name==nom.name && objZak.okpd2==_okpd2 && objZak.okpd==_okpd && objZak.sumMax==Convert.ToDouble(prNode["sumMax",_childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture))
 											{
 												objZakupka=objZak;
 												fl_Add=false;
@@ -526,7 +527,7 @@ namespace DalvoTia
 												objZakupka.okpd=oUoW.FindObject<set_Okpd>(CriteriaOperator.Parse("Kod==?", prNode["OKPD",_childNode.NamespaceURI]["code",_childNode.NamespaceURI].InnerText));
 										}
 									objZakupka.minTreb=prNode["minRequirement",_childNode.NamespaceURI].InnerText;
-									objZakupka.sumMax=Convert.ToDouble(prNode["sumMax",_childNode.NamespaceURI].InnerText.Replace('.', ','));
+									objZakupka.sumMax=Convert.ToDouble(prNode["sumMax",_childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 									
 									// Convert.ToBoolean accepts only "true" or "false", in any
 									// case. Any other text throws.
@@ -536,22 +537,22 @@ namespace DalvoTia
 									// quantity, both quantities are 0 and a price is required.
 									if(!objZakupka.quantityUndefined)
 									{
-										objZakupka.quantity=Convert.ToDouble(prNode["quantity",_childNode.NamespaceURI].InnerText.Replace('.', ','));
+										objZakupka.quantity=Convert.ToDouble(prNode["quantity",_childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 										objZakupka.col_tek=0;
 										if(prNode.InnerXml.IndexOf("quantityCurrentYear")>0)
 										{
-											objZakupka.quantityCurrentYear=Convert.ToDouble(prNode["quantityCurrentYear",_childNode.NamespaceURI].InnerText.Replace('.', ','));
+											objZakupka.quantityCurrentYear=Convert.ToDouble(prNode["quantityCurrentYear",_childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 											objZakupka.col_tek=objZakupka.quantityCurrentYear;
 										}
 										objZakupka.price=0;
 										if(prNode.InnerXml.IndexOf("price")>0)
-											objZakupka.price=Convert.ToDouble(prNode["price",_childNode.NamespaceURI].InnerText.Replace('.', ','));
+											objZakupka.price=Convert.ToDouble(prNode["price",_childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 									}
 									else
 									{
 										objZakupka.quantity=0;
 										objZakupka.quantityCurrentYear=0;
-										objZakupka.price=Convert.ToDouble(prNode["price",_childNode.NamespaceURI].InnerText.Replace('.', ','));
+										objZakupka.price=Convert.ToDouble(prNode["price",_childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 									}
 									objZakupka.fl_zak=true;
 									objZakupka.Save();
@@ -772,15 +773,15 @@ namespace DalvoTia
 									}
 									
 									if(	proc_calc!="")
-										_planGrafikZak.proc_invalid=Convert.ToDouble(proc_calc.Replace('.', ','));
+										_planGrafikZak.proc_invalid=Convert.ToDouble(proc_calc, CultureInfo.InvariantCulture);
 									else
 										_planGrafikZak.proc_invalid=0;
 									if(	request!="")
-										_planGrafikZak.proc_uis=Convert.ToDouble(request.Replace('.', ','));
+										_planGrafikZak.proc_uis=Convert.ToDouble(request, CultureInfo.InvariantCulture);
 									else
 										_planGrafikZak.proc_uis=0;
 									if(	pretender55!="")
-										_planGrafikZak.proc_155=Convert.ToDouble(pretender55.Replace('.', ','));
+										_planGrafikZak.proc_155=Convert.ToDouble(pretender55, CultureInfo.InvariantCulture);
 									else
 										_planGrafikZak.proc_155=0;
 									
@@ -921,16 +922,16 @@ namespace DalvoTia
 										{
 											string[] _buf=str.Split(new Char[]{';'},StringSplitOptions.RemoveEmptyEntries);
 											if(_buf[0]==year)
-												_planGrafikZak.pl_fin_god=Convert.ToDouble(_buf[1].Replace('.', ','));
+												_planGrafikZak.pl_fin_god=Convert.ToDouble(_buf[1], CultureInfo.InvariantCulture);
 											if(_buf[0]==(Convert.ToInt32(year)+1).ToString())
-												_planGrafikZak.pl_1god=Convert.ToDouble(_buf[1].Replace('.', ','));
+												_planGrafikZak.pl_1god=Convert.ToDouble(_buf[1], CultureInfo.InvariantCulture);
 											if(_buf[0]==(Convert.ToInt32(year)+2).ToString())
-												_planGrafikZak.pl_2god=Convert.ToDouble(_buf[1].Replace('.', ','));
+												_planGrafikZak.pl_2god=Convert.ToDouble(_buf[1], CultureInfo.InvariantCulture);
 											// For years before the plan year the difference is
 											// negative, so they never reach pl_posled. Every year
 											// beyond plan year + 2 is summed into it.
 											if(Convert.ToInt32(_buf[0])-Convert.ToInt32(year)>2)
-												_planGrafikZak.pl_posled+=Convert.ToDouble(_buf[1].Replace('.', ','));
+												_planGrafikZak.pl_posled+=Convert.ToDouble(_buf[1], CultureInfo.InvariantCulture);
 										}
 									}
 									else
@@ -1000,13 +1001,13 @@ namespace DalvoTia
 										{
 											string[] _buf=str.Split(new Char[]{';'},StringSplitOptions.RemoveEmptyEntries);
 											if(_buf[0]==year)
-												_planGrafikZak.pl_fin_god=Convert.ToDouble(_buf[1].Replace('.', ','));
+												_planGrafikZak.pl_fin_god=Convert.ToDouble(_buf[1], CultureInfo.InvariantCulture);
 											if(_buf[0]==(Convert.ToInt32(year)+1).ToString())
-												_planGrafikZak.pl_1god=Convert.ToDouble(_buf[1].Replace('.', ','));
+												_planGrafikZak.pl_1god=Convert.ToDouble(_buf[1], CultureInfo.InvariantCulture);
 											if(_buf[0]==(Convert.ToInt32(year)+2).ToString())
-												_planGrafikZak.pl_2god=Convert.ToDouble(_buf[1].Replace('.', ','));
+												_planGrafikZak.pl_2god=Convert.ToDouble(_buf[1], CultureInfo.InvariantCulture);
 											if(Convert.ToInt32(_buf[0])-Convert.ToInt32(year)>2)
-												_planGrafikZak.pl_posled+=Convert.ToDouble(_buf[1].Replace('.', ','));
+												_planGrafikZak.pl_posled+=Convert.ToDouble(_buf[1], CultureInfo.InvariantCulture);
 										}
 									}
 									else
@@ -1302,7 +1303,7 @@ namespace DalvoTia
 														_objZak.sumMax=objZak.sumMax;
 														_objZak.price=objZak.price;
 														
-														_objZak.quantityCurrentYear=_objZak.col_1god;
+														_objZak.quantityCurrentYear=_objZak.col_tek;
 														
 														_objZak.okpd2=objZak.okpd2;
 														_objZak.okpd=objZak.okpd;
@@ -1375,7 +1376,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=1, name=" Закупка лекарственных препаратов (п.7 ч.2 ст.83)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -1396,7 +1397,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=2, name=" Закупка лекарственных препаратов (п.7 ч.2 ст.83)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -1417,7 +1418,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=3, name=" Закупка лекарственных препаратов (п.7 ч.2 ст.83)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -1437,7 +1438,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=4, name=" Закупка лекарственных препаратов (п.7 ч.2 ст.83)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -1466,7 +1467,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=1, name=" Закупка лекарственных препаратов (п.7 ч.2 ст.83)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -1485,7 +1486,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=2, name=" Закупка лекарственных препаратов (п.7 ч.2 ст.83)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -1506,7 +1507,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=3, name=" Закупка лекарственных препаратов (п.7 ч.2 ст.83)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -1526,7 +1527,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=4, name=" Закупка лекарственных препаратов (п.7 ч.2 ст.83)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -1555,7 +1556,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=1, name=" Закупки до 100 т.р. (п.4 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -1574,7 +1575,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=2, name=" Закупки до 100 т.р. (п.4 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -1595,7 +1596,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=3, name=" Закупки до 100 т.р. (п.4 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -1615,7 +1616,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=4, name=" Закупки до 100 т.р. (п.4 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -1643,7 +1644,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=1, name=" Закупки до 400 т.р. (п.5 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -1662,7 +1663,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=2, name=" Закупки до 400 т.р. (п.5 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -1683,7 +1684,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=3, name=" Закупки до 400 т.р. (п.5 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -1702,7 +1703,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=4, name=" Закупки до 400 т.р. (п.5 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -1729,7 +1730,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=1, name=" Услуги по содержанию помещений (п.23 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -1748,7 +1749,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=2, name=" Услуги по содержанию помещений (п.23 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -1769,7 +1770,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=3, name=" Услуги по содержанию помещений (п.23 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -1789,7 +1790,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=4, name=" Услуги по содержанию помещений (п.23 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -1816,7 +1817,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=1, name=" Услуги по служебной командировке (п.26 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -1835,7 +1836,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=2, name=" Услуги по служебной командировке (п.26 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -1856,7 +1857,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=3, name=" Услуги по служебной командировке (п.26 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -1876,7 +1877,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=4, name=" Услуги по служебной командировке (п.26 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -1904,7 +1905,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=1, name=" Преподавательские услуги (п.33 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -1923,7 +1924,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=2, name=" Преподавательские услуги (п.33 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -1943,7 +1944,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=3, name=" Преподавательские услуги (п.33 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -1962,7 +1963,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=4, name=" Преподавательские услуги (п.33 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -1990,7 +1991,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=1, name=" Услуги экскурсовода (гида) (п.33 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -2009,7 +2010,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=2, name=" Услуги экскурсовода (гида) (п.33 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -2030,7 +2031,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=3, name=" Услуги экскурсовода (гида) (п.33 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -2050,7 +2051,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=4, name=" Услуги экскурсовода (гида) (п.33 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -2078,7 +2079,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=1, name=" Обработка статистических данных (п.42 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -2097,7 +2098,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=2, name=" Обработка статистических данных (п.42 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -2117,7 +2118,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=3, name=" Обработка статистических данных (п.42 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -2136,7 +2137,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=4, name=" Обработка статистических данных (п.42 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -2164,7 +2165,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=1, name=" Услуги по доступу к базам данных (п.44 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -2183,7 +2184,7 @@ namespace DalvoTia
 																	{
 																		fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=2, name=" Услуги по доступу к базам данных (п.44 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																	}
-																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																	fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																	fpg.Save();
 																}
 															}
@@ -2203,7 +2204,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=3, name=" Услуги по доступу к базам данных (п.44 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -2222,7 +2223,7 @@ namespace DalvoTia
 																{
 																	fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=4, name=" Услуги по доступу к базам данных (п.44 ч.1 ст.93)", kbk=oUoW.GetObjectByKey<set_KodRas>(id_kbk)};
 																}
-																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText.Replace(".", ","));
+																fpg.amount=Convert.ToDouble(childNode["amount",childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 																fpg.Save();
 															}
 														}
@@ -2245,7 +2246,7 @@ namespace DalvoTia
 												}
 												// The stored amount is replaced by the file's value
 												// on every import.
-												fpg.amount=Convert.ToDouble(_childNode["sumPushaseSingleSupplier4",_childNode.NamespaceURI].InnerText.Replace('.', ','));
+												fpg.amount=Convert.ToDouble(_childNode["sumPushaseSingleSupplier4",_childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 												fpg.Save();
 											}
 											if(_childNode.InnerXml.IndexOf("sumPushaseSingleSupplier5")>0)	
@@ -2255,7 +2256,7 @@ namespace DalvoTia
 												{
 													fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=0, name=" Совокупный объем закупок (п.5 ч.1 ст.93)", kbk=null};
 												}
-												fpg.amount=Convert.ToDouble(_childNode["sumPushaseSingleSupplier5",_childNode.NamespaceURI].InnerText.Replace('.', ','));
+												fpg.amount=Convert.ToDouble(_childNode["sumPushaseSingleSupplier5",_childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 												fpg.Save();
 											}
 											if(_childNode.InnerXml.IndexOf("sumPushaseSmallBusiness")>0)	
@@ -2265,7 +2266,7 @@ namespace DalvoTia
 												{
 													fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=0, name=" Совокупный объем закупок у СМП, СОНО", kbk=null};
 												}
-												fpg.amount=Convert.ToDouble(_childNode["sumPushaseSmallBusiness",_childNode.NamespaceURI].InnerText.Replace('.', ','));
+												fpg.amount=Convert.ToDouble(_childNode["sumPushaseSmallBusiness",_childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 												fpg.Save();
 											}
 											if(_childNode.InnerXml.IndexOf("sumPushaseRequest")>0)	
@@ -2275,7 +2276,7 @@ namespace DalvoTia
 												{
 													fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=0, name=" Совокупный объем закупок, осуществляемых путем запроса котировок", kbk=null};
 												}
-												fpg.amount=Convert.ToDouble(_childNode["sumPushaseRequest",_childNode.NamespaceURI].InnerText.Replace('.', ','));
+												fpg.amount=Convert.ToDouble(_childNode["sumPushaseRequest",_childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 												fpg.Save();
 											}
 											if(_childNode.InnerXml.IndexOf("sumContractMaxPrice")>0)	
@@ -2285,7 +2286,7 @@ namespace DalvoTia
 												{
 													fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=0, name="Размер выплат по исполнению контрактов в текущем году", kbk=null};
 												}
-												fpg.amount=Convert.ToDouble(_childNode["sumContractMaxPrice",_childNode.NamespaceURI].InnerText.Replace('.', ','));
+												fpg.amount=Convert.ToDouble(_childNode["sumContractMaxPrice",_childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 												fpg.Save();
 											}
 											if(_childNode.InnerXml.IndexOf("sumPaymentsTotal")>0)	
@@ -2295,7 +2296,7 @@ namespace DalvoTia
 												{
 													fpg=new set_FinancesPG(oUoW){g_id=Guid.NewGuid().ToString(), org=org, year=Convert.ToInt32(year), type_kbk=0, name="Всего закупок, планируемых в текущем году", kbk=null};
 												}
-												fpg.amount=Convert.ToDouble(_childNode["sumPaymentsTotal",_childNode.NamespaceURI].InnerText.Replace('.', ','));
+												fpg.amount=Convert.ToDouble(_childNode["sumPaymentsTotal",_childNode.NamespaceURI].InnerText, CultureInfo.InvariantCulture);
 												fpg.Save();
 											}
 											break;
