@@ -137,6 +137,10 @@ namespace DalvoTia
                         kodrr.g_id = Guid.NewGuid().ToString();
                         kodrr.fl_imp = false;
                         kodrr.ImageIndex = 3;
+                        kodrr.ved = zak.code.grbs;
+                        kodrr.rasd = zak.code.razd;
+                        kodrr.csr = zak.code.csr;
+                        kodrr.vid = zak.code.vr;
 
                         kodrr.Save();
                     }
@@ -208,6 +212,7 @@ namespace DalvoTia
 
                     string s_kbk = "";
                     bool fl_vr = true;
+                    bool fl_kbk = code.kbk == null || code.kbk == "";
 
                     // kbk is built from payment rows that have a vid, each as "ved rasd csr vid",
                     // joined with "; ".
@@ -218,9 +223,9 @@ namespace DalvoTia
                             if (s_kbk == "") s_kbk = kbk.kbk.vid.Kod;
                             else if (s_kbk != kbk.kbk.vid.Kod) fl_vr = false;
 
-                            if (code.kbk != null && code.kbk != "") code.kbk += "; ";
+                            if (fl_kbk && code.kbk != null && code.kbk != "") code.kbk += "; ";
 
-                            code.kbk += kbk.kbk.ved.Kod + ' ' + kbk.kbk.rasd.Kod + ' ' + kbk.kbk.csr.Kod + ' ' + kbk.kbk.vid.Kod;
+                            if (fl_kbk) code.kbk += kbk.kbk.ved.Kod + ' ' + kbk.kbk.rasd.Kod + ' ' + kbk.kbk.csr.Kod + ' ' + kbk.kbk.vid.Kod;
                         }
                     }
 
@@ -325,9 +330,9 @@ namespace DalvoTia
                     new_rec_P = ses.FindObject<set_ObosP>(CriteriaOperator.Parse("!IsNullOrEmpty(str_finP) and year==? and type_finP==? and org==?", 2017, rec_P.finP.type, org));
                     if (new_rec_P == null) new_rec_P = new set_ObosP(ses) { g_id = Guid.NewGuid().ToString(), org = org, str_finP = "", nameMerop = "", nameProg = "", obosSoot = "", year = 2017, type_finP = rec_P.finP.type };
 
-                    if (rec_P.nameProg.Trim() != new_rec_P.nameProg.Trim() && rec_P.nameProg != "") new_rec_P.nameProg = new_rec_P.nameProg + rec_P.nameProg.Trim() + "; ";
-                    if (rec_P.nameMerop.Trim() != new_rec_P.nameMerop.Trim() && rec_P.nameMerop != "") new_rec_P.nameMerop = new_rec_P.nameMerop + rec_P.nameMerop.Trim() + "; ";
-                    if (rec_P.obosSoot.Trim() != new_rec_P.obosSoot.Trim() && rec_P.obosSoot != "") new_rec_P.obosSoot = new_rec_P.obosSoot + rec_P.obosSoot.Trim() + "; ";
+                    if (rec_P.nameProg != null && rec_P.nameProg.Trim() != new_rec_P.nameProg.Trim() && rec_P.nameProg != "") new_rec_P.nameProg = new_rec_P.nameProg + rec_P.nameProg.Trim() + "; ";
+                    if (rec_P.nameMerop != null && rec_P.nameMerop.Trim() != new_rec_P.nameMerop.Trim() && rec_P.nameMerop != "") new_rec_P.nameMerop = new_rec_P.nameMerop + rec_P.nameMerop.Trim() + "; ";
+                    if (rec_P.obosSoot != null && rec_P.obosSoot.Trim() != new_rec_P.obosSoot.Trim() && rec_P.obosSoot != "") new_rec_P.obosSoot = new_rec_P.obosSoot + rec_P.obosSoot.Trim() + "; ";
 
                     // str_finP on the target collects the Oids of merged finance rows, for example
                     // "12;15;".
@@ -400,7 +405,7 @@ namespace DalvoTia
 
                     // Methods are split on ';' and a method is appended only when its text is not
                     // already in the target. For example, "1;3;" merged with "3;4" gives "1;3;4;".
-                    string[] s_methods = rec_PG.methods.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] s_methods = (rec_PG.methods ?? "").Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                     foreach (string s_m in s_methods)
                     {
                         string new_m = s_m;
@@ -429,12 +434,12 @@ namespace DalvoTia
                     new_rec_P = ses.FindObject<set_ObosPG>(CriteriaOperator.Parse("!IsNullOrEmpty(str_finPG) and year==? and type_finPG==? and org==?", 2017, fPG.type, org));
                     if (new_rec_P == null) new_rec_P = new set_ObosPG(ses) { g_id = Guid.NewGuid().ToString(), org = org, str_finPG = "", obosCena = "", methods = "", obosInoe = "", obosPost = "", obosTreb = "", year = 2017, type_finPG = fPG.type };
 
-                    if (fPG.obosnovanie.obosCena.Trim() != new_rec_P.obosCena.Trim() && fPG.obosnovanie.obosCena != "") new_rec_P.obosCena = new_rec_P.obosCena + fPG.obosnovanie.obosCena.Trim() + "; ";
-                    if (fPG.obosnovanie.obosInoe.Trim() != new_rec_P.obosInoe.Trim() && fPG.obosnovanie.obosInoe != "") new_rec_P.obosInoe = new_rec_P.obosInoe + fPG.obosnovanie.obosInoe.Trim() + "; ";
-                    if (fPG.obosnovanie.obosPost.Trim() != new_rec_P.obosPost.Trim() && fPG.obosnovanie.obosPost != "") new_rec_P.obosPost = new_rec_P.obosPost + fPG.obosnovanie.obosPost.Trim() + "; ";
-                    if (fPG.obosnovanie.obosTreb.Trim() != new_rec_P.obosTreb.Trim() && fPG.obosnovanie.obosTreb != "") new_rec_P.obosTreb = new_rec_P.obosTreb + fPG.obosnovanie.obosTreb.Trim() + "; ";
+                    if (fPG.obosnovanie.obosCena != null && fPG.obosnovanie.obosCena.Trim() != new_rec_P.obosCena.Trim() && fPG.obosnovanie.obosCena != "") new_rec_P.obosCena = new_rec_P.obosCena + fPG.obosnovanie.obosCena.Trim() + "; ";
+                    if (fPG.obosnovanie.obosInoe != null && fPG.obosnovanie.obosInoe.Trim() != new_rec_P.obosInoe.Trim() && fPG.obosnovanie.obosInoe != "") new_rec_P.obosInoe = new_rec_P.obosInoe + fPG.obosnovanie.obosInoe.Trim() + "; ";
+                    if (fPG.obosnovanie.obosPost != null && fPG.obosnovanie.obosPost.Trim() != new_rec_P.obosPost.Trim() && fPG.obosnovanie.obosPost != "") new_rec_P.obosPost = new_rec_P.obosPost + fPG.obosnovanie.obosPost.Trim() + "; ";
+                    if (fPG.obosnovanie.obosTreb != null && fPG.obosnovanie.obosTreb.Trim() != new_rec_P.obosTreb.Trim() && fPG.obosnovanie.obosTreb != "") new_rec_P.obosTreb = new_rec_P.obosTreb + fPG.obosnovanie.obosTreb.Trim() + "; ";
 
-                    string[] s_methods = fPG.obosnovanie.methods.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] s_methods = (fPG.obosnovanie.methods ?? "").Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                     foreach (string s_m in s_methods)
                     {
                         string new_m = s_m;
@@ -470,6 +475,7 @@ namespace DalvoTia
                 treeList1.Columns.Clear();
                 treeList1.Columns.Add();
                 treeList1.Columns[0].Caption = "Наименование";
+                treeList1.Columns[0].FieldName = "Наименование";
                 treeList1.Columns[0].VisibleIndex = 0;
 
                 treeList1.ClearNodes();
