@@ -391,13 +391,13 @@ namespace DalvoTia
                                             {
                                                 elemPlan = new set_PlanZak(ses) { g_id = Guid.NewGuid().ToString(), org = org, date = DateTime.Now, fin_god = sFinGod, num_izm = iNumIzm };
 
-                                                // The placement year is the four characters starting
-                                                // at the first "20" in column 12 (index 11), so
+                                                // The placement year is the first "20" followed by
+                                                // two digits in column 12 (index 11), so
                                                 // "март 2017 г." gives 2017. If the text has no
-                                                // "20", pl_god_razm is left at its default.
-                                                int iGod = myDataTable.Rows[i].ItemArray[lst_idcols[11]].ToString().Trim().IndexOf("20");
-                                                if (iGod >= 0)
-                                                    elemPlan.pl_god_razm = Convert.ToInt32(myDataTable.Rows[i].ItemArray[lst_idcols[11]].ToString().Trim().Substring(iGod, 4)); //год размещения
+                                                // such year, pl_god_razm is left at its default.
+                                                System.Text.RegularExpressions.Match mGod = System.Text.RegularExpressions.Regex.Match(myDataTable.Rows[i].ItemArray[lst_idcols[11]].ToString().Trim(), "20[0-9][0-9]");
+                                                if (mGod.Success)
+                                                    elemPlan.pl_god_razm = Convert.ToInt32(mGod.Value); //год размещения
                                                 elemZak.fl_planZak = true;
 
                                                 elemZak.planZak = elemPlan;
@@ -662,7 +662,7 @@ namespace DalvoTia
 
                 // Any state other than Stopped counts as busy, so the export will not start while
                 // a previous worker is still alive.
-                if (SOLRILIAGlobal.oApp.AppWorkThread != null && SOLRILIAGlobal.oApp.AppWorkThread.ThreadState != ThreadState.Stopped)
+                if (SOLRILIAGlobal.oApp.AppWorkThread != null && (SOLRILIAGlobal.oApp.AppWorkThread.ThreadState & ThreadState.Stopped) == 0)
                 {
                     XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности.", " Предупреждение", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
