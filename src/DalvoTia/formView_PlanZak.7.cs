@@ -83,9 +83,8 @@ namespace DalvoTia
 
                     // num_izm becomes the highest change number across both plan rows and
                     // off-budget rows, and it is written as versionNumber. even_num_izm is set
-                    // only when a higher number replaces a non-zero one. Rows seen as 1 then 2
-                    // give 2 and true; rows seen as 0 then 2 give 2 and false; rows seen as 2 then
-                    // 1 give 2 and false.
+                    // when some non-zero number is below the highest one, whatever the row order.
+                    // Rows 1 and 2 give 2 and true; rows 0 and 2 give 2 and false.
                     int num_izm = 0; bool even_num_izm = false;
                     foreach (set_PlanZak p in lPlan)
                     {
@@ -94,6 +93,7 @@ namespace DalvoTia
                             if (num_izm != 0) even_num_izm = true;
                             num_izm = p.num_izm;
                         }
+                        else if (p.num_izm != 0 && p.num_izm < num_izm) even_num_izm = true;
                     }
                     foreach (set_FinancesPZ f in listFin)
                     {
@@ -102,6 +102,7 @@ namespace DalvoTia
                             if (num_izm != 0) even_num_izm = true;
                             num_izm = f.num_izm;
                         }
+                        else if (f.num_izm != 0 && f.num_izm < num_izm) even_num_izm = true;
                     }
 
                     // Used as the approval date when the user leaves the date dialog without
@@ -340,9 +341,10 @@ namespace DalvoTia
                         }
                         //информация или документы, подтверждающие необходимость осуществления данной закупки в соответствии с обоснованием закупки, предусмотренным:
                         Export_Format.positions[i].localInfo = new zfcs_purchasePlanAddInfoType();
-                        if (pz.dop_info != "")
+                        if (pz.dop_info != null && pz.dop_info != "")
                             Export_Format.positions[i].localInfo.addInfo = pz.dop_info;
-                        Export_Format.positions[i].localInfo.addInfo = "нет";
+                        else
+                            Export_Format.positions[i].localInfo.addInfo = "нет";
                         Export_Format.positions[i].purposeInfo = new zfcs_purchasePlanPositionTypePurposeInfo();
                         //для обоснования закупок
                         if (pz.zakupka.obosP == null)
@@ -455,9 +457,9 @@ namespace DalvoTia
                                 Export_Format.specialPurchases[j].purchases[i].financeInfo.secondYear = finan[i].amount2.ToString();
                                 Export_Format.specialPurchases[j].purchases[i].financeInfo.subsecYears = finan[i].amount_posl.ToString();
                                 Export_Format.specialPurchases[j].purchases[i].positionModificationStatus = zfcs_purchasePlanPositionModificationStatusEnum.N;
-                                // Here E depends only on matching the highest change number,
+                                // Here E depends only on matching a non-zero highest change number,
                                 // without even_num_izm or a change reason.
-                                if (finan[i].num_izm == num_izm)
+                                if (finan[i].num_izm == num_izm && num_izm != 0)
                                     Export_Format.specialPurchases[j].purchases[i].positionModificationStatus = zfcs_purchasePlanPositionModificationStatusEnum.E;
                                 else
                                     Export_Format.specialPurchases[j].purchases[i].positionModificationStatus = zfcs_purchasePlanPositionModificationStatusEnum.N;
