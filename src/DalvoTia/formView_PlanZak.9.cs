@@ -5,6 +5,7 @@ namespace DalvoTia
     using System;
     using System.Collections.Generic;
     using System.Data.SqlClient;
+    using System.Globalization;
     using System.IO;
     using System.Windows.Forms;
     using System.Xml;
@@ -53,6 +54,8 @@ namespace DalvoTia
                         cmd.Parameters.AddWithValue("@inn", SOLRILIAGlobal.oXpo.Org.INN ?? "");
                         cmd.Parameters.AddWithValue("@year", SOLRILIAGlobal.oApp.WorkDate.Year.ToString());
                         SqlDataReader myReader = cmd.ExecuteReader();
+                        using (con)
+                        using (myReader)
                         while (myReader.Read())
                         {
                             MethodInvoker del1 = null;
@@ -314,7 +317,7 @@ namespace DalvoTia
                                                         if (double.TryParse(item.financeInfo.currentYear, out sum_temp)) _PlanZak.fin_obes_tek = sum_temp;
                                                         else
                                                         {
-                                                            sum_temp = Convert.ToDouble(item.financeInfo.currentYear.Replace(".", ","));
+                                                            sum_temp = Convert.ToDouble(item.financeInfo.currentYear, CultureInfo.InvariantCulture);
                                                             _PlanZak.fin_obes_tek = sum_temp;
                                                         }
                                                     sum_temp = 0;
@@ -322,7 +325,7 @@ namespace DalvoTia
                                                         if (double.TryParse(item.financeInfo.firstYear, out sum_temp)) _PlanZak.fin_obes_1god = sum_temp;
                                                         else
                                                         {
-                                                            sum_temp = Convert.ToDouble(item.financeInfo.firstYear.Replace(".", ","));
+                                                            sum_temp = Convert.ToDouble(item.financeInfo.firstYear, CultureInfo.InvariantCulture);
                                                             _PlanZak.fin_obes_1god = sum_temp;
                                                         }
 
@@ -331,7 +334,7 @@ namespace DalvoTia
                                                         if (double.TryParse(item.financeInfo.secondYear, out sum_temp)) _PlanZak.fin_obes_2god = sum_temp;
                                                         else
                                                         {
-                                                            sum_temp = Convert.ToDouble(item.financeInfo.secondYear.Replace(".", ","));
+                                                            sum_temp = Convert.ToDouble(item.financeInfo.secondYear, CultureInfo.InvariantCulture);
                                                             _PlanZak.fin_obes_2god = sum_temp;
                                                         }
 
@@ -340,7 +343,7 @@ namespace DalvoTia
                                                         if (double.TryParse(item.financeInfo.subsecYears, out sum_temp)) _PlanZak.fin_obes_posled = sum_temp;
                                                         else
                                                         {
-                                                            sum_temp = Convert.ToDouble(item.financeInfo.subsecYears.Replace(".", ","));
+                                                            sum_temp = Convert.ToDouble(item.financeInfo.subsecYears, CultureInfo.InvariantCulture);
                                                             _PlanZak.fin_obes_posled = sum_temp;
                                                         }
 
@@ -349,10 +352,12 @@ namespace DalvoTia
                                                     // A zfcs_KVRRef gives the trimmed KVR code; any
                                                     // other item type falls back to "000". A reference
                                                     // code that is blank after trimming skips the KVR
-                                                    // step and leaves code.vr as it was.
+                                                    // step and leaves code.vr as it was, or uses "000"
+                                                    // when code.vr is not yet set.
                                                     if (item.commonInfo.KVRInfo.Item.GetType() == typeof(zfcs_KVRRef))
                                                         kvr = ((zfcs_KVRRef)item.commonInfo.KVRInfo.Item).code.Trim();
                                                     else kvr = "000";
+                                                    if (kvr == "" && code.vr == null) kvr = "000";
                                                     if (kvr != "")
                                                     {
                                                         set_KVR kvrI = ses.FindObject<set_KVR>(DevExpress.Data.Filtering.CriteriaOperator.Parse("Kod==?", kvr));
@@ -879,7 +884,7 @@ namespace DalvoTia
                                                                 if (double.TryParse(ppre.financeInfo.currentYear, out sum_temp)) fp.amount = sum_temp;
                                                                 else
                                                                 {
-                                                                    sum_temp = Convert.ToDouble(ppre.financeInfo.currentYear.Replace(".", ","));
+                                                                    sum_temp = Convert.ToDouble(ppre.financeInfo.currentYear, CultureInfo.InvariantCulture);
                                                                     fp.amount = sum_temp;
                                                                 }
 
@@ -888,7 +893,7 @@ namespace DalvoTia
                                                                 if (double.TryParse(ppre.financeInfo.firstYear, out sum_temp)) fp.amount1 = sum_temp;
                                                                 else
                                                                 {
-                                                                    sum_temp = Convert.ToDouble(ppre.financeInfo.firstYear.Replace(".", ","));
+                                                                    sum_temp = Convert.ToDouble(ppre.financeInfo.firstYear, CultureInfo.InvariantCulture);
                                                                     fp.amount1 = sum_temp;
                                                                 }
 
@@ -897,7 +902,7 @@ namespace DalvoTia
                                                                 if (double.TryParse(ppre.financeInfo.secondYear, out sum_temp)) fp.amount2 = sum_temp;
                                                                 else
                                                                 {
-                                                                    sum_temp = Convert.ToDouble(ppre.financeInfo.secondYear.Replace(".", ","));
+                                                                    sum_temp = Convert.ToDouble(ppre.financeInfo.secondYear, CultureInfo.InvariantCulture);
                                                                     fp.amount2 = sum_temp;
                                                                 }
 
@@ -906,7 +911,7 @@ namespace DalvoTia
                                                                 if (double.TryParse(ppre.financeInfo.subsecYears, out sum_temp)) fp.amount_posl = sum_temp;
                                                                 else
                                                                 {
-                                                                    sum_temp = Convert.ToDouble(ppre.financeInfo.subsecYears.Replace(".", ","));
+                                                                    sum_temp = Convert.ToDouble(ppre.financeInfo.subsecYears, CultureInfo.InvariantCulture);
                                                                     fp.amount_posl = sum_temp;
                                                                 }
 
