@@ -253,7 +253,8 @@ namespace DalvoTia
                     set_idZak cd = zk.code;
                     string kod_v = "";
                     bool fl_v = true;
-                    // kbk gets "ved rasd csr vid" for each payment row whose vid is set, joined by
+                    bool fl_k = cd.kbk == null || cd.kbk == "";
+                    // An empty kbk gets "ved rasd csr vid" for each payment row whose vid is set, joined by
                     // "; ". Rows without vid add nothing and do not take part in the vr check.
                     foreach (set_KbkPayments kbk in zk.KBKs)
                     {
@@ -265,9 +266,10 @@ namespace DalvoTia
                                 if (kod_v != kbk.kbk.vid.Kod)
                                     fl_v = false;
 
-                            if (cd.kbk != null && cd.kbk != "")
+                            if (fl_k && cd.kbk != null && cd.kbk != "")
                                 cd.kbk += "; ";
-                            cd.kbk +=  kbk.kbk.ved.Kod + " " +  kbk.kbk.rasd.Kod + " " + kbk.kbk.csr.Kod + " " + kbk.kbk.vid.Kod;
+                            if (fl_k)
+                                cd.kbk +=  kbk.kbk.ved.Kod + " " +  kbk.kbk.rasd.Kod + " " + kbk.kbk.csr.Kod + " " + kbk.kbk.vid.Kod;
                         }
                     }
                     // vr is cleared when the rows carry different vid codes and set to the
@@ -387,14 +389,17 @@ namespace DalvoTia
                             ch1 = new set_ObosP(ses) { g_id = Guid.NewGuid().ToString(), org = _org, str_finP = "", nameMerop = "", nameProg = "", obosSoot = "", year = 2017, type_finP = ob.finP.type };
                         // Each text field gets the trimmed source text plus "; " when it is
                         // non-empty and differs from the merged text so far.
-                        if (ob.nameProg.Trim() != ch1.nameProg.Trim() && ob.nameProg != "")
-                            ch1.nameProg = ch1.nameProg + ob.nameProg.Trim() + "; ";
+                        if (ob.nameProg != null)
+                            if (ob.nameProg.Trim() != ch1.nameProg.Trim() && ob.nameProg != "")
+                                ch1.nameProg = ch1.nameProg + ob.nameProg.Trim() + "; ";
 
-                        if (ob.nameMerop.Trim() != ch1.nameMerop.Trim() && ob.nameMerop != "")
-                            ch1.nameMerop = ch1.nameMerop + ob.nameMerop.Trim() + "; ";
+                        if (ob.nameMerop != null)
+                            if (ob.nameMerop.Trim() != ch1.nameMerop.Trim() && ob.nameMerop != "")
+                                ch1.nameMerop = ch1.nameMerop + ob.nameMerop.Trim() + "; ";
 
-                        if (ob.obosSoot.Trim() != ch1.obosSoot.Trim() && ob.obosSoot != "")
-                            ch1.obosSoot = ch1.obosSoot + ob.obosSoot.Trim() + "; ";
+                        if (ob.obosSoot != null)
+                            if (ob.obosSoot.Trim() != ch1.obosSoot.Trim() && ob.obosSoot != "")
+                                ch1.obosSoot = ch1.obosSoot + ob.obosSoot.Trim() + "; ";
 
                         // str_finP collects the Oids of the finance rows merged into this record,
                         // for example "12;34;". Being non-empty also marks it as a merged record
@@ -505,14 +510,18 @@ namespace DalvoTia
                         if (ch1 == null)
                             ch1 = new set_ObosPG(ses) { g_id = Guid.NewGuid().ToString(), org = _org, str_finPG = "", obosCena = "", methods = "", obosInoe = "", obosPost = "", obosTreb = "", year = 2017, type_finPG = ob.type };
 
-                        if (ob.obosnovanie.obosCena.Trim() != ch1.obosCena.Trim() && ob.obosnovanie.obosCena != "")
-                            ch1.obosCena = ch1.obosCena + ob.obosnovanie.obosCena.Trim() + "; ";
-                        if (ob.obosnovanie.obosInoe.Trim() != ch1.obosInoe.Trim() && ob.obosnovanie.obosInoe != "")
-                            ch1.obosInoe = ch1.obosInoe + ob.obosnovanie.obosInoe.Trim() + "; ";
-                        if (ob.obosnovanie.obosPost.Trim() != ch1.obosPost.Trim() && ob.obosnovanie.obosPost != "")
-                            ch1.obosPost = ch1.obosPost + ob.obosnovanie.obosPost.Trim() + "; ";
-                        if (ob.obosnovanie.obosTreb.Trim() != ch1.obosTreb.Trim() && ob.obosnovanie.obosTreb != "")
-                            ch1.obosTreb = ch1.obosTreb + ob.obosnovanie.obosTreb.Trim() + "; ";
+                        if (ob.obosnovanie.obosCena != null)
+                            if (ob.obosnovanie.obosCena.Trim() != ch1.obosCena.Trim() && ob.obosnovanie.obosCena != "")
+                                ch1.obosCena = ch1.obosCena + ob.obosnovanie.obosCena.Trim() + "; ";
+                        if (ob.obosnovanie.obosInoe != null)
+                            if (ob.obosnovanie.obosInoe.Trim() != ch1.obosInoe.Trim() && ob.obosnovanie.obosInoe != "")
+                                ch1.obosInoe = ch1.obosInoe + ob.obosnovanie.obosInoe.Trim() + "; ";
+                        if (ob.obosnovanie.obosPost != null)
+                            if (ob.obosnovanie.obosPost.Trim() != ch1.obosPost.Trim() && ob.obosnovanie.obosPost != "")
+                                ch1.obosPost = ch1.obosPost + ob.obosnovanie.obosPost.Trim() + "; ";
+                        if (ob.obosnovanie.obosTreb != null)
+                            if (ob.obosnovanie.obosTreb.Trim() != ch1.obosTreb.Trim() && ob.obosnovanie.obosTreb != "")
+                                ch1.obosTreb = ch1.obosTreb + ob.obosnovanie.obosTreb.Trim() + "; ";
                         string[] vms = ob.obosnovanie.methods.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (string vm in vms)
                         {
@@ -550,6 +559,7 @@ namespace DalvoTia
                 treeList1.Columns.Clear();
                 treeList1.Columns.Add();
                 treeList1.Columns[0].Caption = "Наименование";
+                treeList1.Columns[0].FieldName = "Наименование";
                 treeList1.Columns[0].VisibleIndex = 0;
                 treeList1.ClearNodes();
 
