@@ -580,8 +580,8 @@ namespace DalvoTia
                                 // Если есть документы закупки 
                                 if (_Dog.Zakupka != null)
                                 {
-                                    // Declining here only keeps the procurement's link fields;
-                                    // deletion of the contract goes on either way.
+                                    // Declining here keeps the contract and the procurement's
+                                    // link fields.
                                     if (XtraMessageBox.Show("Контракт создан на закупку. Удалить?", " Сообщение",
                                                                      MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                                      MessageBoxDefaultButton.Button2) == DialogResult.Yes)
@@ -591,6 +591,7 @@ namespace DalvoTia
                                         _Zakup.fl_dog = false;
                                         _Zakup.Save();
                                     }
+                                    else return;
                                 }
                                 //Если есть контрагент
                                 if (_Dog.Kontragent != null)
