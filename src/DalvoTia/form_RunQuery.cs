@@ -415,6 +415,7 @@ namespace DalvoTia
     using System.Diagnostics;
     using System.Drawing;
     using System.IO;
+    using System.Text.RegularExpressions;
     using System.Windows.Forms;
 
     public class form_RunQuery : XtraForm
@@ -756,18 +757,19 @@ namespace DalvoTia
         }
 
         /// <summary>
-        /// Takes the word after the first "from" found anywhere in the text, ignoring case, e.g.
+        /// Takes the word after the first separate word "from" in the text, ignoring case, e.g.
         /// "select * from Orders where Id = 1" gives "Orders". With no "from" it returns an empty
-        /// string. Only a space ends the name, and a match inside another word also counts.
+        /// string. Any whitespace ends the name, and a match inside another word does not count.
         /// </summary>
         private string Get_tableName_from_SQL(string str_sql)
         {
             string str2 = "";
-            int index = str_sql.ToLower().IndexOf("from");
+            Match match = Regex.Match(str_sql, @"\bfrom\s", RegexOptions.IgnoreCase);
+            int index = match.Success ? match.Index : -1;
             if (index >= 0)
             {
                 str2 = str_sql.Substring(index + 4).Trim();
-                index = str2.IndexOf(" ");
+                index = str2.IndexOfAny(new char[] { ' ', '\t', '\r', '\n' });
                 if (index >= 0)
                 {
                     str2 = str2.Substring(0, index);
