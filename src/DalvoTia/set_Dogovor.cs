@@ -64,10 +64,10 @@ namespace DalvoTia
         //////////////////////////////////////////////////////
         public override string ToString()
         {
-            // Expects Name and Number to be non-null and trims their spaces. Example: Name
+            // Treats a null Name or Number as empty and trims their spaces. Example: Name
             // "Поставка ", Number "12" gives "Поставка № 12 от " followed by the date in the
             // current culture's short format.
-            return Name.Trim()+" № "+Number.Trim()+" от "+Date.ToShortDateString();
+            return (Name ?? "").Trim()+" № "+(Number ?? "").Trim()+" от "+Date.ToShortDateString();
         }
     }
 }
