@@ -231,8 +231,8 @@ namespace DalvoTia
         public set_Org org;
 
         /// <summary>
-        /// The ToString methods of set_PlanZak and set_PlanGrafikZak read this field, so it must
-        /// not be null there.
+        /// The ToString methods of set_PlanZak and set_PlanGrafikZak read this field and show an
+        /// empty number when it is null.
         /// </summary>
         public string number_zak; //номер Заявки(ЦПП) Закупка
         public string numberPZ; //номер План Закупок(ПЗ) ПЗ
@@ -352,9 +352,9 @@ namespace DalvoTia
 
         public override string ToString()
         {
-            // Needs zakupka, zakupka.code and code.number_zak to be non-null, or it throws. With
+            // If zakupka, zakupka.code or code.number_zak is null, the number is left empty. With
             // number_zak "15" it reads "План Закупки № 15 на " + fin_god + " г.".
-            return "План Закупки № " + zakupka.code.number_zak.ToString() + " на " + fin_god + " г.";
+            return "План Закупки № " + (zakupka != null && zakupka.code != null ? zakupka.code.number_zak : null) + " на " + fin_god + " г.";
         }
     }
 
@@ -445,9 +445,9 @@ namespace DalvoTia
 
         public override string ToString()
         {
-            // Same null requirements as set_PlanZak.ToString: zakupka, code and number_zak must
-            // all be set.
-            return "План-График Закупки № " + zakupka.code.number_zak.ToString() + " на " + fin_god + " г.";
+            // Same null handling as set_PlanZak.ToString: a missing zakupka, code or number_zak
+            // leaves the number empty.
+            return "План-График Закупки № " + (zakupka != null && zakupka.code != null ? zakupka.code.number_zak : null) + " на " + fin_god + " г.";
         }
     }
 
