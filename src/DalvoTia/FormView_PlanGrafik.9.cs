@@ -27,7 +27,7 @@ namespace DalvoTia
             {
                 // One shared worker slot serves every long task in the app, so any thread not yet
                 // Stopped (including Unstarted or blocked) refuses a second start here.
-                if (BVVGlobal.oApp.AppWorkThread != null && BVVGlobal.oApp.AppWorkThread.ThreadState != System.Threading.ThreadState.Stopped)
+                if (BVVGlobal.oApp.AppWorkThread != null && (BVVGlobal.oApp.AppWorkThread.ThreadState & System.Threading.ThreadState.Stopped) == 0)
                 {
                     XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности.", " Предупреждение", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                     return;
@@ -52,7 +52,7 @@ namespace DalvoTia
             try
             {
                 // Same single-worker guard as the 223 import.
-                if (BVVGlobal.oApp.AppWorkThread != null && BVVGlobal.oApp.AppWorkThread.ThreadState != System.Threading.ThreadState.Stopped)
+                if (BVVGlobal.oApp.AppWorkThread != null && (BVVGlobal.oApp.AppWorkThread.ThreadState & System.Threading.ThreadState.Stopped) == 0)
                 {
                     XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности.", " Предупреждение", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                     return;

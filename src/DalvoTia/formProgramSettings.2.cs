@@ -169,7 +169,7 @@ namespace DalvoTia
             // One shared slot holds the application's work thread. A new job may start only when
             // the slot is empty or its thread has stopped; any other state, including Unstarted,
             // blocks it.
-            if (SOLRILIAGlobal.oApp.AppWorkThread != null && SOLRILIAGlobal.oApp.AppWorkThread.ThreadState != System.Threading.ThreadState.Stopped)
+            if (SOLRILIAGlobal.oApp.AppWorkThread != null && (SOLRILIAGlobal.oApp.AppWorkThread.ThreadState & System.Threading.ThreadState.Stopped) == 0)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности."
                         , " Предупреждение", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

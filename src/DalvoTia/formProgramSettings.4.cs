@@ -42,7 +42,7 @@ namespace DalvoTia
 				if (((BVVGlobal.oApp.AppWorkThread == null)))
 				{
 				}
-				else if (BVVGlobal.oApp.AppWorkThread.ThreadState != System.Threading.ThreadState.Stopped)
+				else if ((BVVGlobal.oApp.AppWorkThread.ThreadState & System.Threading.ThreadState.Stopped) == 0)
 				{
                     DevExpress.XtraEditors.XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности.", " Предупреждение", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					return;

@@ -204,7 +204,7 @@ namespace DalvoTia
         {
             // Only one worker thread is allowed across the application. A thread that exists and
             // is in any state other than Stopped blocks a new import.
-            if (SOLRILIAGlobal.oApp.AppWorkThread != null && SOLRILIAGlobal.oApp.AppWorkThread.ThreadState != ThreadState.Stopped)
+            if (SOLRILIAGlobal.oApp.AppWorkThread != null && (SOLRILIAGlobal.oApp.AppWorkThread.ThreadState & ThreadState.Stopped) == 0)
             {
                 XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности.", " Предупреждение", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;

@@ -369,7 +369,7 @@ namespace DalvoTia
         {
             // Only one worker thread is allowed for the whole application. A thread that has not
             // reached Stopped blocks a new import.
-            if ((SOLRILIAGlobal.oApp.AppWorkThread != null) && (SOLRILIAGlobal.oApp.AppWorkThread.ThreadState != System.Threading.ThreadState.Stopped))
+            if ((SOLRILIAGlobal.oApp.AppWorkThread != null) && ((SOLRILIAGlobal.oApp.AppWorkThread.ThreadState & System.Threading.ThreadState.Stopped) == 0))
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности.",
                     " Предупреждение", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -549,7 +549,7 @@ namespace DalvoTia {
             {
                 // Only one worker thread runs at a time across the whole application. A second
                 // import is refused while the shared AppWorkThread is alive.
-                if (SOLRILIAGlobal.oApp.AppWorkThread != null && SOLRILIAGlobal.oApp.AppWorkThread.ThreadState != System.Threading.ThreadState.Stopped)
+                if (SOLRILIAGlobal.oApp.AppWorkThread != null && (SOLRILIAGlobal.oApp.AppWorkThread.ThreadState & System.Threading.ThreadState.Stopped) == 0)
                 {
                     XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности.", " Предупреждение",
                                          MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -584,7 +584,7 @@ namespace DalvoTia {
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                if (SOLRILIAGlobal.oApp.AppWorkThread != null && SOLRILIAGlobal.oApp.AppWorkThread.ThreadState != System.Threading.ThreadState.Stopped)
+                if (SOLRILIAGlobal.oApp.AppWorkThread != null && (SOLRILIAGlobal.oApp.AppWorkThread.ThreadState & System.Threading.ThreadState.Stopped) == 0)
                 {
                     XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности.", " Предупреждение",
                                          MessageBoxButtons.OK, MessageBoxIcon.Information);
