@@ -333,6 +333,7 @@ namespace DalvoTia
                                         zak.fl_dog = false;
                                         zak.Save();
                                     }
+                                    else return;
                                 }
                                 //
                                 if (dog.Kontragent != null)
@@ -673,7 +674,7 @@ namespace DalvoTia
                     return;
                 }
                 //
-                if ((SOLRILIAGlobal.oApp.AppWorkThread != null) && (SOLRILIAGlobal.oApp.AppWorkThread.ThreadState != System.Threading.ThreadState.Stopped))
+                if ((SOLRILIAGlobal.oApp.AppWorkThread != null) && ((SOLRILIAGlobal.oApp.AppWorkThread.ThreadState & System.Threading.ThreadState.Stopped) == 0))
                 {
                     XtraMessageBox.Show("Уже запущен некоторый поток. 2-й запустить нет возможности.", " Предупреждение", MessageBoxButtons.OK,
                                         MessageBoxIcon.Asterisk);

@@ -173,6 +173,7 @@ cbImport.Properties.Items.Add("Импорт из УРМ");
                 treeList1.Columns.Clear();
                 treeList1.Columns.Add();
                 treeList1.Columns[0].Caption = "Наименование";
+                treeList1.Columns[0].FieldName = "Наименование";
                 treeList1.Columns[0].VisibleIndex = 0;
                 treeList1.ClearNodes();
 

@@ -340,6 +340,7 @@ namespace DalvoTia
                 treeList1.Columns.Clear();
                 treeList1.Columns.Add();
                 treeList1.Columns[0].Caption = "Наименование";
+                treeList1.Columns[0].FieldName = "Наименование";
                 treeList1.Columns[0].VisibleIndex = 0;
                 treeList1.ClearNodes();
                 using (Session XpoSes = SOLRILIAGlobal.oXpo.Get_Session("", false))

@@ -81,10 +81,10 @@ namespace DevExpress.XtraTreeList
 
         public void ClearNodes() { Nodes.Clear(); FocusedNode = null; }
 
-        /// <summary>The first node whose value in the column of that field name (or, failing that, caption) equals value.</summary>
+        /// <summary>The first node whose value in the column of that field name equals value.</summary>
         public TreeListNode FindNodeByFieldValue(string fieldName, object value)
         {
-            TreeListColumn c = Columns[fieldName] ?? Columns.FirstOrDefault(x => x.Caption == fieldName);
+            TreeListColumn c = Columns[fieldName];
             return c == null ? null : Find(Nodes, n => Equals(n.GetValue(c), value));
         }
 
