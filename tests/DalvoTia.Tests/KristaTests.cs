@@ -144,6 +144,59 @@ insert into FACIALFINDETAIL values (400, 50, 250, 300, {3}, {3}, 100, 1, 113, 7,
     }
 
     [Fact]
+    public void APaymentNumberedAsAnExecutionDocumentLeavesThatDocumentAsItIs()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness().Start())
+            {
+                Sql(Path.Combine(h.BaseDir, "ZakupkiBase.s3db"), "UPDATE set_Org SET INN=@p0", Inn);
+                using (new Krista(h, string.Format(@"
+insert into agreements values (1, 1000, 'К-1', {0}, {0}, {1}, 10, '{2}', '5001000001', 1, {0}, 'Поставка бумаги', 'R-1', 1000, 0, 0, 0, 0, 0, 0, '');
+insert into EXECUTIONDOCUMENTSCAPTION values (100, 'Н-1', {3}, 400, 1, '', 'накладная', 1, 5020, null);
+insert into FACIALACC_CLS values (50, 5);
+insert into ORG_ACCOUNTS values (60, 10);
+insert into FACIALFINCAPTION values (100, 12, {3}, 'оплата', 'ПР-12', 60);
+insert into FACIALFINDETAIL values (400, 50, 250, 100, {3}, {3}, 100, 1, 113, 7, 8, 226);", D(315), D(1231), Inn, D(410))))
+                {
+                    h.Click("Контракты");
+                    var v = h.View<formView_Dogovors>();
+                    for (int run = 1; run <= 2; run++)
+                    {
+                        Import(h, v);
+                        Assert.Equal(run, h.Messages.Count(m => m == "Импорт завершен."));
+                        Assert.Equal("5|Н-1|400.0;1|ПР-12|250.0", h.Scalar(
+                            "SELECT group_concat(code||'|'||number||'|'||summa, ';') FROM (SELECT * FROM set_DogovorIsp ORDER BY code DESC)"));
+                        Assert.Equal("400.0|250.0", h.Scalar("SELECT sum_f||'|'||sum_pl FROM set_Dogovor"));
+                    }
+                }
+            }
+        });
+    }
+
+    [Fact]
+    public void AContractAndADocumentWithoutTheirDatesAreStillImported()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness().Start())
+            {
+                Sql(Path.Combine(h.BaseDir, "ZakupkiBase.s3db"), "UPDATE set_Org SET INN=@p0", Inn);
+                using (new Krista(h, string.Format(@"
+insert into agreements values (1, 500, 'К-3', {0}, {0}, null, 10, '{1}', '5001000001', 1, {0}, 'Уборка', 'R-3', 500, 0, 0, 0, 0, 0, 0, '');
+insert into EXECUTIONDOCUMENTSCAPTION values (100, 'А-1', null, 200, 1, '', 'акт', 1, 5030, null);", D(315), Inn)))
+                {
+                    h.Click("Контракты");
+                    Import(h, h.View<formView_Dogovors>());
+                    Assert.Equal(1, h.Messages.Count(m => m == "Импорт завершен."));
+                    Assert.Equal("К-3|R-3|500.0", h.Scalar("SELECT Number||'|'||NumReestr||'|'||SumDog FROM set_Dogovor"));
+                    Assert.Equal("4|А-1|200.0", h.Scalar("SELECT code||'|'||number||'|'||summa FROM set_DogovorIsp"));
+                }
+            }
+        });
+    }
+
+    [Fact]
     public void LimitsWithTheirCodesAreImportedOnce()
     {
         Ui(() =>

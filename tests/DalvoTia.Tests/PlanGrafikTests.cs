@@ -183,6 +183,34 @@ public class PlanGrafikTests
     }
 
     [Fact]
+    public void AScheduleThatFailsPartwayIsNotKeptAndIsMadeOnceItsAllocationHasABudgetCode()
+    {
+        Ui(() =>
+        {
+            using (var h = Start(false))
+            {
+                // an allocation of the year's plan without its budget code
+                Sql(db, "INSERT INTO set_FinancesPZ(org,year,name,amount,numInPz,numInPg,number,num_izm,type_kbk) VALUES(1,@p0,'Прочие закупки',1000,'0002','000','2',0,0)", Y);
+                var v = Open(h);
+                h.OnDialog<formSelect_Year>(f => { Field<SpinEdit>(f, "sYear").Value = Y; Press(f, "bOK_Click"); });
+                h.OnMessage("Создать план-график на " + God, DialogResult.Yes);
+                Item(v, "barPGfromPZ");
+                Assert.DoesNotContain("План-график на " + God + " сформирован.", h.Messages);
+                Assert.Equal(0L, Q("SELECT COUNT(*) FROM set_PlanGrafikZak"));
+                Assert.Equal(false, Q("SELECT fl_planGrafikZak FROM set_Zakupka"));
+
+                Sql(db, "UPDATE set_FinancesPZ SET kbk=(SELECT MAX(Oid) FROM set_KodRas)");
+                h.OnDialog<formSelect_Year>(f => { Field<SpinEdit>(f, "sYear").Value = Y; Press(f, "bOK_Click"); });
+                h.OnMessage("Создать план-график на " + God, DialogResult.Yes);
+                Item(v, "barPGfromPZ");
+                Assert.Contains("План-график на " + God + " сформирован.", h.Messages);
+                Assert.Equal(1L, Q("SELECT COUNT(*) FROM set_PlanGrafikZak"));
+                Assert.Equal(1L, Q("SELECT COUNT(*) FROM set_FinancesPG"));
+            }
+        });
+    }
+
+    [Fact]
     public void JustificationPercentagesLimitsStatusesAndNavigation()
     {
         Ui(() =>
@@ -577,6 +605,32 @@ public class PlanGrafikTests
                 Assert.Single(h.Messages);
                 Assert.DoesNotContain("Импорт завершен.", h.Messages);
                 Assert.Equal(0L, Q("SELECT COUNT(*) FROM set_PlanGrafikZak"));
+            }
+        });
+    }
+
+    [Fact]
+    public void AChangeToAnApprovedScheduleRefusedForWantOfAReasonGetsTheNextChangeNumberOnceGiven()
+    {
+        Ui(() =>
+        {
+            using (var h = Start(true, true))
+            {
+                Sql(db, "INSERT INTO set_StatusDoc(org,god,type_doc,date_update,user,comment,status,fl_last) VALUES(1,@p0,'План-график',@p1,1,'','Утверждён',1)",
+                    Y, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                var v = Open(h);
+                Focus(v, 1);
+                h.OnDialog<formEdit_PlanGrafik>(f =>
+                {
+                    h.OnMessage("Не указано обоснование", DialogResult.OK);
+                    Press(f, "btnSave_Click");
+                    h.OnDialog<form_AnySpr>(spr => Press(spr, "bSelect_Click"));
+                    Call(f, "bObosnIzm_ButtonClick", null, null);
+                    Press(f, "btnSave_Click");
+                });
+                Press(v, "simpleEdit_Click");
+                Assert.Contains("Не указано обоснование внесения изменений.", h.Messages);
+                Assert.Equal(1L, Q("SELECT num_izm FROM set_PlanGrafikZak"));
             }
         });
     }

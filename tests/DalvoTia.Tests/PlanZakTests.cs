@@ -257,6 +257,54 @@ public class PlanZakTests
     }
 
     [Fact]
+    public void PositionInfoIsExportedAsWritten()
+    {
+        Ui(() =>
+        {
+            using (var h = Start(true))
+            {
+                Sql(db, @"INSERT INTO set_ObosP(org,zakupka,year,nameProg,nameMerop,obosSoot,str_finP) VALUES(1,1,@p0,'Программа','Мероприятие','ст. 13','');
+                    UPDATE set_Zakupka SET obosP=1; UPDATE set_PlanZak SET dop_info='Закупка по заявкам отделов';", Y);
+                var v = Open(h);
+                Focus(v, 1);
+                h.OnDialog<formSelect_Year>(f =>
+                {
+                    Field<DateEdit>(f, "dDate").EditValue = new DateTime(Y, 1, 20);
+                    Press(f, "bOK_Click");
+                });
+                Field<ComboBoxEdit>(v, "cbImpExp").SelectedIndex = 1;
+                Press(v, "bImpExp_Click");
+                h.WaitWorker();
+                string xml = Path.Combine(h.BaseDir, "out", "Plan " + DateTime.Now.ToString("dd.MM.yyyy") + ".xml");
+                zfcs_purchasePlanType plan;
+                using (var r = new StreamReader(xml)) plan = (zfcs_purchasePlanType)new XmlSerializer(typeof(zfcs_purchasePlanType)).Deserialize(r);
+                Assert.Equal("Закупка по заявкам отделов", plan.positions.Single().localInfo.addInfo);
+            }
+        });
+    }
+
+    [Fact]
+    public void A2017JustificationWithoutANoteIsMergedWhenThePlansOpen()
+    {
+        Ui(() =>
+        {
+            using (var h = Start(true))
+            {
+                // an off-budget line of 2017 whose justification was saved without a note
+                Sql(db, @"INSERT INTO set_SpecialZak(code,name,actual,pg) VALUES('4','Услуги связи',1,0);
+                    INSERT INTO set_FinancesPZ(org,year,name,type,amount,amount1,amount2,amount_posl,num_izm,num_edit)
+                      VALUES(1,2017,'Связь',(SELECT MAX(Oid) FROM set_SpecialZak),500,0,0,0,0,0);
+                    INSERT INTO set_ObosP(org,year,nameProg,nameMerop,finP,str_finP) VALUES(1,2017,'Программа','Мероприятие',(SELECT MAX(Oid) FROM set_FinancesPZ),'');
+                    UPDATE set_FinancesPZ SET obosnovanie=(SELECT MAX(Oid) FROM set_ObosP);");
+                object fin = Q("SELECT MAX(Oid) FROM set_FinancesPZ");
+                Open(h);
+                Assert.Equal("Программа; ", Q("SELECT o.nameProg FROM set_FinancesPZ f JOIN set_ObosP o ON o.Oid=f.obosnovanie"));
+                Assert.Equal(fin + ";", Q("SELECT o.str_finP FROM set_FinancesPZ f JOIN set_ObosP o ON o.Oid=f.obosnovanie"));
+            }
+        });
+    }
+
+    [Fact]
     public void PlanIsPrintedAndACancelledYearPrintsNothing()
     {
         Ui(() =>

@@ -321,4 +321,30 @@ public class PurchaseTests
             }
         });
     }
+
+    [Fact]
+    public void AnObjectRemovedInAnEditorClosedWithoutSavingStaysInThePurchase()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness())
+            {
+                var v = Open(h);
+                int id = NewPurchase(h, v, "Хозтовары");
+                Focus(v, id);
+                h.OnDialog<formEdit_Zakupka>(z =>
+                {
+                    Field<GridView>(z, "gridView2").FocusedRowHandle = 0;
+                    h.OnMessage("исключить Объект", DialogResult.Yes);
+                    Press(z, "btnDelete_Click");
+                    z.Close();
+                });
+                Press(v, "simpleEdit_Click");
+                Focus(v, id);
+                h.OnDialog<formEdit_Zakupka>(z => Press(z, "btnSave_Click"));
+                Press(v, "simpleEdit_Click");
+                Assert.Equal(2L, Objects(h, id));
+            }
+        });
+    }
 }

@@ -301,4 +301,64 @@ public class ReferenceBookTests
             }
         });
     }
+
+    [Fact]
+    public void UserSettingsCreateAUserWhileNoUserIsSelected()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness())
+            {
+                h.Start();
+                When<formEditUserSettings>(h, s =>
+                {
+                    When<formEdit_User>(h, u =>
+                    {
+                        Field<TextEdit>(u, "tName").Text = "Петров";
+                        Field<TextEdit>(u, "tPassword").Text = "secret";
+                        Press(u, "bSave_Click");
+                    });
+                    Press(s, "simpleButton2_Click");
+                    s.Close();
+                });
+                h.Click("Настройка пользователей");
+                Assert.Empty(h.Messages);
+                Assert.Equal(1L, h.Scalar("SELECT COUNT(*) FROM set_User WHERE Name='Петров'"));
+            }
+        });
+    }
+
+    [Fact]
+    public void KbkSumsRetypedInTheEditorAreSaved()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness())
+            {
+                h.Start();
+                int id = Save(s => new set_KbkPayments(s)
+                {
+                    kbk = new set_KodRas(s) { ved = new set_GRBS(s) { Kod = "901" }, rasd = new set_FKR(s) { Kod = "0113" }, csr = new set_KCSR(s) { Kod = "0100000000" }, vid = new set_KVR(s) { Kod = "244" } },
+                    fin = 100, fin1 = 50
+                }).Oid;
+                When<form_AnySpr>(h, spr =>
+                {
+                    When<formEdit_KbkPayments>(h, e =>
+                    {
+                        // the user clears the current year's sum and types a new one
+                        Field<TextEdit>(e, "tTek").Text = "";
+                        Field<TextEdit>(e, "tTek").Text = "150";
+                        Press(e, "bSave_Click");
+                        if (e.Visible) e.Close();
+                    });
+                    Focus(spr, o => o.Oid == id);
+                    Press(spr, "bEdit_Click");
+                    spr.Close();
+                });
+                SOLRILIAGlobal.oFuncXpo.RunAnySpr((int)cls_App.SprVariants.Spr_KbkPayments, -2);
+                Assert.Empty(h.Messages);
+                Assert.Equal(150.0, h.Scalar("SELECT fin FROM set_KbkPayments WHERE Oid=@p0", id));
+            }
+        });
+    }
 }

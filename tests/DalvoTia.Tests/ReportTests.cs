@@ -119,6 +119,25 @@ public class ReportTests
         });
     }
 
+    // The position's preferences hold only the key of МП44, as the preferences form saves it ("3;").
+    [Fact]
+    public void SmallBusinessPurchaseInPlanSchedule()
+    {
+        Ui(() =>
+        {
+            using (var h = Start())
+            {
+                Session s = SOLRILIAGlobal.oXpo.Get_Session("", false);
+                var pg = s.FindObject<set_PlanGrafikZak>(null);
+                pg.preferenses = s.FindObject<set_Preferenses>(CriteriaOperator.Parse("code==?", "MP44")).Oid + ";";
+                pg.Save();
+                var x = Print(h, "Печать Плана-Графика", Y, "Plan-Grafik Zakupok");
+                Assert.Equal("Да", x["15,25"]);
+                Row(x, 20, " закупок, которые планируется осуществить у субъектов малого предпринимательства и социально ориентированных некоммерческих организаций", "", "", "", "250");
+            }
+        });
+    }
+
     [Fact]
     public void Justifications()
     {

@@ -129,6 +129,28 @@ public class ServiceTests
         });
     }
 
+    // usl.txt as saved on Windows: CRLF line ends and a blank line under a heading.
+    [Fact]
+    public void ConditionsFileWithCrlfAndABlankLineIsLoaded()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness().Start())
+            {
+                File.WriteAllText(Path.Combine(h.BaseDir, "tmp", "usl.txt"), "0\r\n\r\n1\tУсловие один\r\n1\r\n2\tУсловие второго типа\r\n", cp1251);
+                Settings(h, f =>
+                {
+                    h.OnMessage("Обновить справочники", DialogResult.Yes);
+                    Press(f, "BtnImportSpr");
+                    h.WaitWorker();
+                    f.Close();
+                });
+                Assert.Equal(2L, h.Scalar("select count(*) from set_UslZakupka"));
+                Assert.Equal(1L, h.Scalar("select typeZ from set_UslZakupka where [index] = 1"));
+            }
+        });
+    }
+
     // A RAR archive (version 4, files stored) as the packer writes it: marker, archive header, file headers.
     static byte[] Rar(string name, byte[] data)
     {
