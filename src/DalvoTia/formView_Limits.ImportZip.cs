@@ -199,10 +199,10 @@ namespace DalvoTia
                                                                                 i.numberPosSite = chField["positionNumber", chField.NamespaceURI].InnerText;
                                                                                 ee.zakupka = z;
                                                                                 // The first schedule position for a procurement is
-                                                                                // linked through planGrafikZak and is not added to
-                                                                                // PGs. Only later positions go into PGs, which is
-                                                                                // the collection that the sums and the cleanup below
-                                                                                // walk through.
+                                                                                // also linked through planGrafikZak. Every position
+                                                                                // points at the procurement, so all of them, the
+                                                                                // first too, are in PGs once saved: the collection
+                                                                                // that the sums and the cleanup below walk through.
                                                                                 if (z.fl_planGrafikZak == false)
                                                                                 {
                                                                                     z.fl_planGrafikZak = true;
