@@ -337,10 +337,10 @@ namespace DalvoTia
                                                             SetPlanGrafikZak.srok_nach_zak_mes = "";
                                                             break;
                                                     }
-                                                    // The year is the four characters that start at the
-                                                    // first "20" in the cell, so "03.2024" gives "2024".
-                                                    // If the cell has no "20", the year is not set.
-                                                    pos = myDataTable.Rows[i].ItemArray[list_col[10]].ToString().Trim().IndexOf("20");
+                                                    // The year is the first "20" followed by two digits
+                                                    // in the cell, so "03.2024" gives "2024". If the
+                                                    // cell has no such year, the year is not set.
+                                                    pos = YearPos(myDataTable.Rows[i].ItemArray[list_col[10]].ToString().Trim());
                                                     if (pos >= 0)
                                                     {
                                                         SetPlanGrafikZak.srok_nach_zak_god = myDataTable.Rows[i].ItemArray[list_col[10]].ToString().Trim().Substring(pos, 4);
@@ -348,13 +348,13 @@ namespace DalvoTia
                                                 }
                                                 else
                                                 {
-                                                    pos = myDataTable.Rows[i].ItemArray[list_col[10]].ToString().Trim().IndexOf("20");
+                                                    pos = YearPos(myDataTable.Rows[i].ItemArray[list_col[10]].ToString().Trim());
                                                     if (pos >= 0)
                                                     {
                                                         // With no leading month number, the month is the
                                                         // text before the first space or comma, kept as
                                                         // written: "Март, 2024" gives "Март". Neither month
-                                                        // nor year is set when the cell has no "20".
+                                                        // nor year is set when the cell has no such year.
                                                         SetPlanGrafikZak.srok_nach_zak_mes = myDataTable.Rows[i].ItemArray[list_col[10]].ToString().Trim().Split(' ',',')[0];
                                                         SetPlanGrafikZak.srok_nach_zak_god = myDataTable.Rows[i].ItemArray[list_col[10]].ToString().Trim().Substring(pos, 4);
                                                     }
@@ -408,7 +408,7 @@ namespace DalvoTia
                                                             SetPlanGrafikZak.srok_isp_kont_mes = "";
                                                             break;
                                                     }
-                                                    pos = myDataTable.Rows[i].ItemArray[list_col[11]].ToString().Trim().IndexOf("20");
+                                                    pos = YearPos(myDataTable.Rows[i].ItemArray[list_col[11]].ToString().Trim());
                                                     if (pos >= 0)
                                                     {
                                                         SetPlanGrafikZak.srok_isp_kont_god = myDataTable.Rows[i].ItemArray[list_col[11]].ToString().Trim().Substring(pos, 4);
@@ -416,7 +416,7 @@ namespace DalvoTia
                                                 }
                                                 else
                                                 {
-                                                    pos = myDataTable.Rows[i].ItemArray[list_col[11]].ToString().Trim().IndexOf("20");
+                                                    pos = YearPos(myDataTable.Rows[i].ItemArray[list_col[11]].ToString().Trim());
                                                     if (pos >= 0)
                                                     {
                                                         SetPlanGrafikZak.srok_isp_kont_mes = myDataTable.Rows[i].ItemArray[list_col[11]].ToString().Trim().Split(' ', ',')[0];
@@ -616,7 +616,7 @@ namespace DalvoTia
                                                         SetPlanGrafikZak.srok_nach_zak_mes = "";
                                                         break;
                                                 }
-                                                pos = myDataTable.Rows[i].ItemArray[list_col[20]].ToString().Trim().IndexOf("20");
+                                                pos = YearPos(myDataTable.Rows[i].ItemArray[list_col[20]].ToString().Trim());
                                                 if (pos >= 0)
                                                 {
                                                     SetPlanGrafikZak.srok_nach_zak_god = myDataTable.Rows[i].ItemArray[list_col[20]].ToString().Trim().Substring(pos, 4);
@@ -624,7 +624,7 @@ namespace DalvoTia
                                             }
                                             else
                                             {
-                                                pos = myDataTable.Rows[i].ItemArray[list_col[20]].ToString().Trim().IndexOf("20");
+                                                pos = YearPos(myDataTable.Rows[i].ItemArray[list_col[20]].ToString().Trim());
                                                 if (pos >= 0)
                                                 {
                                                     SetPlanGrafikZak.srok_nach_zak_mes = myDataTable.Rows[i].ItemArray[list_col[20]].ToString().Trim().Split(' ', ',')[0];
@@ -680,7 +680,7 @@ namespace DalvoTia
                                                         SetPlanGrafikZak.srok_isp_kont_mes = "";
                                                         break;
                                                 }
-                                                pos = myDataTable.Rows[i].ItemArray[list_col[21]].ToString().Trim().IndexOf("20");
+                                                pos = YearPos(myDataTable.Rows[i].ItemArray[list_col[21]].ToString().Trim());
                                                 if (pos >= 0)
                                                 {
                                                     SetPlanGrafikZak.srok_isp_kont_god = myDataTable.Rows[i].ItemArray[list_col[21]].ToString().Trim().Substring(pos, 4);
@@ -688,7 +688,7 @@ namespace DalvoTia
                                             }
                                             else
                                             {
-                                                pos = myDataTable.Rows[i].ItemArray[list_col[21]].ToString().Trim().IndexOf("20");
+                                                pos = YearPos(myDataTable.Rows[i].ItemArray[list_col[21]].ToString().Trim());
                                                 if (pos >= 0)
                                                 {
                                                     SetPlanGrafikZak.srok_isp_kont_mes = myDataTable.Rows[i].ItemArray[list_col[21]].ToString().Trim().Split(' ', ',')[0];
@@ -810,6 +810,13 @@ namespace DalvoTia
         private void Progress_One()
         {
             SOLRILIAGlobal.oApp.Progress_Step();
+        }
+
+        // The position of the first "20" followed by two digits, or -1 when there is none.
+        private static int YearPos(string s)
+        {
+            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(s, "20[0-9][0-9]");
+            return m.Success ? m.Index : -1;
         }
     }
 }
