@@ -280,49 +280,7 @@ namespace DalvoTia
                                     zo.fl_zak = true;
                                     zo.Save();
 
-                                    gridControl1.DataSource = null;
-                                    GroupOperator groupOperator = null;
-                                    XPView xpView1 = null;
-                                    // A new item shows only pending objects of this organisation.
-                                    // An existing item also shows its own flagged objects.
-                                    if (_id == -1)
-                                    {
-                                        groupOperator = new GroupOperator(GroupOperatorType.And,
-                                            new CriteriaOperator[] { CriteriaOperator.Parse("fl_zak and IsNullOrEmpty(Zakupka) and org==?", SOLRILIAGlobal.oXpo.GetOrgBySession(s)) });
-                                        xpView1 = new XPView(s, typeof(set_ObjZakupka), "Oid;Zakupka.Oid;obj.name;obj.okei.Name;iif(!IsNullOrEmpty(okpd),okpd.Kod,iif(!IsNullOrEmpty(okpd2),okpd2.Kod,''));col_tek+col_1god+col_2god+col_posled", groupOperator);
-                                    }
-                                    else
-                                    {
-                                        groupOperator = new GroupOperator(GroupOperatorType.Or,
-                                          new CriteriaOperator[] { CriteriaOperator.Parse("Zakupka.Oid==? and fl_zak and org==?", _id, SOLRILIAGlobal.oXpo.GetOrgBySession(s)), 
-                                       CriteriaOperator.Parse("fl_zak and IsNullOrEmpty(Zakupka) and org==?", SOLRILIAGlobal.oXpo.GetOrgBySession(s))});
-
-                                        xpView1 = new XPView(s, typeof(set_ObjZakupka), "Oid;Zakupka.Oid;obj.name;obj.okei.Name;iif(!IsNullOrEmpty(okpd),okpd.Kod,iif(!IsNullOrEmpty(okpd2),okpd2.Kod,''));col_tek+col_1god+col_2god+col_posled", groupOperator);
-                                    }
-                                    gridView2.OptionsView.ColumnAutoWidth = false;
-
-                                    if (xpView1 != null)
-                                    {
-                                        gridView2.Columns.Clear();
-                                        // A populated view is copied into a table. An empty one is
-                                        // bound as is, so the grid still builds the columns named
-                                        // below.
-                                        if (xpView1.Count > 0) gridControl1.DataSource = SOLRILIAGlobal.oXpo.XPViewToDataTable(xpView1);
-                                        else gridControl1.DataSource = xpView1;
-                                        gridView2.Columns["Oid"].Visible = false;
-                                        gridView2.Columns["Zakupka.Oid"].Visible = false;
-                                        gridView2.Columns["obj.name"].Caption = "Наименование объекта";
-                                        gridView2.Columns["obj.okei.Name"].Caption = "ОКЕИ";
-                                        // Unnamed expression columns are named by position. The
-                                        // sum of quantities is the sixth property, hence Column6,
-                                        // and the product code is the fifth, Column5.
-                                        gridView2.Columns["Column6"].Caption = "Количество (всего)";
-                                        gridView2.Columns["Column5"].Caption = "ОКПД/ОКПД2";
-                                        gridView2.Columns["obj.name"].Width = 120;
-                                        gridView2.Columns["obj.okei.Name"].Width = 40;
-                                        gridView2.Columns["Column6"].Width = 110;
-                                        gridView2.Columns["Column5"].Width = 80;
-                                    }
+                                    refresh_grid_zak();
                                 }
                                 else
                                 {
@@ -1862,18 +1820,24 @@ namespace DalvoTia
             {
                 gridControl1.DataSource = null;
                 set_Org org = SOLRILIAGlobal.oXpo.GetOrgBySession(s);
+                // A new item shows only pending objects of this organisation. An existing item
+                // also shows its own flagged objects.
                 CriteriaOperator cr = CriteriaOperator.Parse("fl_zak and IsNullOrEmpty(Zakupka) and org==?", org);
                 if (_id != -1)
                     cr = new GroupOperator(GroupOperatorType.Or, new CriteriaOperator[] { CriteriaOperator.Parse("Zakupka.Oid==? and fl_zak and org==?", _id, org), cr });
                 XPView xpView1 = new XPView(s, typeof(set_ObjZakupka), "Oid;Zakupka.Oid;obj.name;obj.okei.Name;iif(!IsNullOrEmpty(okpd),okpd.Kod,iif(!IsNullOrEmpty(okpd2),okpd2.Kod,''));col_tek+col_1god+col_2god+col_posled", cr);
                 gridView2.OptionsView.ColumnAutoWidth = false;
                 gridView2.Columns.Clear();
+                // A populated view is copied into a table. An empty one is bound as is, so the
+                // grid still builds the columns named below.
                 if (xpView1.Count > 0) gridControl1.DataSource = SOLRILIAGlobal.oXpo.XPViewToDataTable(xpView1);
                 else gridControl1.DataSource = xpView1;
                 gridView2.Columns["Oid"].Visible = false;
                 gridView2.Columns["Zakupka.Oid"].Visible = false;
                 gridView2.Columns["obj.name"].Caption = "Наименование объекта";
                 gridView2.Columns["obj.okei.Name"].Caption = "ОКЕИ";
+                // Unnamed expression columns are named by position. The sum of quantities is the
+                // sixth property, hence Column6, and the product code is the fifth, Column5.
                 gridView2.Columns["Column6"].Caption = "Количество (всего)";
                 gridView2.Columns["Column5"].Caption = "ОКПД/ОКПД2";
                 gridView2.Columns["obj.name"].Width = 120;
