@@ -24,6 +24,8 @@ public sealed class AppHarness : IDisposable
 {
     static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
     static readonly CultureInfo ru = new CultureInfo("ru-RU");
+    // the test body that the UI thread never came back from: later tests fail at once instead of waiting for it
+    static string stuck;
 
     static AppHarness()
     {
@@ -36,6 +38,7 @@ public sealed class AppHarness : IDisposable
     /// <summary>Runs a test body on the UI thread and rethrows what it throws.</summary>
     public static void Ui(Action body)
     {
+        if (stuck != null) throw new TimeoutException("the UI thread is still stuck in " + stuck);
         Exception error = null;
         using (var done = new ManualResetEventSlim())
         {
@@ -51,6 +54,7 @@ public sealed class AppHarness : IDisposable
                 for (int i = 0; i < 20 && !done.Wait(500); i++)
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                         try { f.BeginInvoke((Action)f.Close); } catch (InvalidOperationException) { }
+                if (!done.IsSet) stuck = body.Method.DeclaringType + "." + body.Method.Name;
                 throw new TimeoutException("UI test body did not finish");
             }
         }
