@@ -26,6 +26,8 @@ namespace DalvoTia
         public bool fl_OneBaseSmeta { get; set; }               //Объединили ли мы БД для всех смет?
         public string NetName_Krista { get; set; }              //Прописной путь к Локальной Криста
         public string LocPath_Krista { get; set; }              //Актуальный путь к Базам Криста
+        public string User_Krista { get; set; }                 //Пользователь баз Криста
+        public string Password_Krista { get; set; }             //Пароль пользователя баз Криста
         public System.DateTime DateUpdateNPA { get; set; }      //Дата появления новых НПА
         public string Import99Dir { get; set; }                 //Каталог экспорта титульных списков для Классификаторов и справочников
         public bool fl_LimitsURM { get; set; }                  //Using limits in URM base -> L/min
@@ -37,6 +39,8 @@ namespace DalvoTia
         public string Service_URL_Mess { get; set; }            //IP address or Name of computer, where the folder of all messages is
         public string Service_Xpo_Sync { get; set; }            //'Yes' or 'No'. Flag is computer sync all about a schedule or not
         public string Server_to_Info { get; set; }              //IP address or Name of computer, where the firebird sql server with panel and so on configuration base is
+        public string User_to_Info { get; set; }                //Login on the Server_to_Info server
+        public string Password_to_Info { get; set; }            //Password of User_to_Info
 
         /// <summary>
         /// Connection string for the configuration database. It is built anew on every read, so a
@@ -51,7 +55,7 @@ namespace DalvoTia
                 // object's own property, so it depends on that global instance existing when the
                 // getter runs. The value is pasted in as-is: an empty or null server leaves "Data
                 // Source=;" in the string.
-                res = "Data Source=" + BVVGlobal.oApp.AppParam.Server_to_Info + ";Persist Security Info=True;User ID=ZakupkiAdmin;Password=<password>";
+                res = "Data Source=" + BVVGlobal.oApp.AppParam.Server_to_Info + ";Persist Security Info=True;User ID=" + BVVGlobal.oApp.AppParam.User_to_Info + ";Password=" + BVVGlobal.oApp.AppParam.Password_to_Info;
                 return res;
             }
         }

@@ -106,6 +106,8 @@ namespace DalvoTia
                     rez.fl_localKristaBase = Convert.ToBoolean(Get_LocalSettings_Param(ses, "fl_locBase", "true"));
                     rez.NetName_Krista = Get_LocalSettings_Param(ses, "net_krista", "");
                     rez.LocPath_Krista = Get_LocalSettings_Param(ses, "locPath_krista", "");
+                    rez.User_Krista = Get_LocalSettings_Param(ses, "user_krista", "SYSDBA");
+                    rez.Password_Krista = Get_LocalSettings_Param(ses, "password_krista", "masterkey");
 
                     rez.fl_OneBaseSmeta = Convert.ToBoolean(Get_LocalSettings_Param(ses, "fl_OneBaseSmeta", "true"));
 
@@ -133,6 +135,8 @@ namespace DalvoTia
                     rez.Service_URL_Mess = Get_LocalSettings_Param(ses, "Service_URL_Mess", "http://localhost:56985/ServiceZakupkiMess.asmx");
                     rez.Service_to_Updates = Get_LocalSettings_Param(ses, "Service_to_Updates", "http://203.0.113.10/appservices/ServiceDownload.asmx");
                     rez.Server_to_Info = Get_LocalSettings_Param(ses, "Server_to_Info", "203.0.113.10,1212");
+                    rez.User_to_Info = Get_LocalSettings_Param(ses, "User_to_Info", "ZakupkiAdmin");
+                    rez.Password_to_Info = Get_LocalSettings_Param(ses, "Password_to_Info", "<password>");
 
                     ses.Disconnect();
                 }

@@ -30,7 +30,7 @@ namespace DalvoTia
 
                 // ServerType=0 selects a server connection to the host in Data Source, not an
                 // embedded one.
-                string connectionString = "User=SYSDBA;Password=<password>;Database=" + pathToBudgetBaza + ";Data Source="
+                string connectionString = "User=" + BVVGlobal.oApp.AppParam.User_Krista + ";Password=" + BVVGlobal.oApp.AppParam.Password_Krista + ";Database=" + pathToBudgetBaza + ";Data Source="
                     + hostInterBase + ";ServerType=0";
 
                 FbConnection conn = new FbConnection(connectionString);

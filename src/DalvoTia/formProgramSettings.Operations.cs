@@ -260,8 +260,8 @@ namespace DalvoTia
                 // setting is used only as the dialog's starting folder.
                 path = fName;
                 string strConn = @"Provider=OLEDB;" 
-                                + "User=SYSDBA;" 
-                                + "Password=masterkey;" 
+                                + "User=" + SOLRILIAGlobal.oApp.AppParam.User_Krista + ";" 
+                                + "Password=" + SOLRILIAGlobal.oApp.AppParam.Password_Krista + ";" 
                                 + @"Database={DataSource};"
                                 + "Data Source=localhost;"
                                 + "ServerType=0";
@@ -618,7 +618,7 @@ namespace DalvoTia
                 // This test goes through OLE DB with a Firebird/InterBase provider, not through
                 // FbConnection as the import does. The provider has to be installed for the
                 // connection to open.
-                string strConn = @"Provider=LCPI.IBProvider.2;Data Source=" + path + ";User ID=SYSDBA;Password=masterkey;auto_commit=true;ctype=win1251";
+                string strConn = @"Provider=LCPI.IBProvider.2;Data Source=" + path + ";User ID=" + SOLRILIAGlobal.oApp.AppParam.User_Krista + ";Password=" + SOLRILIAGlobal.oApp.AppParam.Password_Krista + ";auto_commit=true;ctype=win1251";
                 System.Data.OleDb.OleDbConnection myConnection = new System.Data.OleDb.OleDbConnection(strConn);
                 myConnection.Open();
                 System.Data.OleDb.OleDbDataReader reader = null;

@@ -26,14 +26,14 @@ namespace DalvoTia {
                 if (SOLRILIAGlobal.oApp.AppParam.fl_localKristaBase) {
                     String path = SOLRILIAGlobal.oApp.AppParam.KristaDir + "\\Budgetrm"
                         + SOLRILIAGlobal.oApp.WorkDate.Year.ToString() + ".gdb";
-                    ConStr = "User=SYSDBA;Password=masterkey;Database={DataSource};DataSource=localhost;ServerType=0";
+                    ConStr = "User=" + SOLRILIAGlobal.oApp.AppParam.User_Krista + ";Password=" + SOLRILIAGlobal.oApp.AppParam.Password_Krista + ";Database={DataSource};DataSource=localhost;ServerType=0";
                     ConStr = ConStr.Replace("{DataSource}", path);
                 }
                 else {
                     if ((SOLRILIAGlobal.oApp.AppParam.NetName_Krista == "") || (SOLRILIAGlobal.oApp.AppParam.LocPath_Krista == "")) return;
                     String locPath = SOLRILIAGlobal.oApp.AppParam.LocPath_Krista;
                     String ipServer = SOLRILIAGlobal.oApp.AppParam.NetName_Krista;
-                    ConStr = "User=SYSDBA;Password=masterkey;Database="+locPath+";DataSource="+ipServer+";ServerType=0";
+                    ConStr = "User=" + SOLRILIAGlobal.oApp.AppParam.User_Krista + ";Password=" + SOLRILIAGlobal.oApp.AppParam.Password_Krista + ";Database="+locPath+";DataSource="+ipServer+";ServerType=0";
                 }
                 if (ConStr == "") return;
 

@@ -50,7 +50,7 @@ namespace DalvoTia
                 // year plus .gdb, in the configured Krista directory.
                 path = SOLRILIAGlobal.oApp.AppParam.KristaDir + "\\Budgetrm" + SOLRILIAGlobal.oApp.WorkDate.Year.ToString() + ".gdb";
 
-                string ConnectStr = "User=SYSDBA;Password=masterkey;Database={DataSource};DataSource=localhost;ServerType=0";
+                string ConnectStr = "User=" + SOLRILIAGlobal.oApp.AppParam.User_Krista + ";Password=" + SOLRILIAGlobal.oApp.AppParam.Password_Krista + ";Database={DataSource};DataSource=localhost;ServerType=0";
                 ConnectStr = ConnectStr.Replace("{DataSource}", path);
 
                 IDbConnection _cnKrista = FirebirdConnectionProvider.CreateConnection(ConnectStr);

@@ -41,7 +41,7 @@ namespace DalvoTia
                         DevExpress.XtraEditors.XtraMessageBox.Show("База данных не найдена:" + fName, "Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
-                    ConnectionString = "User=SYSDBA;Password=masterkey;Database={DataSource};DataSource=localhost;ServerType=0;Charset=NONE";
+                    ConnectionString = "User=" + BVVGlobal.oApp.AppParam.User_Krista + ";Password=" + BVVGlobal.oApp.AppParam.Password_Krista + ";Database={DataSource};DataSource=localhost;ServerType=0;Charset=NONE";
                     ConnectionString = ConnectionString.Replace("{DataSource}", fName);
                 }
                 else
@@ -55,7 +55,7 @@ namespace DalvoTia
                     string srvPath = BVVGlobal.oApp.AppParam.LocPath_Krista;
                     string srvName = BVVGlobal.oApp.AppParam.NetName_Krista;
 
-                    ConnectionString = "User=SYSDBA;Password=masterkey;Database=" + srvPath + ";DataSource=" + srvName + ";ServerType=0";
+                    ConnectionString = "User=" + BVVGlobal.oApp.AppParam.User_Krista + ";Password=" + BVVGlobal.oApp.AppParam.Password_Krista + ";Database=" + srvPath + ";DataSource=" + srvName + ";ServerType=0";
                 }
                 if (ConnectionString == "") return;
 

@@ -65,7 +65,7 @@ namespace DalvoTia
 
                     SqlConnection cnn =
                         new SqlConnection(@"Data Source=" + BVVGlobal.oApp.AppParam.Server_to_Info +
-                                          ";Persist Security Info=True;User ID=ZakupkiAdmin;Password=<password>");
+                                          ";Persist Security Info=True;User ID=" + BVVGlobal.oApp.AppParam.User_to_Info + ";Password=" + BVVGlobal.oApp.AppParam.Password_to_Info);
 
                     cnn.Open();
                     SqlCommand cmd = new SqlCommand(sql, cnn);
