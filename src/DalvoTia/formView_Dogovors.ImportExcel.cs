@@ -269,8 +269,8 @@ namespace DalvoTia
                     int cod_doc = 0;
 
                     Program._mainForm.SetFormInfo("Идет загрузка документа");
-                    // обработка xlsx
-                    string connStr = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + xlsName + ";Extended Properties='Excel 12.0 XML;HDR=YES;';";
+                    // обработка xls и xlsx
+                    string connStr = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + xlsName + ";Extended Properties='" + (xlsName.ToLower().EndsWith(".xls") ? "Excel 8.0" : "Excel 12.0 XML") + ";HDR=YES;';";
 
                     System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(connStr);
                     conn.Open();

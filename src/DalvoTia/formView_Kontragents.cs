@@ -1133,8 +1133,8 @@ namespace DalvoTia
             /* Настройка параметров формы для поиска документов */
             //Учитываем два формата документов - старый XLS и новый XLSx
             op.DefaultExt = "*.xls;*.xlsx";
-            // The file type filter offers .xls and .xlsx. Both are opened below with the same ACE
-            // provider and "Excel 12.0 XML" properties.
+            // The file type filter offers .xls and .xlsx. Both are opened below with the ACE
+            // provider, with the properties of the chosen file's format.
             op.Filter = "Excel 2003(*.xls)|*.xls|Excel 2007(*.xlsx)|*.xlsx";
             op.Title = "Выберите документ для загрузки данных";
             if (op.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -1180,7 +1180,7 @@ namespace DalvoTia
                     connectionBuilder.DataSource = xlsName;
                     // HDR=YES makes the first sheet row the column names. Data columns are then
                     // read by position, not by name.
-                    connectionBuilder["Extended Properties"] = "Excel 12.0 XML;HDR=YES;";
+                    connectionBuilder["Extended Properties"] = (xlsName.ToLower().EndsWith(".xls") ? "Excel 8.0" : "Excel 12.0 XML") + ";HDR=YES;";
                     string connectionstring = connectionBuilder.ConnectionString;
 
                     System.Data.OleDb.OleDbConnection connection = new System.Data.OleDb.OleDbConnection(connectionstring);
@@ -1236,9 +1236,8 @@ namespace DalvoTia
                     });
 
                     MethodInvoker smi = null;
-                    // The loop starts at 1, so data row 0, the first row after the header, is not
-                    // imported.
-                    for (var i = 1; i < col_row; i++)
+                    // Data row 0 is the first row after the header.
+                    for (var i = 0; i < col_row; i++)
                     {
                         //------------  Заполняем Контрагент ------------------------------                                                        
                         /* проверка 

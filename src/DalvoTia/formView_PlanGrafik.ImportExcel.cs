@@ -66,7 +66,7 @@ namespace DalvoTia
                     // Opening needs the Microsoft ACE OLE DB 12.0 provider on the machine; if it
                     // is missing, the failure goes to the catch block.
                     String connectionString = string.Format("Provider=Microsoft.ACE.OLEDB.12.0;" +
-                                  "Data Source={0};Extended Properties='Excel 12.0 XML;HDR=YES;';", xlsName);
+                                  "Data Source={0};Extended Properties='{1};HDR=YES;';", xlsName, (xlsName.ToLower().EndsWith(".xls") ? "Excel 8.0" : "Excel 12.0 XML"));
                     System.Data.OleDb.OleDbConnection myOleConn = new System.Data.OleDb.OleDbConnection(connectionString);
                     myOleConn.Open();
                     DataSet myDataSet = new DataSet();
@@ -452,11 +452,11 @@ namespace DalvoTia
                                     {
                                         // An item row needs an empty number cell and a non-empty
                                         // name. Neither this row's list_col[0] cell nor the next
-                                        // row's may contain "Ф", so the item row directly above
-                                        // such a row is dropped too.
+                                        // row's, if any, may contain "Ф", so the item row directly
+                                        // above such a row is dropped too.
                                         if (myDataTable.Rows[i].ItemArray[list_col[3]].ToString().Trim() == string.Empty &&
                                             myDataTable.Rows[i].ItemArray[list_col[4]].ToString().Trim() != string.Empty &&
-                                            myDataTable.Rows[i + 1].ItemArray[list_col[0]].ToString().Trim().IndexOf("Ф") < 0 &&
+                                            (i + 1 == col_row || myDataTable.Rows[i + 1].ItemArray[list_col[0]].ToString().Trim().IndexOf("Ф") < 0) &&
                                             myDataTable.Rows[i].ItemArray[list_col[0]].ToString().Trim().IndexOf("Ф") < 0)
                                         {
 
@@ -722,7 +722,7 @@ namespace DalvoTia
                                     {
                                         if (myDataTable.Rows[i].ItemArray[list_col[0]].ToString().Trim() == string.Empty &&
                                             myDataTable.Rows[i].ItemArray[list_col[2]].ToString().Trim() != string.Empty &&
-                                            myDataTable.Rows[i + 1].ItemArray[list_col[0]].ToString().Trim().IndexOf("Ф") < 0 &&
+                                            (i + 1 == col_row || myDataTable.Rows[i + 1].ItemArray[list_col[0]].ToString().Trim().IndexOf("Ф") < 0) &&
                                             myDataTable.Rows[i].ItemArray[list_col[0]].ToString().Trim().IndexOf("Ф") < 0)
                                         {
 

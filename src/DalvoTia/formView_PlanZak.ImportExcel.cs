@@ -49,7 +49,7 @@ namespace DalvoTia
                     // HDR=YES makes the provider use the first sheet row as column names. That row
                     // never appears in myDataTable, so the header scan starts at the second sheet
                     // row.
-                    string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + xlsName + ";Extended Properties='Excel 12.0 XML;HDR=YES;';";
+                    string connectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + xlsName + ";Extended Properties='" + (xlsName.ToLower().EndsWith(".xls") ? "Excel 8.0" : "Excel 12.0 XML") + ";HDR=YES;';";
                     System.Data.OleDb.OleDbConnection myConnection = new System.Data.OleDb.OleDbConnection(connectionString);
                     myConnection.Open();
 
