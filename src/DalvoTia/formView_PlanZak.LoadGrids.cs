@@ -99,6 +99,7 @@ namespace DalvoTia
                             if (xpoView.Count > 0) gridControl1.DataSource = SOLRILIAGlobal.oXpo.XPViewToDataTable(xpoView);
                             else gridControl1.DataSource = xpoView;  // присвоить пустую таблицу
                             gridView1.OptionsView.ColumnAutoWidth = false;
+                            if (flControl && !_FIRST_INIT_gridViewMain) status();
                             if (_FIRST_INIT_gridViewMain)
                             {
                                 gridView1.Columns["Oid"].Visible = false;

@@ -204,6 +204,25 @@ public class PlanZakTests
     }
 
     [Fact]
+    public void DocumentStatusShowsAfterChoosingAnotherYearAndBack()
+    {
+        Ui(() =>
+        {
+            using (var h = Start(true, true))
+            {
+                Sql(db, "INSERT INTO set_StatusDoc(org,god,type_doc,date_update,user,comment,status,fl_last) VALUES(1,@p0,'План закупок',@p1,1,'','На проверке',1)",
+                    Y, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                var v = Open(h);
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(v, "treeList1");
+                tree.FocusedNode = tree.Nodes.Single(n => n.GetValue(0).ToString() == God);
+                tree.FocusedNode = tree.Nodes.Single(n => n.GetValue(0).ToString() == "Все");
+                var table = (System.Data.DataTable)Field<DevExpress.XtraGrid.GridControl>(v, "gridControl1").DataSource;
+                Assert.Equal("На проверке", table.Rows[0]["Column20"]);
+            }
+        });
+    }
+
+    [Fact]
     public void SelectFindAndFilter()
     {
         Ui(() =>
