@@ -798,8 +798,9 @@ namespace DalvoTia
                                 }
                             }
                             // fl is set when the objects' product codes disagree. The item's okpd2
-                            // then falls back to the "0000" entry, even in pre-2016 years.
-                            if (fl) idZak.okpd2 = s.FindObject<set_Okpd2>(CriteriaOperator.Parse("Kod==?", "0000"), false);
+                            // then falls back to the "0000" entry, as it does when none was found
+                            // (always so in pre-2016 years, which derive only okpd).
+                            if (fl || idZak.okpd2 == null) idZak.okpd2 = s.FindObject<set_Okpd2>(CriteriaOperator.Parse("Kod==?", "0000"), false);
                         }
 
                         // "0000" is the placeholder shown for a new item and counts as "no number

@@ -125,6 +125,37 @@ public class PurchaseTests
     }
 
     [Fact]
+    public void APurchaseOfAYearBefore2016WhoseObjectsShareOneOkpdCodeIsSaved()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness())
+            {
+                var v = Open(h);
+                string db = System.IO.Path.Combine(h.BaseDir, "ZakupkiBase.s3db");
+                Sql(db, "INSERT INTO set_Okpd(Kod,Name,parent,ref1,actual) VALUES('25.11','Конструкции','','25.11',1),('25.11.23','Конструкции прочие','25.11','25.11.23',1)");
+                h.OnDialog<formEdit_Zakupka>(z =>
+                {
+                    Field<TextEdit>(z, "tGodZak").Text = "2015";
+                    Field<TextEdit>(z, "txtName").Text = "Ограждение";
+                    AddObject(h, z, "Ограждение объект 1", 2, 1000);
+                    AddObject(h, z, "Ограждение объект 2", 5, 300);
+                    // objects of the years before 2016 carry the older okpd code
+                    Sql(db, "UPDATE set_ObjZakupka SET okpd=(SELECT Oid FROM set_Okpd WHERE Kod='25.11.23')");
+                    h.OnDialog<form_AnySpr>(spr => Pick(spr, Key(h, "SELECT MAX(Oid) FROM set_KodRas")));
+                    Press(z, "bAddKbk_Click");
+                    Press(z, "btnSave_Click");
+                    if (z.Visible) z.Close();
+                });
+                Press(v, "simpleAdd_Click");
+                Assert.Empty(h.Messages);
+                // the okpd2 part of the code is the "0000" placeholder, as for objects of differing codes
+                Assert.Equal("00123456789012345678900000000" + "0000" + "244", h.Scalar("SELECT i.ikz FROM set_Zakupka z JOIN set_idZak i ON i.Oid=z.code WHERE z.name='Ограждение'"));
+            }
+        });
+    }
+
+    [Fact]
     public void EditDeleteAndObjectsOfAPurchase()
     {
         Ui(() =>
