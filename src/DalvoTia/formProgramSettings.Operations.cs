@@ -361,7 +361,7 @@ namespace DalvoTia
                                     din.DateDeistviaEnd = date;
                                 }
 
-                                konkg = ses.FindObject<set_Kontragent>(CriteriaOperator.Parse("Org==? and INN==?", org, reader[8].ToString().Substring(0, 10)), false);
+                                konkg = ses.FindObject<set_Kontragent>(CriteriaOperator.Parse("Org==? and INN==?", org, reader[8].ToString().Trim()), false);
 
                                 // The session query reads only the database, so a counterparty
                                 // created earlier in this same import is not found there. The scan
@@ -371,7 +371,7 @@ namespace DalvoTia
                                 {
                                     bskip = false;
                                     foreach (set_Kontragent ki in xpcolkonk)
-                                        if (ki.INN == reader[8].ToString().Substring(0, 10))
+                                        if (ki.INN == reader[8].ToString().Trim())
                                         {
                                             bskip = true;
                                             konkg = ki;
@@ -384,7 +384,7 @@ namespace DalvoTia
                                             g_id = System.Guid.NewGuid().ToString(),
                                             Org = org,
                                             id_krista = Convert.ToInt32(reader[6]),
-                                            INN = reader[8].ToString().Substring(0, 10)
+                                            INN = reader[8].ToString().Trim()
                                         };
                                     }
                                 }

@@ -233,10 +233,8 @@ namespace DalvoTia
                                     okontr = new set_Kontragent(oSes);
                                     okontr.g_id = System.Guid.NewGuid().ToString();
                                     okontr.id_krista = Convert.ToInt32(_dr[6]);
-                                    // The INN is cut to its first 10 characters, and a shorter
-                                    // value throws. Full details are overwritten later from
-                                    // ORGANIZATIONS.
-                                    okontr.INN = _dr[8].ToString().Substring(0, 10);
+                                    // Full details are overwritten later from ORGANIZATIONS.
+                                    okontr.INN = _dr[8].ToString().Trim();
                                 }
                             }
 

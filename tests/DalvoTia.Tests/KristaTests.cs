@@ -196,6 +196,43 @@ insert into EXECUTIONDOCUMENTSCAPTION values (100, 'А-1', null, 200, 1, '', 'а
         });
     }
 
+    // «Импортировать из "Кристы"» on the settings page: the base is picked in the file dialog, typed as a user does.
+    [Fact]
+    public void TheSettingsImportKeepsATwelveDigitExecutorInn()
+    {
+        Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop)); // Mono's file dialog opens there
+        Ui(() =>
+        {
+            using (var h = new AppHarness().Start())
+            {
+                Sql(Path.Combine(h.BaseDir, "ZakupkiBase.s3db"), "UPDATE set_Org SET INN=@p0", Inn);
+                using (new Krista(h, string.Format(@"
+insert into agreements values (1, 300, 'К-5', {0}, {0}, {1}, 10, '{2}', '500100000012', 1, {0}, 'Ремонт', 'R-5', 300, 0, 0, 0, 0, 0, 0, '');", D(315), D(1231), Inn)))
+                {
+                    h.OnDialog<formProgramSettings>(f =>
+                    {
+                        var t = new System.Windows.Forms.Timer { Interval = 50 };
+                        t.Tick += (s, e) =>
+                        {
+                            var d = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "DialogForm");
+                            if (d == null) return;
+                            t.Dispose();
+                            object fd = d.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(d);
+                            Field<System.Windows.Forms.ComboBox>(fd, "fileNameComboBox").Text = Path.Combine(SOLRILIAGlobal.oApp.AppParam.KristaDir, "Budgetrm" + SOLRILIAGlobal.oApp.WorkDate.Year + ".gdb");
+                            Field<System.Windows.Forms.Button>(fd, "openSaveButton").PerformClick();
+                        };
+                        t.Start();
+                        Press(f, "btnImportKrista_Click");
+                        Pump(() => h.Messages.Contains("Импорт завершен."), 120);
+                        f.Close();
+                    });
+                    h.Click("Настройка");
+                    Assert.Equal("К-5|500100000012", h.Scalar("SELECT d.Number||'|'||k.INN FROM set_Dogovor d JOIN set_Kontragent k ON k.Oid=d.Kontragent"));
+                }
+            }
+        });
+    }
+
     [Fact]
     public void LimitsWithTheirCodesAreImportedOnce()
     {
