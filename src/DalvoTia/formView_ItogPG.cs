@@ -268,14 +268,14 @@ namespace DalvoTia
                             if (z2.obosPost != "") t3.obosPost += z2.obosPost.Trim() + "; ";
                         if (z2.obosTreb != null && z2.obosTreb.Trim() != t3.obosTreb.Trim())
                             if (z2.obosTreb != "") t3.obosTreb += z2.obosTreb.Trim() + "; ";
-                        // Methods are ';'-separated and each one is added only when its text is
-                        // not already a substring of the merged list. With "e1;e2;" and source
+                        // Methods are ';'-separated and each one is added only when it is not
+                        // already an entry of the merged list. With "e1;e2;" and source
                         // "e2;e3", the result is "e1;e2;e3;". With "e11;" present, "e1" is
-                        // skipped.
+                        // still added.
                         string[] ms = z2.methods.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (string z3 in ms)
                         {
-                            if (t3.methods.IndexOf(z3) < 0) t3.methods += z3 + ";";
+                            if (Array.IndexOf(t3.methods.Split(';'), z3) < 0) t3.methods += z3 + ";";
                         }
 
 
@@ -328,7 +328,7 @@ namespace DalvoTia
                         string[] ms = z2.obosnovanie.methods.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (string z3 in ms)
                         {
-                            if (t3.methods.IndexOf(z3) < 0) t3.methods += z3 + ";";
+                            if (Array.IndexOf(t3.methods.Split(';'), z3) < 0) t3.methods += z3 + ";";
                         }
 
 

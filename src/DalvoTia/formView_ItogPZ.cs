@@ -250,14 +250,14 @@ namespace DalvoTia
                         if (row.obosTreb != null && row.obosTreb.Trim() != old_obos.obosTreb.Trim() && row.obosTreb != "")
                             old_obos.obosTreb = old_obos.obosTreb + row.obosTreb.Trim() + "; ";
 
-                        // methods is a ';'-separated list. A method is skipped when it already
-                        // occurs as a substring of the accumulated list, and each kept one is
+                        // methods is a ';'-separated list. A method is skipped when it is already
+                        // an entry of the accumulated list, and each kept one is
                         // appended with a trailing ';'.
                         string[] spMm = row.methods.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (string itMm in spMm)
                         {
                             string cur_mm = itMm;
-                            if (old_obos.methods.IndexOf(cur_mm) < 0)
+                            if (Array.IndexOf(old_obos.methods.Split(';'), cur_mm) < 0)
                                 old_obos.methods = old_obos.methods + cur_mm + ";";
                         }
 
@@ -308,7 +308,7 @@ namespace DalvoTia
                         foreach (string itMm in spMm)
                         {
                             string cur_mm = itMm;
-                            if (old_obos.methods.IndexOf(cur_mm) < 0)
+                            if (Array.IndexOf(old_obos.methods.Split(';'), cur_mm) < 0)
                                 old_obos.methods = old_obos.methods + cur_mm + ";";
                         }
 

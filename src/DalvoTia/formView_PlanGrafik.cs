@@ -403,13 +403,13 @@ namespace DalvoTia
                     if (rec_PG.obosPost != null && rec_PG.obosPost.Trim() != new_rec_PG.obosPost.Trim() && rec_PG.obosPost != "") new_rec_PG.obosPost = new_rec_PG.obosPost + rec_PG.obosPost.Trim() + "; ";
                     if (rec_PG.obosTreb != null && rec_PG.obosTreb.Trim() != new_rec_PG.obosTreb.Trim() && rec_PG.obosTreb != "") new_rec_PG.obosTreb = new_rec_PG.obosTreb + rec_PG.obosTreb.Trim() + "; ";
 
-                    // Methods are split on ';' and a method is appended only when its text is not
-                    // already in the target. For example, "1;3;" merged with "3;4" gives "1;3;4;".
+                    // Methods are split on ';' and a method is appended only when it is not
+                    // already an entry of the target. For example, "1;3;" merged with "3;4" gives "1;3;4;".
                     string[] s_methods = (rec_PG.methods ?? "").Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                     foreach (string s_m in s_methods)
                     {
                         string new_m = s_m;
-                        if (new_rec_PG.methods.IndexOf(new_m) < 0) new_rec_PG.methods = new_rec_PG.methods + new_m + ";";
+                        if (Array.IndexOf(new_rec_PG.methods.Split(';'), new_m) < 0) new_rec_PG.methods = new_rec_PG.methods + new_m + ";";
                     }
 
                     // str_finPG collects the Oids of merged plan-schedule finance rows, in the
@@ -443,7 +443,7 @@ namespace DalvoTia
                     foreach (string s_m in s_methods)
                     {
                         string new_m = s_m;
-                        if (new_rec_P.methods.IndexOf(new_m) < 0) new_rec_P.methods = new_rec_P.methods + new_m + ";";
+                        if (Array.IndexOf(new_rec_P.methods.Split(';'), new_m) < 0) new_rec_P.methods = new_rec_P.methods + new_m + ";";
                     }
 
                     new_rec_P.str_finPG = new_rec_P.str_finPG + fPG.Oid.ToString() + ";";

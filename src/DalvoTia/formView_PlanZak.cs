@@ -484,11 +484,11 @@ namespace DalvoTia
                             if (ob.obosTreb.Trim() != ch1.obosTreb.Trim() && ob.obosTreb != "")
                                 ch1.obosTreb = ch1.obosTreb + ob.obosTreb.Trim() + "; ";
                         // methods is a ';'-separated list. Each entry is appended unless the
-                        // merged string already contains it.
+                        // merged list already has it as an entry.
                         string[] vms = ob.methods.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (string vm in vms) 
                         {
-                            if (ch1.methods.IndexOf(vm) < 0)
+                            if (Array.IndexOf(ch1.methods.Split(';'), vm) < 0)
                                 ch1.methods = ch1.methods + vm + ";";
                         }
 
@@ -525,7 +525,7 @@ namespace DalvoTia
                         string[] vms = ob.obosnovanie.methods.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (string vm in vms)
                         {
-                            if (ch1.methods.IndexOf(vm) < 0)
+                            if (Array.IndexOf(ch1.methods.Split(';'), vm) < 0)
                                 ch1.methods = ch1.methods + vm + ";";
                         }
                         ch1.str_finPG = ch1.str_finPG + ob.Oid.ToString() + ";";

@@ -358,6 +358,25 @@ public class LimitsTests
     }
 
     [Fact]
+    public void Merged2017PlanScheduleJustificationKeepsAMethodWhoseIdIsPartOfAnother()
+    {
+        Ui(() =>
+        {
+            using (var h = new AppHarness().Start())
+            {
+                // two 2017 plan-schedule lines of one type, justified by methods "11" and "1"
+                Sql(System.IO.Path.Combine(h.BaseDir, "ZakupkiBase.s3db"), @"INSERT INTO set_SpecialZak(code,name,actual,pg) VALUES('4','Услуги связи',1,1);
+                    INSERT INTO set_FinancesPG(org,year,name,type,amount,amount1,amount2,amount3,num_izm,num_edit)
+                      VALUES(1,2017,'Связь',(SELECT MAX(Oid) FROM set_SpecialZak),100,0,0,0,0,0), (1,2017,'Связь',(SELECT MAX(Oid) FROM set_SpecialZak),200,0,0,0,0,0);
+                    INSERT INTO set_ObosPG(org,year,methods,finPG,str_finPG) SELECT 1,2017,CASE amount WHEN 100 THEN '11' ELSE '1' END,Oid,'' FROM set_FinancesPG ORDER BY Oid;
+                    UPDATE set_FinancesPG SET obosnovanie=(SELECT o.Oid FROM set_ObosPG o WHERE o.finPG=set_FinancesPG.Oid);");
+                h.Click("Итоговые позиции к планам-графикам"); h.View<formView_ItogPG>();
+                Assert.Equal("11;1;", h.Scalar("SELECT GROUP_CONCAT(DISTINCT o.methods) FROM set_FinancesPG f JOIN set_ObosPG o ON o.Oid=f.obosnovanie"));
+            }
+        });
+    }
+
+    [Fact]
     public void ZipWithoutControlExtractsImportsNothingWritesAnEmptyReportAndACancelledChoiceIsReported()
     {
         Ui(() =>
