@@ -39,7 +39,7 @@ namespace DalvoTia
         public void selectOrg(string regNum, string inn, string kpp)
         {
             string SqlCommands = null;
-            System.Data.SqlClient.SqlConnection sqlConnection1 = new System.Data.SqlClient.SqlConnection("Data Source=" + SOLRILIAGlobal.oApp.AppParam.Server_to_Info + ";Persist Security Info=True;User ID=" + SOLRILIAGlobal.oApp.AppParam.User_to_Info + ";Password=" + SOLRILIAGlobal.oApp.AppParam.Password_to_Info);
+            System.Data.SqlClient.SqlConnection sqlConnection1 = new System.Data.SqlClient.SqlConnection(SOLRILIAGlobal.oApp.AppParam.conStringSql);
             if (regNum != "")
             {
                 SqlCommands = "SELECT xml FROM Org where regNum=@regNum";
@@ -85,7 +85,7 @@ namespace DalvoTia
         public void selectPG(string inn, string regNum, int year)
         {
             string SqlCommands = null;
-            System.Data.SqlClient.SqlConnection sqlConnection1 = new System.Data.SqlClient.SqlConnection("Data Source=" + SOLRILIAGlobal.oApp.AppParam.Server_to_Info + ";Persist Security Info=True;User ID=" + SOLRILIAGlobal.oApp.AppParam.User_to_Info + ";Password=" + SOLRILIAGlobal.oApp.AppParam.Password_to_Info);
+            System.Data.SqlClient.SqlConnection sqlConnection1 = new System.Data.SqlClient.SqlConnection(SOLRILIAGlobal.oApp.AppParam.conStringSql);
 
             // If both inn and regNum are empty, the inn query below replaces this one. If both are
             // non-empty, no query is chosen.

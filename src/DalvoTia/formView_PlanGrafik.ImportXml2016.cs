@@ -37,9 +37,7 @@ namespace DalvoTia
                     }
                     string sqlText = null;
                     System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(
-                            "Data Source=" + SOLRILIAGlobal.oApp.AppParam.Server_to_Info +
-                            ";Persist Security Info=True;User ID=" + SOLRILIAGlobal.oApp.AppParam.User_to_Info +
-                            ";Password=" + SOLRILIAGlobal.oApp.AppParam.Password_to_Info);
+                            SOLRILIAGlobal.oApp.AppParam.conStringSql);
                     if (oOrg.INN != "")
                     {
                         // TOP 1 ordered by vNum descending returns only the latest version for the

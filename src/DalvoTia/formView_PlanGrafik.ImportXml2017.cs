@@ -64,8 +64,7 @@ namespace DalvoTia
                     }
 
                     SqlConnection cnn =
-                        new SqlConnection(@"Data Source=" + BVVGlobal.oApp.AppParam.Server_to_Info +
-                                          ";Persist Security Info=True;User ID=" + BVVGlobal.oApp.AppParam.User_to_Info + ";Password=" + BVVGlobal.oApp.AppParam.Password_to_Info);
+                        new SqlConnection(BVVGlobal.oApp.AppParam.conStringSql);
 
                     cnn.Open();
                     SqlCommand cmd = new SqlCommand(sql, cnn);

@@ -42,7 +42,7 @@ namespace DalvoTia
                         // set. It decides whether the plan status is written below.
                         if (ses.FindObject<set_User>(DevExpress.Data.Filtering.CriteriaOperator.Parse("FlControl")) != null) fl_Admin = true;
                         string query = null;
-                        System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection("Data Source=" + SOLRILIAGlobal.oApp.AppParam.Server_to_Info + ";Persist Security Info=True;User ID=" + SOLRILIAGlobal.oApp.AppParam.User_to_Info + ";Password=" + SOLRILIAGlobal.oApp.AppParam.Password_to_Info);
+                        System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(SOLRILIAGlobal.oApp.AppParam.conStringSql);
  
                         // TOP 1 ordered by vNum descending means the reader loop below runs at
                         // most once, on the latest plan version.
