@@ -200,6 +200,23 @@ public sealed class AppHarness : IDisposable
         }
     }
 
+    /// <summary>Answers the next file dialog as a user does: types the file's name and presses "Open" (no file: "Cancel").</summary>
+    public static void OnFileDialog(string file)
+    {
+        var t = new System.Windows.Forms.Timer { Interval = 50 };
+        t.Tick += (s, e) =>
+        {
+            Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+            if (d == null) return;
+            t.Stop();
+            object fd = d.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d);
+            if (file == null) { Field<Button>(fd, "cancelButton").PerformClick(); return; }
+            Field<ComboBox>(fd, "fileNameComboBox").Text = file;
+            Field<Button>(fd, "openSaveButton").PerformClick();
+        };
+        t.Start();
+    }
+
     /// <summary>Waits for the program's single background worker to end.</summary>
     public void WaitWorker()
     {

@@ -211,17 +211,7 @@ insert into agreements values (1, 300, 'К-5', {0}, {0}, {1}, 10, '{2}', '500100
                 {
                     h.OnDialog<formProgramSettings>(f =>
                     {
-                        var t = new System.Windows.Forms.Timer { Interval = 50 };
-                        t.Tick += (s, e) =>
-                        {
-                            var d = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "DialogForm");
-                            if (d == null) return;
-                            t.Dispose();
-                            object fd = d.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(d);
-                            Field<System.Windows.Forms.ComboBox>(fd, "fileNameComboBox").Text = Path.Combine(SOLRILIAGlobal.oApp.AppParam.KristaDir, "Budgetrm" + SOLRILIAGlobal.oApp.WorkDate.Year + ".gdb");
-                            Field<System.Windows.Forms.Button>(fd, "openSaveButton").PerformClick();
-                        };
-                        t.Start();
+                        OnFileDialog(Path.Combine(SOLRILIAGlobal.oApp.AppParam.KristaDir, "Budgetrm" + SOLRILIAGlobal.oApp.WorkDate.Year + ".gdb"));
                         Press(f, "btnImportKrista_Click");
                         Pump(() => h.Messages.Contains("Импорт завершен."), 120);
                         f.Close();

@@ -88,23 +88,6 @@ public class LimitsTests
         return file;
     }
 
-    // Answers the next file dialog as a user does: types the file's name and presses "Open" (no file: "Cancel").
-    static void OnFileDialog(string file)
-    {
-        var t = new Timer { Interval = 50 };
-        t.Tick += (s, e) =>
-        {
-            Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
-            if (d == null) return;
-            t.Stop();
-            object fd = d.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(d);
-            if (file == null) { Field<Button>(fd, "cancelButton").PerformClick(); return; }
-            Field<ComboBox>(fd, "fileNameComboBox").Text = file;
-            Field<Button>(fd, "openSaveButton").PerformClick();
-        };
-        t.Start();
-    }
-
     // Chooses the import source as a user does and presses "Импорт" with the zip picked in the file dialog.
     static void ImportZip(AppHarness h, formView_Limits v, string zip)
     {
